@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ProjectSources;
+
+namespace ProjectLib
+{
+    /// <summary>
+    /// Target that saves the chosen projects as a separate project file, carrying over security
+    /// settings, roles, users, labels, complexities and any attachment file.
+    /// </summary>
+    public class ProjectExportTarget : IExportTarget
+    {
+        private string _fileName;
+
+        /// <summary>
+        /// The name of the file to be exported to.
+        /// </summary>
+        public string FileName
+        {
+            get { return _fileName; }
+            set { _fileName = value; }
+        }
+
+        private string getAttachmentFile(string fileName)
+        {
+            // figure out what the attachment file is based on fileName of file loading/saving 
+            FileInfo fi = new FileInfo(fileName);
+            string ext = fi.Extension;
+
+            // Replace changes every occurrence of the extension text in the path, not just the
+            // end; for C:\a.pmd\x.pmd both parts become .pmz.
+            fileName = fileName.Replace(ext, ".pmz");
+            return fileName;
+        }
+
+        /// <summary>
+        /// Used to Receive Calls when the File has been written by an exporter.
+        /// </summary>
+        /// <param name="export">Exported FileName.</param>
+        /// <returns>Resulting object.</returns>
+        public object ReceiveExport(object export)
+        {
+            // get hold of ProjectExportObject.  This is what was passed, encapsulating the Flat File Export options...
+            if (export != null)
+            {
+                // Any other export type, such as a string, is ignored and returned as is.
+                ProjectExportObject expObject = export as ProjectExportObject;
+
+                if (null != expObject)
+                {
+                    Project[] projects = expObject.Projects;
+
+                    ProjectManager m = expObject.Manager;
+
+                    // create a ProjectManager instance that contains only the selected projects...
+                    ProjectManager manager = new ProjectManager(projects);
+                    // Security settings are copied so the new file asks for the same login as the
+                    // source.
+                    manager.SecurityEnabled = m.SecurityEnabled;
+                    manager.RequiresLogin = m.RequiresLogin;
+
+                    // Copy Roles
+                    manager.Roles.Clear();
+                    // Role, user and label objects are shared with the source manager, not
+                    // duplicated.
+                    foreach (KeyValuePair<Guid, Role> role in m.Roles)
+                    {
+                        manager.Roles.Add(role.Key, role.Value);
+                    }
+
+                    // Copy Users
+                    manager.Users.Clear();
+                    foreach (KeyValuePair<Guid, User> user in m.Users)
+                    {
+                        manager.Users.Add(user.Key, user.Value);
+                    }
+
+                    // Copy Labels
+                    manager.Labels.Clear();
+                    foreach (KeyValuePair<Guid, Label> label in m.Labels)
+                    {
+                        manager.Labels.Add(label.Key, label.Value);
+                    }
+
+                    // Copy Complexities
+                    manager.Complexities.Clear();
+                    foreach (ComplexityUnit unit in m.Complexities)
+                    {
+                        manager.Complexities.Add(unit);
+                    }
+
+                    // save project to file...
+                    FileProjectStore store = new FileProjectStore();
+                    FileProjectSource source = new FileProjectSource();
+                    source.FileName = _fileName;
+                    store.Source = source;
+                    manager.FileName = _fileName;
+
+                    try
+                    {
+                        store.SaveProject(manager);
+                        // Unlock is called straight after saving so the new file is not left
+                        // locked.
+                        store.Unlock(null, true);
+
+                        // copy attachment file if it exists...
+                        string attachments = getAttachmentFile(m.FileName);
+
+                        if (File.Exists(attachments))
+                        {
+                            // get filename
+                            string newAttachments = getAttachmentFile(_fileName);
+
+                            // File.Copy fails if the destination attachment file already exists;
+                            // that error is swallowed below together with any save error.
+                            File.Copy(attachments, newAttachments);
+                        }
+                    }
+                    catch               // ignore file save errors...
+                    {
+                    }
+                }
+            }
+            return export;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+namespace SettingsLib {
+	using System;
+	using System.Diagnostics;
+	using System.IO;
+	using System.Runtime.Serialization;
+	using System.Runtime.Serialization.Formatters.Binary;
+	using ProjectSettings;
+
+	public class ProjectSettingsManager {
+		public bool
+		Save(IProjectSettings settings, string fileName) {
+			bool result = false;
+			if (settings != null) {
+				IFormatter formatter = new BinaryFormatter();
+				FileStream fs = File.Open(fileName, FileMode.Create, FileAccess.Write);
+				 try {
+					formatter.Serialize(fs, settings);
+				}
+				finally {
+					fs.Close();
+				}
+				result = true;
+			}
+			return result;
+		}
+
+		public IProjectSettings 
+		Load(string fileName) {
+			IProjectSettings settings = null;
+			try {
+				if (File.Exists(fileName)) {
+					IFormatter formatter = new BinaryFormatter();
+					BinaryReader reader;
+					FileInfo fInfo = new FileInfo(fileName);
+					if (fInfo.IsReadOnly)
+					{
+						reader = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
+					} else
+					{
+						reader = new BinaryReader(new FileStream(fileName, FileMode.Open));
+					}
+					try {
+					  try {
+						settings = (IProjectSettings)formatter.Deserialize(reader.BaseStream);
+					  }
+					  catch (Exception e) {
+						Trace.WriteLine(string.Format("PMNET Server Config Load Deserialize Exception : {0}", e.Message));
+						settings = null;
+					  }
+					}
+					finally {
+						reader.Close();
+					}
+				}
+				else {
+					Trace.WriteLine(string.Format("PMNET Server Configuration File does not exist at {0}", fileName));
+					settings = null;
+				}
+			}
+			catch (Exception e) {
+				Trace.WriteLine(string.Format("PMNET Server Config Load Exception : {0}", e.Message));
+				settings = null;
+			}
+			return settings;
+		}
+	}
+}
