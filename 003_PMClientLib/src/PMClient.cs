@@ -478,7 +478,7 @@ namespace PMClientLib
 
                     pm.ClientID = _clientID;
 
-                    pm.MessageType = MessageType.GetProjectManager;
+                    pm.MessageType = MessageType.DataRetrieve;
 
                     pm.DataID = _dataID;
 
@@ -573,18 +573,18 @@ namespace PMClientLib
         {
             try
             {
-                if ((postType == PostType.AsyncProject) || (postType == PostType.AsyncAll))
+                if ((postType == PostType.ProjectRemoteChanged) || (postType == PostType.Resumed))
                     return;
 
-                if ((postType == PostType.SyncComposite) || (postType == PostType.SyncControl))
+                if ((postType == PostType.Bulk) || (postType == PostType.Record))
                 {
-                    if (editType == EditType.SchemaUnitInput)
+                    if (editType == EditType.Locked)
                         return;
 
-                    if (editType == EditType.SchemaUnitArguments)
+                    if (editType == EditType.Unlocked)
                         return;
 
-                    if (editType == EditType.ChangeSkitPattern)
+                    if (editType == EditType.Other)
                         return;
                         
                     SendChangeMessage();
@@ -606,7 +606,7 @@ namespace PMClientLib
 
             pm.DataID = _manager.Id;
 
-            pm.MessageType = MessageType.ChangedObject;
+            pm.MessageType = MessageType.DataChanged;
 
             pm.ChangedObject = _manager;
 
@@ -630,7 +630,7 @@ namespace PMClientLib
 
             pm.DataID = manager.Id;
 
-            pm.MessageType = MessageType.FileChange;
+            pm.MessageType = MessageType.NewFile;
 
             pm.FileName = fileName;
 

@@ -64,7 +64,7 @@ namespace ProjectAbstractVisuals
 
         public VisualType VisualType
         {
-            get { return VisualType.Project; }
+            get { return VisualType.Chart; }
         }
 
         public void SetRenderers(Dictionary<string, System.Type> renderers)

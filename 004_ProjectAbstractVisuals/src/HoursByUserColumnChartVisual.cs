@@ -211,7 +211,7 @@ namespace ProjectAbstractVisuals
         /// <value>The type of the visual.</value>
         public VisualType VisualType
         {
-            get { return VisualType.Window; }
+            get { return VisualType.Chart; }
         }
 
         EditModeType IProjectVisual.Mode

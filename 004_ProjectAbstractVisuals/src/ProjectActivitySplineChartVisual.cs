@@ -109,7 +109,7 @@ namespace ProjectAbstractVisuals
 
         public VisualType VisualType
         {
-            get { return VisualType.Project; }
+            get { return VisualType.Chart; }
         }
 
         public void Clean()

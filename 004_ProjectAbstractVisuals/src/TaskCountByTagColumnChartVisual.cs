@@ -4,6 +4,7 @@ namespace ProjectAbstractVisuals
     using System.Data;
     using System.Windows.Forms;
     using ProjectLib;
+    using Label = ProjectLib.Label;
     using SelroVik;
 
     /// <summary>
@@ -177,7 +178,7 @@ namespace ProjectAbstractVisuals
 
         public VisualType VisualType
         {
-            get { return VisualType.Project; }
+            get { return VisualType.Chart; }
         }
 
         public void Clean()

@@ -11,6 +11,7 @@ namespace ProjectAbstractVisuals
     using SelroVik;
 
     using ProjectLib;
+    using Label = ProjectLib.Label;
 
     #endregion
 
@@ -208,7 +209,7 @@ namespace ProjectAbstractVisuals
         /// <value>The type of the visual.</value>
         public VisualType VisualType
         {
-            get { return VisualType.Window; }
+            get { return VisualType.Chart; }
         }
 
         EditModeType IProjectVisual.Mode

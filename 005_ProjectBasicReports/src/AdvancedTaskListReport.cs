@@ -23,12 +23,11 @@ namespace ProjectBasicReports
         #region Members
 
         private List<ITaskExporter> _exporters;
-        private ReportRenderType _renderType = ReportRenderType.None;
+        private ReportRenderType _renderType = ReportRenderType.TabRender;
         private List<Task> _results = null;
         private ProjectTaskView _view = null;
         /// <summary>
-        /// Filter sets accumulated across runs; every query receives the whole list, not just the
-        /// latest set.
+        /// Filter set of the latest run; Refresh queries with it again.
         /// </summary>
         private List<TaskQueryParameter> _parameters = null;
         private ReportSurfaceControl _rsurface = null;
@@ -91,7 +90,6 @@ namespace ProjectBasicReports
             // Cast without a null check: the surface must be a ReportSurfaceControl, or the next
             // line throws.
             _rsurface = surface as ReportSurfaceControl;
-            _rsurface.PanelReportData.Controls.Clear();
             // Handlers are added on every call, so running the report twice on one surface
             // attaches them twice.
             _rsurface.ButtonClose.Click += new EventHandler(ButtonClose_Click);
@@ -101,6 +99,8 @@ namespace ProjectBasicReports
             // its data.
             if (null == _view)
             {
+                // Cleared only here, so a later run keeps the view's grid on the surface.
+                _rsurface.PanelReportData.Controls.Clear();
                 _view = new ProjectTaskView();
                 _view.HideNotes();
                 _view.Manager = _manager;
@@ -208,8 +208,8 @@ namespace ProjectBasicReports
                     parameter.Options.Add("rating_low", Convert.ToInt32(form.RatingFilterLow.Value).ToString());
                 }
 
-                // Appended rather than replacing, so each confirmed dialog adds one more parameter
-                // set to later queries.
+                // Replaces the previous run's filters; the query reads only the first set.
+                _parameters.Clear();
                 _parameters.Add(parameter);
 
                 IProjectQuery<Task, TaskQueryParameter> get_tasks_query = new TaskByProjectQuery();
@@ -291,8 +291,8 @@ namespace ProjectBasicReports
 
         void _rsurface_ExportCSV(object sender, EventArgs e)
         {
-            // Exports _reportables from the base class, not _results.
-            ExportToCSV(_reportables);
+            // Exports the rows of the latest run, as the HTML export does.
+            ExportToCSV(null == _results ? null : _results.ConvertAll<IReportable>(delegate(Task t) { return t; }));
         }
 
         private void ButtonClipboard_Click(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace ProjectBasicReports
         #region Members
 
         private List<ITaskExporter> _exporters;
-        private ReportRenderType _renderType = ReportRenderType.None;
+        private ReportRenderType _renderType = ReportRenderType.TabRender;
         private WebBrowser _browser = null;
         private ReportSurfaceControl _rsurface = null;
         #endregion
@@ -85,10 +85,8 @@ namespace ProjectBasicReports
             foreach (Project p in fs.SelectedProjects)
             {
                 TimeSpan total_time = new TimeSpan();
-                // The grand total starts from the project's calculated cost, and each milestone
-                // subtotal is added to it below. For example, a project cost of 100 with
-                // milestones of 30 and 20 shows 150.
-                decimal total_task_cost_all_milestones = _manager.GetProjectCalculatedCost(p);
+                // The grand total is the sum of the milestone subtotals added below.
+                decimal total_task_cost_all_milestones = 0;
                 sb.AppendLine("<table border='1px' width='100%'>");
 
                 sb.AppendLine(string.Format("<tr style=\"background-color: #B0C4DE;font-size:14pt\"><td colspan=3>{1} Report, {0}</td></tr>",

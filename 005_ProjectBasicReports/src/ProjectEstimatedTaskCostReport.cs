@@ -14,7 +14,7 @@ namespace ProjectBasicReports
         private List<ITaskExporter> _exporters;
         private WebBrowser _browser;
         private ReportSurfaceControl _rsurface;
-        private ReportRenderType _renderType = ReportRenderType.RichText;
+        private ReportRenderType _renderType = ReportRenderType.TabRender;
 
         public ProjectEstimatedTaskCostReport()
         {
@@ -81,7 +81,7 @@ namespace ProjectBasicReports
                 decimal totalCost = 0;
 
                 sb.AppendLine("<table border='1px' width='100%'>");
-                sb.AppendLine(String.Format("<tr style=\"background-color: #B0C4DE;font-size:14pt\"><td colspan=3>{1} Report, {0}</td></tr>", proj.ProjectName, ReportName));
+                sb.AppendLine(String.Format("<tr style=\"background-color: #B0C4DE;font-size:14pt\"><td colspan=3>{1} Report, {0}</td></tr>", System.Net.WebUtility.HtmlEncode(proj.ProjectName), ReportName));
                 sb.AppendLine(String.Format("<tr style=\"background-color: #B0C4DE;font-size:14pt\"><td colspan=3>Project Budget: {0}</td></tr>", proj.Cost.ToString("N")));
 
                 // Milestones are listed in due order, so the report reads in the order the
@@ -95,7 +95,7 @@ namespace ProjectBasicReports
 
                     sb.AppendLine("<tr style=\"background-color: #7799BB\">");
                     sb.AppendLine("<td colspan=3>");
-                    sb.AppendLine(String.Format("Milestone: {0}", m.Name));
+                    sb.AppendLine(String.Format("Milestone: {0}", System.Net.WebUtility.HtmlEncode(m.Name)));
                     sb.AppendLine("</td>");
                     sb.AppendLine("</tr>");
 
@@ -135,7 +135,7 @@ namespace ProjectBasicReports
                             sb.AppendLine("<td style=\"color: #a9a9a9;font-size:9pt\">");
                         else
                             sb.AppendLine("<td style=\"font-size:9pt\">");
-                        sb.AppendLine(String.Format("{0}", task.TaskName));
+                        sb.AppendLine(String.Format("{0}", System.Net.WebUtility.HtmlEncode(task.TaskName)));
                         sb.AppendLine("</td>");
 
                         if (taskCost == 0)

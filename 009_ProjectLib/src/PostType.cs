@@ -8,6 +8,6 @@ namespace ProjectLib
 		/// <summary>
 		/// Stored or compared values depend on this order, so append new kinds at the end.
 		/// </summary>
-		Record, Property, Bulk, Other, Resumed, Suspended, Manager
+		Record, Property, Bulk, Other, Resumed, Suspended, Manager, ProjectRemoteChanged
 	}
 }

@@ -401,9 +401,9 @@ namespace ProjectLib
 			{
 				sb.AppendLine("");
 				sb.AppendLine("Top Subtasks");
-				// The sort acts on the task's own SubTasks and LinkedTasks lists, not on copies,
-				// and only the first two by due date are shown.
-				List<Task> subs = task.SubTasks;
+				// Copies of the task's SubTasks and LinkedTasks lists are sorted, and only the first
+				// two by due date are shown.
+				List<Task> subs = new List<Task>(task.SubTasks);
 				subs.Sort(new GenericTaskComparerDue());
 				int i = 0;
 				foreach (Task subtask in subs)
@@ -418,7 +418,7 @@ namespace ProjectLib
 			{
 				sb.AppendLine("");
 				sb.AppendLine("Top Linked Tasks");
-				List<Task> subs = task.LinkedTasks;
+				List<Task> subs = new List<Task>(task.LinkedTasks);
 				subs.Sort(new GenericTaskComparerDue());
 				int i = 0;
 				foreach (Task subtask in subs)

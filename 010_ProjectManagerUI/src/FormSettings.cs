@@ -24,7 +24,7 @@ namespace ProjectManagerUI
         /// property is set before those buttons are used.
         /// </summary>
         private ProjectLib.ProjectManager _manager = null;
-        private EditModeType _mode = EditModeType.View;
+        private EditModeType _mode = EditModeType.ReadOnly;
         private SortedList<string, CultureInfo> _cultures;
 
         private decimal _low;

@@ -927,7 +927,7 @@ namespace ProjectManagerUI {
 			this.userControlCommentsListFormTask.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.userControlCommentsListFormTask.Location = new System.Drawing.Point(3, 3);
 			this.userControlCommentsListFormTask.Manager = null;
-			this.userControlCommentsListFormTask.Mode = ProjectLib.EditModeType.FULLEDIT;
+			this.userControlCommentsListFormTask.Mode = ProjectLib.EditModeType.Edit;
 			this.userControlCommentsListFormTask.Name = "userControlCommentsListFormTask";
 			this.userControlCommentsListFormTask.Size = new System.Drawing.Size(694, 234);
 			this.userControlCommentsListFormTask.TabIndex = 0;
@@ -948,7 +948,7 @@ namespace ProjectManagerUI {
 			this.userControlAttachmentListTask.Attachable = null;
 			this.userControlAttachmentListTask.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.userControlAttachmentListTask.Location = new System.Drawing.Point(3, 3);
-			this.userControlAttachmentListTask.Mode = ProjectLib.EditModeType.FULLEDIT;
+			this.userControlAttachmentListTask.Mode = ProjectLib.EditModeType.Edit;
 			this.userControlAttachmentListTask.Name = "userControlAttachmentListTask";
 			this.userControlAttachmentListTask.Size = new System.Drawing.Size(694, 234);
 			this.userControlAttachmentListTask.TabIndex = 0;

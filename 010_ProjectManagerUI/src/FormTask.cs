@@ -251,9 +251,9 @@ namespace ProjectManagerUI {
 
 			// Missing edit permission overrides whatever Mode the caller set. This runs before the
 			// read-only block and before the child lists receive _mode.
-			if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.ALLOW) _mode = EditModeType.READONLY;
+			if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit) _mode = EditModeType.ReadOnly;
 
-			if (_mode == EditModeType.READONLY) {
+			if (_mode == EditModeType.ReadOnly) {
 				buttonOK.Visible = false;
 
 				checkBoxCompleted.Enabled = false;
@@ -514,7 +514,7 @@ namespace ProjectManagerUI {
 		void _manager_ProjectDataChanged(Guid id, long internalVersion, PostType postType, EditType editType, object data) {
 			// Removals are ignored, but adds and updates refresh both task lists while the dialog
 			// is open.
-			if (editType == EditType.REMOVE || editType == EditType.DELETE) return;
+			if (editType == EditType.Delete || editType == EditType.Delete) return;
 
 			refreshSubTaskList();
 			refreshLinkedTaskList();
@@ -650,13 +650,13 @@ namespace ProjectManagerUI {
 
 					// An existing task is force-posted, so the edits propagate even if nothing
 					// else marked it as changed.
-					_task.Post(PostType.FORCE, EditType.UPDATE);
+					_task.Post(PostType.Record, EditType.Modify);
 				}
 
 				// DataChanged needs to happen because we updated _task
 				if (null != _dataChanged) {
-					if(_new) _dataChanged.Invoke(_task, EditType.ADD);
-					else _dataChanged.Invoke(_task, EditType.UPDATE);
+					if(_new) _dataChanged.Invoke(_task, EditType.Add);
+					else _dataChanged.Invoke(_task, EditType.Modify);
 				}
 			}
 

@@ -323,9 +323,9 @@ namespace ProjectManagerUI
 
 		private void _manager_ProjectDataChanged(Guid id, long internalVersion, PostType postType, EditType editType, object data)
 		{
-			if (postType == PostType.Insert ||
-				postType == PostType.Update ||
-				postType == PostType.Delete)
+			if (postType == PostType.Manager ||
+				postType == PostType.Record ||
+				postType == PostType.Bulk)
 			{
 				findOperation();
 			}

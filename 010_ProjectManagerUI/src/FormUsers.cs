@@ -118,7 +118,7 @@ namespace ProjectManagerUI
 		{
 			// Only this method disables these buttons. Edit buttons stay enabled because FormUser
 			// and FormRole receive _mode and handle Display themselves.
-			if ( _mode == EditModeType.Display )
+			if ( _mode == EditModeType.ReadOnly )
 			{
 				buttonAddUser.Enabled					= false;
 				buttonDeleteUser.Enabled				= false;
@@ -257,7 +257,7 @@ namespace ProjectManagerUI
 			}
 
             // Enable/Disable buttons based on state
-            if (_selectedUser == null || _selectedUser == _manager.DefaultUser || _mode == EditModeType.Display)
+            if (_selectedUser == null || _selectedUser == _manager.DefaultUser || _mode == EditModeType.ReadOnly)
             {
                 buttonDeleteUser.Enabled = false;
             }
@@ -378,7 +378,7 @@ namespace ProjectManagerUI
 				_manager.ResumePostNotification( true );
 
                 // The role is being changed by the above code, but role isn't refreshed until the post occurs!
-				_selectedRole.Post( PostType.Database, EditType.Change );
+				_selectedRole.Post( PostType.Record, EditType.Modify );
 
 				refreshRoles();
 			}

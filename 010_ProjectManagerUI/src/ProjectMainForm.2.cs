@@ -16,7 +16,6 @@ using ProjectSettings;
 using ProjectControls;
 using ProjectUserControls;
 using ProjectDataLayer;
-using ProjectConnectionSettings;
 using ProjectPlugins;
 using SettingsLib;
 using SelroVik;
@@ -106,7 +105,7 @@ namespace ProjectManagerUI
             {
                 // The active source is recorded as the last source so the next start can reopen
                 // it.
-                _connectionSettings.LastSource = this._source;
+                _connectionSettings.LastSource = _source;
                 // Settings files are written next to the executable, so that folder must be
                 // writable.
                 psm.Save(_connectionSettings, f.DirectoryName + "\\connections.dat");
@@ -175,7 +174,7 @@ namespace ProjectManagerUI
             try
             {
                 // Nothing is written in read-only mode, but the cursor still changes.
-                if (_editMode == EditModeType.EditableByUser)
+                if (_editMode == EditModeType.Edit)
                 {
                     try
                     {
@@ -280,7 +279,7 @@ namespace ProjectManagerUI
         {
             reportsToolStripMenuItem.Visible = true;
             // Importers change data, so their menu is shown only when the user may edit.
-            if (_editMode == EditModeType.EditableByUser)
+            if (_editMode == EditModeType.Edit)
                 importToolStripMenuItem.Visible = true;
             else
                 importToolStripMenuItem.Visible = false;
@@ -568,18 +567,18 @@ namespace ProjectManagerUI
                 // never overridden.
                 if (ProjectManagerSettings.Settings.GetBoolean("DisplayReportsInWindow", false))
                 {
-                    if (report.RenderType != ReportRenderType.Custom)
-                        report.RenderType = ReportRenderType.Tab;
+                    if (report.RenderType != ReportRenderType.CustomRender)
+                        report.RenderType = ReportRenderType.WindowRender;
                 }
-                else if (report.RenderType != ReportRenderType.Custom)
+                else if (report.RenderType != ReportRenderType.CustomRender)
                 {
                     if (!_globalOverviewDisplayed)
                     {
-                        report.RenderType = ReportRenderType.Full;
+                        report.RenderType = ReportRenderType.TabRender;
                     }
                     else
                     {
-                        report.RenderType = ReportRenderType.Tab;
+                        report.RenderType = ReportRenderType.WindowRender;
                     }
                 }
                 
@@ -587,7 +586,7 @@ namespace ProjectManagerUI
                 // added to _reportControls.
                 switch (report.RenderType)
                 {
-                    case ReportRenderType.Full:
+                    case ReportRenderType.TabRender:
                         page = new ReportRenderTabPage();
                         page.Text = Localizer.Instance.Translate(report.ReportName);
                         page.CloseTab += new EventHandler(page_CloseTab);
@@ -596,7 +595,7 @@ namespace ProjectManagerUI
                         control.Report = report;
                         control.EditMode = _editMode;
                         break;
-                    case ReportRenderType.Tab:
+                    case ReportRenderType.WindowRender:
                         form = new ReportRenderForm();
                         form.Text = Localizer.Instance.Translate(report.ReportName);
                         form.CloseWindow += new EventHandler(form_CloseWindow);
@@ -617,14 +616,14 @@ namespace ProjectManagerUI
                 {
                     switch (report.RenderType)
                     {
-                        case ReportRenderType.Full:
+                        case ReportRenderType.TabRender:
                             if (null != page)
                             {
                                 tabControl1.TabPages.Add(page);
                                 tabControl1.SelectedTab = page;
                             }
                             break;
-                        case ReportRenderType.Tab:
+                        case ReportRenderType.WindowRender:
                             if (null != form)
                                 form.Show();
                             break;
@@ -679,12 +678,12 @@ namespace ProjectManagerUI
 
                 if (null != tosm)
                 {
-                    if (tosm.MessageType == TaskSummaryMessageType.Edit)
+                    if (tosm.MessageType == TaskSummaryMessageType.EditTask)
                     {
                         EditTask(_manager, AttachmentPlugins, tosm.Task, _editMode,
                             null, _hideCompletedTasks);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.Add)
+                    else if (tosm.MessageType == TaskSummaryMessageType.NewTask)
                     {
                         // The Lister is either a Milestone or a Task; anything else makes the cast
                         // return null and throws.
@@ -706,7 +705,7 @@ namespace ProjectManagerUI
                             tlist
                             , null, false);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.Delete)
+                    else if (tosm.MessageType == TaskSummaryMessageType.DeleteTask)
                     {
                         Task task = tosm.Task;
 
@@ -733,21 +732,21 @@ namespace ProjectManagerUI
                     {
                         DecreaseRating(_manager, tosm.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddLabelToTask)
+                    else if (tosm.MessageType == TaskSummaryMessageType.TagTask)
                     {
                         AddLabelToTask(_manager, tosm.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.StartClock)
+                    else if (tosm.MessageType == TaskSummaryMessageType.Clock)
                     {
                         ClockInOut(_manager, tosm.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditComments)
+                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskComments)
                     {
                         // An editable session is dropped to read-only for users whose role has no
                         // task edit permission; a session that is already read-only stays so.
                         EditModeType etm = _editMode;
 
-                        if (_editMode == EditModeType.EditableByUser)
+                        if (_editMode == EditModeType.Edit)
                         {
                             if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") ==
                                 PermissionType.None)
@@ -756,11 +755,11 @@ namespace ProjectManagerUI
 
                         EditComments(_manager, tosm.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditAttachments)
+                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskAttachments)
                     {
                         EditModeType etm = _editMode;
 
-                        if (_editMode == EditModeType.EditableByUser)
+                        if (_editMode == EditModeType.Edit)
                         {
                             if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") ==
                                 PermissionType.None)
@@ -769,11 +768,11 @@ namespace ProjectManagerUI
 
                         EditAttachments(_manager, tosm.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditAssignments)
+                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskAssignments)
                     {
                         EditModeType etm = _editMode;
 
-                        if (_editMode == EditModeType.EditableByUser)
+                        if (_editMode == EditModeType.Edit)
                         {
                             if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") ==
                                 PermissionType.None)
@@ -782,11 +781,11 @@ namespace ProjectManagerUI
 
                         EditAssignments(_manager, tosm.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.ClearAssignments)
+                    else if (tosm.MessageType == TaskSummaryMessageType.ClearTaskAssignments)
                     {
                         EditModeType etm = _editMode;
 
-                        if (_editMode == EditModeType.EditableByUser)
+                        if (_editMode == EditModeType.Edit)
                         {
                             if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") ==
                                 PermissionType.None)
@@ -799,7 +798,7 @@ namespace ProjectManagerUI
                     {
                         EditModeType etm = _editMode;
 
-                        if (_editMode == EditModeType.EditableByUser)
+                        if (_editMode == EditModeType.Edit)
                         {
                             // Milestone edits check the milestone permission rather than the task
                             // one.
@@ -810,7 +809,7 @@ namespace ProjectManagerUI
 
                         EditMilestone(_manager, tosm.Milestone, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddLabelToMilestone)
+                    else if (tosm.MessageType == TaskSummaryMessageType.TagMilestone)
                     {
                         AddLabelToLabeled(_manager, tosm.Milestone);
                     }
@@ -843,7 +842,7 @@ namespace ProjectManagerUI
                         Project p = ph.GetMilestoneProject(tosm.Milestone);
                         DeleteMilestone(_manager, p, tosm.Milestone);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.NavigateToMilestone)
+                    else if (tosm.MessageType == TaskSummaryMessageType.SetCurrentMilestone)
                     {
                         _manager.CurrentMilestone = tosm.Milestone;
                         refreshTaskList();
@@ -855,7 +854,7 @@ namespace ProjectManagerUI
 
                         CloneMilestone(p, tosm.Milestone);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddLabelToNote)
+                    else if (tosm.MessageType == TaskSummaryMessageType.TagNote)
                     {
                         AddLabelToLabeled(_manager, tosm.Note);
                     }
@@ -876,7 +875,7 @@ namespace ProjectManagerUI
                         DeleteProject(_manager,
                             tosm.Project);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddLabelToProject)
+                    else if (tosm.MessageType == TaskSummaryMessageType.TagProject)
                     {
                         AddLabelToLabeled(_manager, tosm.Project);
                     }
@@ -1080,7 +1079,7 @@ namespace ProjectManagerUI
                 }
                 else
                 {
-                    _editMode = EditModeType.EditableByUser;
+                    _editMode = EditModeType.Edit;
                 }
 
                 refreshProjectList();

@@ -16,7 +16,6 @@ using TSControls;
 
 using ProjectControls;
 using ProjectPlugins;
-using ProjectConnectionSettings;
 using ProjectSettings;
 
 using SettingsLib;
@@ -46,7 +45,7 @@ namespace ProjectManagerUI
                 FormLogin FormLogin = new FormLogin
                 {
                     Manager = manager,
-                    LoginPath = this.Source.SelectedProjectFile
+                    LoginPath = Source.SelectedProjectFile
                 };
 
                 //User Provided Id And Password
@@ -125,11 +124,11 @@ namespace ProjectManagerUI
                 {
                     // Only object, remote and transaction posts rebuild the views. Any other post
                     // type only updates the save state below.
-                    if (((postType == PostType.ProjectObjectChanged) || (postType == PostType.ProjectRemoteChanged) || (postType == PostType.TransactionCommit) || (postType == PostType.TransactionRollback)))
+                    if (((postType == PostType.Record) || (postType == PostType.ProjectRemoteChanged) || (postType == PostType.Bulk) || (postType == PostType.Manager)))
                     {
                         // Property and owner changes skip the full rebuild of every view, list and
                         // plugin. The dirty indicator is still refreshed for them.
-                        if ((editType != EditType.PropertyChanged) && (editType != EditType.OwnerChanged))
+                        if ((editType != EditType.Locked) && (editType != EditType.Unlocked))
                         {
                             refreshVisuals();
                             RefreshReports();
@@ -344,7 +343,7 @@ namespace ProjectManagerUI
                 setNoteEditMode(mode);
                 setTagEditMode(mode);
 
-                if (mode == EditModeType.ReadWrite)
+                if (mode == EditModeType.Edit)
                 {
                     editUsersToolStripMenuItem.Enabled = true;
                     saveProjectToolStripMenuItem.Enabled = true;
@@ -394,42 +393,42 @@ namespace ProjectManagerUI
                 return;
 
             //Edit Users
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_permissions"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_permissions"))
                 editUsersToolStripMenuItem.Enabled = false;
 
             //Edit Settings
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_settings"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_settings"))
                 settingsToolStripMenuItem.Enabled = false;
 
             //Import Items
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("imports"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("imports"))
                 importToolStripMenuItem.Enabled = false;
 
             //Export Items
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("exports"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("exports"))
                 toolStripMenuItemExport.Enabled = false;
 
             //Reports
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("reports"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("reports"))
                 reportsToolStripMenuItem.Enabled = false;
 
             //Visible Items
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_projects"))
-                setProjectEditMode(EditModeType.Locked);
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_projects"))
+                setProjectEditMode(EditModeType.ReadOnly);
 
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_milestones"))
-                setMilestoneEditMode(EditModeType.Locked);
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_milestones"))
+                setMilestoneEditMode(EditModeType.ReadOnly);
 
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_tasks"))
-                setTaskEditMode(EditModeType.Locked);
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_tasks"))
+                setTaskEditMode(EditModeType.ReadOnly);
 
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_tags"))
-                setTagEditMode(EditModeType.Locked);
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_tags"))
+                setTagEditMode(EditModeType.ReadOnly);
 
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("edit_notes"))
-                setNoteEditMode(EditModeType.Locked);
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("edit_notes"))
+                setNoteEditMode(EditModeType.ReadOnly);
 
-            if (PermissionType.Editable != _manager.LoggedInUser.Role.GetPermission("global_clockout"))
+            if (PermissionType.Edit != _manager.LoggedInUser.Role.GetPermission("global_clockout"))
             {
                 globalClockOutToolStripMenuItem.Enabled = false;
             }
@@ -437,7 +436,7 @@ namespace ProjectManagerUI
 
         private void setProjectEditMode(EditModeType mode)
         {
-            if (mode == EditModeType.ReadWrite)
+            if (mode == EditModeType.Edit)
             {
                 this.buttonAddProject.Enabled = true;
                 this.buttonEditProject.Enabled = true;
@@ -466,7 +465,7 @@ namespace ProjectManagerUI
         {
             _milestoneView.Mode = mode;
 
-            if (mode == EditModeType.ReadWrite)
+            if (mode == EditModeType.Edit)
             {
             }
             else
@@ -476,7 +475,7 @@ namespace ProjectManagerUI
         
         private void setTagEditMode(EditModeType mode)
         {
-            if (mode == EditModeType.ReadWrite)
+            if (mode == EditModeType.Edit)
             {
             }
             else
@@ -492,7 +491,7 @@ namespace ProjectManagerUI
         {            
             _taskView.Mode = mode;
 
-            if (mode == EditModeType.ReadWrite)
+            if (mode == EditModeType.Edit)
             {
 
             }
@@ -557,7 +556,7 @@ namespace ProjectManagerUI
                 toolStripMenuItemExport.Visible = true;
 
                 // Import is offered only in read-write mode, in both views.
-                if (_editMode == EditModeType.ReadWrite)
+                if (_editMode == EditModeType.Edit)
                     importToolStripMenuItem.Visible = true;
                 else
                     importToolStripMenuItem.Visible = false;
@@ -586,7 +585,7 @@ namespace ProjectManagerUI
                 reportsToolStripMenuItem.Visible = true;
                 toolStripMenuItemExport.Visible = true;
 
-                if (_editMode == EditModeType.ReadWrite)
+                if (_editMode == EditModeType.Edit)
                     importToolStripMenuItem.Visible = true;
                 else
                     importToolStripMenuItem.Visible = false;
@@ -1101,7 +1100,7 @@ namespace ProjectManagerUI
             project.AddMilestone(Clone);
 
             // The addition is posted explicitly so that the views rebuild for the clone.
-            Clone.Post(PostType.ProjectObjectChanged, EditType.Addition);
+            Clone.Post(PostType.Record, EditType.Add);
 
             return Clone;
         }

@@ -91,7 +91,7 @@ namespace ProjectManagerUI
 
 			if (null != dataChanged)
 			{
-				dataChanged(newTask, EditType.UpdateData);
+				dataChanged(newTask, EditType.Modify);
 			}
 
 			return newTask;
@@ -172,7 +172,7 @@ namespace ProjectManagerUI
 					task.AssignedUser = f.SelectedUsers[0];
 					manager.ResumePostNotification();
 					manager.PostProjectManagerChanges();
-					manager.ForcePost(PostType.Incremental, EditType.UpdateData, null);
+					manager.ForcePost(PostType.Record, EditType.Modify, null);
 				}
 			}
 		}
@@ -186,7 +186,7 @@ namespace ProjectManagerUI
 				task.AssignedUser = null;
 			manager.ResumePostNotification();
 			manager.PostProjectManagerChanges();
-			manager.ForcePost(PostType.Incremental, EditType.UpdateData, null);
+			manager.ForcePost(PostType.Record, EditType.Modify, null);
 		}
 
 		/// <summary>
@@ -224,10 +224,10 @@ namespace ProjectManagerUI
 
 				// In network mode a user without the edit_tasks permission gets the editor in file
 				// mode instead.
-				if (mode == EditModeType.EditNetwork)
+				if (mode == EditModeType.Edit)
 				{
-					if (manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Allowed)
-						form.Mode = EditModeType.EditFile;
+					if (manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit)
+						form.Mode = EditModeType.ReadOnly;
 				}
 
 				form.AttachmentPlugins = attachmentPlugins;
@@ -248,7 +248,7 @@ namespace ProjectManagerUI
 			{
 				task.IncreaseRating();
 				manager.PostProjectManagerChanges();
-				manager.ForcePost(PostType.Incremental, EditType.UpdateData, null);
+				manager.ForcePost(PostType.Record, EditType.Modify, null);
 			}
 		}
 		public static void DecreaseRating(ProjectManager manager, Task task)
@@ -259,7 +259,7 @@ namespace ProjectManagerUI
 			{
 				task.DecreaseRating();
 				manager.PostProjectManagerChanges();
-				manager.ForcePost(PostType.Incremental, EditType.UpdateData, null);
+				manager.ForcePost(PostType.Record, EditType.Modify, null);
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace ProjectManagerUI
 				{
 					f.ApplySelection(labeled);
 					manager.PostProjectManagerChanges();
-					manager.ForcePost(PostType.Incremental, EditType.UpdateData, null);
+					manager.ForcePost(PostType.Record, EditType.Modify, null);
 				}
 			}
 		}
@@ -300,7 +300,7 @@ namespace ProjectManagerUI
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					f.ApplySelection(task);
-					task.Post(PostType.Incremental, EditType.UpdateData);
+					task.Post(PostType.Record, EditType.Modify);
 				}
 			}
 		}
@@ -319,7 +319,7 @@ namespace ProjectManagerUI
 					task.ClockIn();
 				}
 
-				task.Post(PostType.Incremental, EditType.UpdateData);
+				task.Post(PostType.Record, EditType.Modify);
 			}
 		}
 
@@ -367,7 +367,7 @@ namespace ProjectManagerUI
 					// The current task is cleared because it may be one of the deleted tasks.
 					manager.CurrentTask = null;
 					manager.ResumePostNotification();
-					manager.ForcePost(PostType.Complete, EditType.UpdateData, null);
+					manager.ForcePost(PostType.Bulk, EditType.Modify, null);
 				}
 			}
 		}
@@ -428,7 +428,7 @@ namespace ProjectManagerUI
 				commentable.AddComment(f.Comment);
 				if (null != dataChanged && commentable is Task)
 				{
-					dataChanged(commentable as Task, EditType.UpdateData);
+					dataChanged(commentable as Task, EditType.Modify);
 				}
 			}
 
@@ -483,7 +483,7 @@ namespace ProjectManagerUI
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					f.ApplySelection(_manager.CurrentMilestone);
-					_manager.CurrentMilestone.Post(PostType.Incremental, EditType.UpdateData);
+					_manager.CurrentMilestone.Post(PostType.Record, EditType.Modify);
 				}
 			}
 		}
@@ -503,7 +503,7 @@ namespace ProjectManagerUI
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					f.ApplySelection(_manager.CurrentProject);
-					_manager.CurrentProject.Post(PostType.Incremental, EditType.UpdateData);
+					_manager.CurrentProject.Post(PostType.Record, EditType.Modify);
 				}
 			}
 		}
@@ -536,7 +536,7 @@ namespace ProjectManagerUI
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					f.ApplySelection(_manager.CurrentTask);
-					_manager.CurrentTask.Post(PostType.Incremental, EditType.UpdateData);
+					_manager.CurrentTask.Post(PostType.Record, EditType.Modify);
 				}
 			}
 		}
@@ -605,7 +605,7 @@ namespace ProjectManagerUI
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					f.ApplySelection(_manager.CurrentNote);
-					_manager.CurrentNote.Post(PostType.Incremental, EditType.UpdateData);
+					_manager.CurrentNote.Post(PostType.Record, EditType.Modify);
 				}
 			}
 			else
@@ -645,7 +645,7 @@ namespace ProjectManagerUI
 				Application.DoEvents();
 				loadProjectSummaries();
 				Application.DoEvents();
-				_manager.ForcePost(PostType.Reload, EditType.UpdateVersion, null);
+				_manager.ForcePost(PostType.Manager, EditType.Other, null);
 			}
 		}
 
@@ -687,7 +687,7 @@ namespace ProjectManagerUI
 			{
 				UpdateResults result = e.Result as UpdateResults;
 
-				if (result.Result == ResultType.NotAvailable && result.NotifyAllTypes)
+				if (result.Result == ResultType.NewerVersion && result.NotifyAllTypes)
 				{
 					string text = Localizer.Instance.Translate("You currently have a pre-release version of the application.") + "\n";
 					// {0} is the installed file version and {1} is the current released version,
@@ -804,15 +804,15 @@ namespace ProjectManagerUI
 		{
 			switch (detail)
 			{
-				case ShowDetailType.All:
-					return ShowDetailType.Top;
-				case ShowDetailType.Top:
-					return ShowDetailType.Separate;
-				case ShowDetailType.Separate:
-					return ShowDetailType.All;
+				case ShowDetailType.ShowMost:
+					return ShowDetailType.ShowLeast;
+				case ShowDetailType.ShowLeast:
+					return ShowDetailType.ShowMore;
+				case ShowDetailType.ShowMore:
+					return ShowDetailType.ShowMost;
 			}
 
-			return ShowDetailType.Top;
+			return ShowDetailType.ShowLeast;
 		}
 
 		 
@@ -895,12 +895,12 @@ namespace ProjectManagerUI
 				}
 				else if (d.ContainsText())
 				{
-					if (_editMode == EditModeType.EditNetwork && _manager.LoggedInUser.Role.GetPermission("edit_notes") == PermissionType.Allowed)
+					if (_editMode == EditModeType.Edit && _manager.LoggedInUser.Role.GetPermission("edit_notes") == PermissionType.Edit)
 					{
 						string text = d.GetText();
 						Note note = _manager.CurrentProject.AddNote(Localizer.Instance.Translate("Drag-Drop Note"), text);
 						_manager.CurrentNote = note;
-						note.Post(PostType.Incremental, EditType.Add);
+						note.Post(PostType.Record, EditType.Add);
 					}
 				}
 			}
@@ -1088,7 +1088,7 @@ namespace ProjectManagerUI
 			// Releases the store lock and drops to file mode. The UI is then updated through
 			// setEditMode.
 			_source.ProjectStore.Unlock(false);
-			_editMode = EditModeType.EditFile;
+			_editMode = EditModeType.ReadOnly;
 			setEditMode(_editMode);
 		}
 

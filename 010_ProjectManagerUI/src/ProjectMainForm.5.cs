@@ -411,7 +411,7 @@ namespace ProjectManagerUI
             // Otherwise the form's current edit mode is kept.
             ProjectLib.EditModeType mode = _editMode;
             if (PermissionType.None != _manager.LoggedInUser.Role.GetPermission("edit_projects"))
-                mode = EditModeType.EditProjectFile;
+                mode = EditModeType.Edit;
             form.Mode = mode;
             form.ShowDialog();
         }
@@ -422,7 +422,7 @@ namespace ProjectManagerUI
             {
                 EditModeType editMode = _editMode;
                 if (PermissionType.None != _manager.LoggedInUser.Role.GetPermission("edit_projects"))
-                    editMode = EditModeType.EditProjectFile;
+                    editMode = EditModeType.Edit;
                 FormAttachments form = new FormAttachments();
                 form.Mode = editMode;
                 form.Attachable = _manager.CurrentProject;

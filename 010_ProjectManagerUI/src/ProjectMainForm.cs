@@ -32,7 +32,7 @@ namespace ProjectManagerUI
         private string _tagFilter = "Show All";
         private ProjectLib.Label _labelFilter = null;
         private ProjectLib.Label _labelMilestoneFilter = null;
-        private EditModeType _editMode = EditModeType.ProjectManager;
+        private EditModeType _editMode = EditModeType.ReadOnly;
         private bool _showArchivedProjects = false;
         private bool _hideCompletedMilestones = false;
         private bool _hideCompletedTasks = false;
@@ -454,7 +454,7 @@ namespace ProjectManagerUI
                 // parent when the visual loads.
                 tpge.Controls.Add(ucvd);
                 ucvd.Overview = false;
-                ucvd.VisualType = VisualType.Other;
+                ucvd.VisualType = VisualType.Chart;
                 ucvd.LoadVisual();
                 
                 ucvd.Size = new System.Drawing.Size(200, 200);

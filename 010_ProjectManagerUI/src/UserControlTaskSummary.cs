@@ -386,7 +386,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		private void UserControlTaskSummary_Load(object sender, EventArgs e)
 		{
-			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") != PermissionType.Denied)
+			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") != PermissionType.None)
 			{
 				exportSelectedToolStripMenuItem.Visible = false;
 				toolStripSeparator4.Visible = false;
@@ -836,7 +836,7 @@ namespace ProjectManagerUI
 			{
 				// Users whose edit_tasks permission is not Denied get Edit mode. This changes
 				// _mode for the panel, not only for this dialog.
-				if (_manager.LoggedInUser.Role.GetPermission( "edit_tasks") != PermissionType.Denied) _mode = EditModeType.Edit;
+				if (_manager.LoggedInUser.Role.GetPermission( "edit_tasks") != PermissionType.None) _mode = EditModeType.Edit;
 
 				FormComments form = new FormComments();
 				form.Manager = _manager;
@@ -851,7 +851,7 @@ namespace ProjectManagerUI
 		{
 			if (null != _currentTask)
 			{
-				if (_manager.LoggedInUser.Role.GetPermission( "edit_tasks") != PermissionType.Denied) _mode = EditModeType.Edit;
+				if (_manager.LoggedInUser.Role.GetPermission( "edit_tasks") != PermissionType.None) _mode = EditModeType.Edit;
 
 				FormAttachments form = new FormAttachments();
 				form.Mode = this._mode;

@@ -374,6 +374,7 @@ namespace ProjectManagerUI
 			// imageList1
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			this.imageList1.Images.AddRange(new System.Drawing.Image[] { global::ProjectManagerUI.Properties.Resources.globeOverview, global::ProjectManagerUI.Properties.Resources.project, global::ProjectManagerUI.Properties.Resources.milestone, global::ProjectManagerUI.Properties.Resources.task, global::ProjectManagerUI.Properties.Resources.subTask, global::ProjectManagerUI.Properties.Resources.priorityRight });
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "globeOverview.png");
 			this.imageList1.Images.SetKeyName(1, "project.png");

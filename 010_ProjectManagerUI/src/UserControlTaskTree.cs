@@ -202,7 +202,7 @@ namespace ProjectManagerUI
 
 				// First pass: the menus are set from the requested mode. The permission checks
 				// below can only disable items further, never enable them.
-				if(_mode == EditModeType.FullEdit )
+				if(_mode == EditModeType.Edit )
 				{
                     // project
                     addProjectToolStripMenuItem.Enabled = true;
@@ -242,13 +242,13 @@ namespace ProjectManagerUI
                 EditModeType permMode = _mode;
 
                 // project override
-                if (_manager.LoggedInUser.Role.GetPermission("edit_projects") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_projects") != PermissionType.Edit)
                 {
                     addProjectToolStripMenuItem.Enabled = false;
                     editProjectToolStripMenuItem.Text = Localizer.Instance.Translate("View Project...");
                     editProjectToolStripMenuItem.Enabled = true;
                     deleteProjectToolStripMenuItem.Enabled = false;
-                    permMode = EditModeType.None;
+                    permMode = EditModeType.ReadOnly;
                 }
                 // The project view gets None when the user lacks full control of projects.
                 // Otherwise it gets the requested mode.
@@ -256,25 +256,25 @@ namespace ProjectManagerUI
 
                 // milestone override
                 permMode = _mode;
-                if (_manager.LoggedInUser.Role.GetPermission("edit_milestones") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_milestones") != PermissionType.Edit)
                 {
                     addMilestoneToolStripMenuItem.Enabled = false;
                     editMilestoneToolStripMenuItem.Enabled = false;
                     deleteMilestoneToolStripMenuItem.Enabled = false;
-                    permMode = EditModeType.None;
+                    permMode = EditModeType.ReadOnly;
                 }
                 _milestoneView.Mode = permMode;
 
 
                 // task override
                 permMode = _mode;
-                if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit)
                 {
                     addTaskToolStripMenuItem.Enabled = false;
                     editAToolStripMenuItem.Enabled = false;
                     deleteTaskToolStripMenuItem.Enabled = false;
                     addSubtaskToolStripMenuItem.Enabled = false;
-                    permMode = EditModeType.None;
+                    permMode = EditModeType.ReadOnly;
                 }
                 _taskView.Mode = permMode;
 			}
@@ -1017,9 +1017,9 @@ namespace ProjectManagerUI
             if (_lastSelected == null)
             {
                 EditModeType currentMode = _mode;
-                if (_manager.LoggedInUser.Role.GetPermission("edit_securitysettings") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_securitysettings") != PermissionType.Edit)
                 {
-                    currentMode = EditModeType.None;
+                    currentMode = EditModeType.ReadOnly;
                 }
                 FormAttachments frmAttachments = new FormAttachments();
                 frmAttachments.Mode = currentMode;
@@ -1034,9 +1034,9 @@ namespace ProjectManagerUI
 			{
                 EditModeType currentMode = _mode;
                 // Project attachments are editable only with full control of projects.
-                if (_manager.LoggedInUser.Role.GetPermission("edit_projects") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_projects") != PermissionType.Edit)
                 {
-                    currentMode = EditModeType.None;
+                    currentMode = EditModeType.ReadOnly;
                 }
 				FormAttachments frmAttachments = new FormAttachments();
                 frmAttachments.Mode = currentMode;
@@ -1051,9 +1051,9 @@ namespace ProjectManagerUI
 			{
                 EditModeType currentMode = _mode;
                 // Task attachments are editable only with full control of tasks.
-                if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.FullControl)
+                if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit)
                 {
-                    currentMode = EditModeType.None;
+                    currentMode = EditModeType.ReadOnly;
                 }
 				FormAttachments frmAttachments = new FormAttachments();
                 frmAttachments.Mode = currentMode;

@@ -32,7 +32,7 @@ namespace ProjectLib
 		private ColumnHeader columnHeaderDueDate;
 		private ColumnHeader columnHeaderMilestoneName;
 		private ColumnHeader columnHeaderProject;
-		private Label labelMessage;
+		private System.Windows.Forms.Label labelMessage;
 		private GroupBox groupBoxStep3;
 		private CheckBox checkBoxIgnoreTasks;
 		private ColumnHeader columnHeaderCompleted;

@@ -35,7 +35,7 @@ namespace ProjectPlugins
 
 			TaskSummaryMessage msg = new TaskSummaryMessage();
 			msg.Note = note;
-			msg.MessageType = TaskSummaryMessageType.AddNewNote;
+			msg.MessageType = TaskSummaryMessageType.TagNote;
 
 			// Subscriber must be assigned by the host before any tag is added, or this call fails
 			// on null.
@@ -49,7 +49,7 @@ namespace ProjectPlugins
         {
             // This id is what the host uses to tell plugins apart, so it must stay unique among
             // them.
-            get { return "ProjectMilestoneView1"; }
+            get { return "ProjectNoteView"; }
         }
 
 		public EditModeType Mode
@@ -147,13 +147,13 @@ namespace ProjectPlugins
 
 				// Any permission other than Denied allows editing.
 				if (_manager.LoggedInUser.Role.GetPermission("edit_notes")
-					== PermissionType.Denied)
+					== PermissionType.None)
 				{
 					_view.Mode = EditModeType.ReadOnly;
 				}
 				else
 				{
-					_view.Mode = EditModeType.ReadWrite;
+					_view.Mode = EditModeType.Edit;
 				}
 
 				// The view is only reloaded when a project is open; with no project it keeps its

@@ -172,7 +172,8 @@ namespace ProjectSources
         public LockInformation Lock()
         {
             LockInformation li = null;
-            if (!Locked)
+            // A new project has no file name yet, so there is no file to lock.
+            if (!Locked && ((_source as FileProjectSource).FileName != string.Empty))
             {
                 li = lockFile();
             }

@@ -113,7 +113,7 @@ namespace ProjectSources
             // 
             // buttonAddSource
             // 
-            this.buttonAddSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.buttonAddSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.buttonAddSource.Image = ((System.Drawing.Image)(resources.GetObject("buttonAddSource.Image")));
             this.buttonAddSource.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buttonAddSource.Name = "buttonAddSource";
@@ -128,7 +128,7 @@ namespace ProjectSources
             // 
             // buttonEditSource
             // 
-            this.buttonEditSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.buttonEditSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.buttonEditSource.Image = ((System.Drawing.Image)(resources.GetObject("buttonEditSource.Image")));
             this.buttonEditSource.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buttonEditSource.Name = "buttonEditSource";
@@ -143,7 +143,7 @@ namespace ProjectSources
             // 
             // buttonDeleteSource
             // 
-            this.buttonDeleteSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.buttonDeleteSource.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.buttonDeleteSource.Image = ((System.Drawing.Image)(resources.GetObject("buttonDeleteSource.Image")));
             this.buttonDeleteSource.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buttonDeleteSource.Name = "buttonDeleteSource";

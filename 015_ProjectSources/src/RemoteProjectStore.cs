@@ -192,7 +192,7 @@ namespace ProjectSources
             _client.DataID = _source.DataID;
 
             // Only a ProjectManagerLoaded handler can set this to true; with no handler, or when
-            // Start fails, no login follows. The client's manager is returned either way.
+            // Start fails, no login follows and no manager is returned.
             bool success = false;
             if (_client.Start())
             {
@@ -201,6 +201,8 @@ namespace ProjectSources
 
             if (success)
                 LoginProject();
+            else
+                return null;
 
             return _client.Manager;
         }

@@ -59,7 +59,7 @@ namespace ProjectSummaries
 		{
 			get
 			{
-				return VisualType.Static;
+				return VisualType.Listing;
 			}
 		}
 

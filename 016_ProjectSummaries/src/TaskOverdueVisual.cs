@@ -6,9 +6,9 @@ using ProjectQueries;
 namespace ProjectSummaries
 {
 	/// <summary>
-	/// TaskOverDueVisual - shows a list of overdue tasks
+	/// TaskOverdueVisual - shows a list of overdue tasks
 	/// </summary>
-	public class TaskOverDueVisual : TaskSummaryBase, IProjectVisual
+	public class TaskOverdueVisual : TaskSummaryBase, IProjectVisual
 	{
 		/// <summary>
 		/// Visual title
@@ -59,7 +59,7 @@ namespace ProjectSummaries
 		{
 			get
 			{
-				return VisualType.Static;
+				return VisualType.Listing;
 			}
 		}
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DataServices;
 using ProjectLib;
 using SelroVik;
 using TSGlobalize;
@@ -83,7 +82,7 @@ namespace ProjectUserControls
             this.userControlVisualPane1.Overview = true;
             this.userControlVisualPane1.Size = new System.Drawing.Size(455, 312);
             this.userControlVisualPane1.TabIndex = 0;
-            this.userControlVisualPane1.VisualType = ProjectLib.VisualType.Default;
+            this.userControlVisualPane1.VisualType = ProjectLib.VisualType.Chart;
             // 
             // userControlVisualPane2
             // 
@@ -93,7 +92,7 @@ namespace ProjectUserControls
             this.userControlVisualPane2.Overview = true;
             this.userControlVisualPane2.Size = new System.Drawing.Size(455, 312);
             this.userControlVisualPane2.TabIndex = 1;
-            this.userControlVisualPane2.VisualType = ProjectLib.VisualType.Default;
+            this.userControlVisualPane2.VisualType = ProjectLib.VisualType.Chart;
             // 
             // userControlVisualPane3
             // 
@@ -103,7 +102,7 @@ namespace ProjectUserControls
             this.userControlVisualPane3.Overview = true;
             this.userControlVisualPane3.Size = new System.Drawing.Size(455, 313);
             this.userControlVisualPane3.TabIndex = 2;
-            this.userControlVisualPane3.VisualType = ProjectLib.VisualType.Default;
+            this.userControlVisualPane3.VisualType = ProjectLib.VisualType.Chart;
             // 
             // userControlVisualPane4
             // 
@@ -113,7 +112,7 @@ namespace ProjectUserControls
             this.userControlVisualPane4.Overview = true;
             this.userControlVisualPane4.Size = new System.Drawing.Size(455, 313);
             this.userControlVisualPane4.TabIndex = 3;
-            this.userControlVisualPane4.VisualType = ProjectLib.VisualType.Default;
+            this.userControlVisualPane4.VisualType = ProjectLib.VisualType.Chart;
             // 
             // UserControlVisualDisplay
             // 
@@ -195,7 +194,7 @@ namespace ProjectUserControls
         }
 
 
-        private ProjectLib.VisualType _visualType = ProjectLib.VisualType.Default;
+        private ProjectLib.VisualType _visualType = ProjectLib.VisualType.Chart;
 
         public UserControlVisualDisplay()
         {

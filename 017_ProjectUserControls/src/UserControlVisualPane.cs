@@ -17,7 +17,7 @@ namespace ProjectUserControls
     private List<ITaskExporter> _exporters;
     private bool _overview = true;
     private EditModeType _mode;
-    private VisualType _visualType = VisualType.GanttDefault;
+    private VisualType _visualType = VisualType.Chart;
     private ProjectManager _manager;
     private ISubscriber _subscriber;
 

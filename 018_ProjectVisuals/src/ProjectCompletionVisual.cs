@@ -71,7 +71,7 @@ namespace ProjectVisuals
         /// </summary>
         public VisualType VisualType
         {
-            get { return VisualType.Default; }
+            get { return VisualType.Chart; }
         }
 
         /// <summary>

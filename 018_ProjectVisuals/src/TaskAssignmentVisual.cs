@@ -52,7 +52,7 @@ namespace ProjectVisuals
 
 		public VisualType VisualType
 		{
-			get{return VisualType.Snapshot;}
+			get{return VisualType.Chart;}
 		}
 
 		public void Render(ProjectManager manager, Object parameters)

@@ -22,8 +22,13 @@ namespace CompressionSink
 			{
 				input.CopyTo(zip);
 			}
-			// the compression stream closes the MemoryStream with it; hand back a fresh one over its bytes
-			return new MemoryStream(output.ToArray());
+			// the compression stream closes the MemoryStream with it; hand back a fresh one holding its bytes
+			// (written, not wrapped, so that its buffer stays reachable by GetBuffer as transports use it)
+			byte[] bytes = output.ToArray();
+			MemoryStream result = new MemoryStream(bytes.Length);
+			result.Write(bytes, 0, bytes.Length);
+			result.Position = 0;
+			return result;
 		}
 
 		/// <summary>Uncompressed copy of the input (read from its start when it can seek), positioned at 0.</summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ProjectLib;
 
-using SourceGrid_2.Cells.Virtual;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;

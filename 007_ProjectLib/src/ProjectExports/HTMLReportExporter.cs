@@ -203,11 +203,11 @@ namespace ProjectExports
                     buf = helper.getHTMLForSimpleList(_list, _reportName);
                 }
 
-                FileExportTarget target = new FileExportTarget();
-                target.FileName = dialog.FileName;
+                FileExportTarget fileTarget = new FileExportTarget();
+                fileTarget.FileName = dialog.FileName;
                 // The target parameter is overwritten by the file target, so a target passed in is
                 // never used.
-                _target = target;
+                _target = fileTarget;
 
                 if (null != _target)
                     _target.ReceiveExport(buf.ToString());
@@ -215,7 +215,7 @@ namespace ProjectExports
                 // show results if desired...
                 if (MessageBox.Show("Do you want to see the exported data?", "Show Report", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start(target.FileName);
+                    System.Diagnostics.Process.Start(fileTarget.FileName);
                 }
             }
             // Cancelling the save dialog still returns the exporter, with nothing written.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Security;
 
 namespace ProjectLib
 {
@@ -168,8 +169,7 @@ namespace ProjectLib
 
                             // item node...
                             buf.AppendLine("<item>");
-                            // Project name and milestone text are written without escaping.
-                            buf.AppendFormat("<title>Project: {0} - Milestone: {1}</title>\n", project.ProjectName, ms.ToString());
+                            buf.AppendFormat("<title>Project: {0} - Milestone: {1}</title>\n", SecurityElement.Escape(project.ProjectName), SecurityElement.Escape(ms.ToString()));
 
                             // description in form of a table shoving down each task in the Milestone...
                             buf.AppendLine("<description>");
@@ -211,7 +211,7 @@ namespace ProjectLib
                                 string assigned = "";
                                 if (task.AssignedUser != null)
                                 {
-                                   assigned = task.AssignedUser.ToString();
+                                   assigned = SecurityElement.Escape(task.AssignedUser.ToString());
                                 }
                                 buf.AppendFormat(processHTML("<td class='assigned'>{0}</td>"), assigned);
                                 buf.AppendFormat(processHTML("<td class='completed'>{0}</td>"), task.Completed.ToString());

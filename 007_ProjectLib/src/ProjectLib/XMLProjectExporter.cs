@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 
 namespace ProjectLib
 {
@@ -153,14 +154,13 @@ namespace ProjectLib
 
                         buf.AppendFormat("<project id='{0}'>\n", project.Id.ToString());
                         // Project name, mission, milestone name, group, label names and user names
-                        // are written without entity escaping, unlike task names, notes and
-                        // comments.
-                        buf.AppendFormat("<name>{0}</name>\n", project.ProjectName);
-                        buf.AppendFormat("<vision>{0}</vision>\n", project.ProjectMission);
+                        // are escaped like task names, notes and comments.
+                        buf.AppendFormat("<name>{0}</name>\n", SecurityElement.Escape(project.ProjectName));
+                        buf.AppendFormat("<vision>{0}</vision>\n", SecurityElement.Escape(project.ProjectMission));
                         buf.AppendFormat("<index>{0}</index>\n", project.Index);
                         if (project.Owner != null)
                         {
-                            buf.AppendFormat("<owner id='{0}'>{1}</owner>\n", project.Owner.Id.ToString(), project.Owner.ToString());
+                            buf.AppendFormat("<owner id='{0}'>{1}</owner>\n", project.Owner.Id.ToString(), SecurityElement.Escape(project.Owner.ToString()));
                         }
 
                         // write milestones
@@ -176,11 +176,11 @@ namespace ProjectLib
                             MilestoneCountStruct counts = ms.MilestoneCounts;
 
                             buf.AppendFormat("<milestone id='{0}'>\n", ms.Id.ToString());
-                            buf.AppendFormat("<name>{0}</name>\n", ms.Name);
+                            buf.AppendFormat("<name>{0}</name>\n", SecurityElement.Escape(ms.Name));
                             // The "u" format gives a sortable universal pattern such as 2024-03-05
                             // 14:07:00Z; it does not convert the value to UTC first.
                             buf.AppendFormat("<due>{0}</due>\n", ms.Due.ToString("u"));
-                            buf.AppendFormat("<group>{0}</group>\n", ms.Tag);
+                            buf.AppendFormat("<group>{0}</group>\n", SecurityElement.Escape(Convert.ToString(ms.Tag)));
                             buf.AppendFormat("<lastmodified>{0}</lastmodified>\n", ms.LastModified.ToString("u"));
                             buf.AppendFormat("<index>{0}</index>\n", ms.Index);
                             buf.AppendFormat("<complete>{0}</complete>\n", counts.CompleteCount);
@@ -206,17 +206,17 @@ namespace ProjectLib
                                 buf.AppendFormat("<due>{0}</due>\n", task.Due.ToString("u"));
                                 buf.AppendFormat("<rating>{0}</rating>\n", task.Rating);
                                 buf.AppendFormat("<notes>{0}</notes>\n", strNotes);
-                                buf.AppendFormat("<key>{0}</key>\n", task.Key);
+                                buf.AppendFormat("<key>{0}</key>\n", SecurityElement.Escape(task.Key));
                                 if (task.AssignedUser != null)
                                 {
-                                    buf.AppendFormat("<assigned id='{0}'>{1}</assigned>\n", task.AssignedUser.Id.ToString(), task.AssignedUser.ToString());
+                                    buf.AppendFormat("<assigned id='{0}'>{1}</assigned>\n", task.AssignedUser.Id.ToString(), SecurityElement.Escape(task.AssignedUser.ToString()));
                                 }
                                 buf.AppendFormat("<createdon>{0}</createdon>\n", task.CreatedOn.ToString("u"));
                                 if (task.CreatedBy != null)
-                                    buf.AppendFormat("<createdby id='{1}'>{0}</createdby>\n", task.CreatedBy.ToString(), task.CreatedBy.Id.ToString());
+                                    buf.AppendFormat("<createdby id='{1}'>{0}</createdby>\n", SecurityElement.Escape(task.CreatedBy.ToString()), task.CreatedBy.Id.ToString());
                                 buf.AppendFormat("<lastmodified>{0}</lastmodified>\n", task.LastModified.ToString("u"));
                                 if (task.LastUpdatedBy != null)
-                                    buf.AppendFormat("<lastmodifiedby id='{1}'>{0}</lastmodifiedby>\n", task.LastUpdatedBy.ToString(), task.LastUpdatedBy.Id.ToString());
+                                    buf.AppendFormat("<lastmodifiedby id='{1}'>{0}</lastmodifiedby>\n", SecurityElement.Escape(task.LastUpdatedBy.ToString()), task.LastUpdatedBy.Id.ToString());
                                 // CompletedOn is written for every task, including ones not yet
                                 // completed.
                                 buf.AppendFormat("<completedon>{0}</completedon>\n", task.CompletedOn.ToString("u"));
@@ -229,7 +229,7 @@ namespace ProjectLib
 
                                 foreach (Label label in task.Labels)
                                 {
-                                    buf.AppendFormat("<label id='{0}'>{1}</label>\n", label.Id.ToString(), label.Name);
+                                    buf.AppendFormat("<label id='{0}'>{1}</label>\n", label.Id.ToString(), SecurityElement.Escape(label.Name));
                                 }
                                 buf.AppendLine("</labels>");
 
@@ -242,7 +242,7 @@ namespace ProjectLib
                                     buf.AppendFormat("<comment id='{0}'>\n", comment.Id.ToString());
                                     buf.AppendFormat("<text>{0}</text>\n", output2);
                                     if (comment.CreatedBy != null)
-                                        buf.AppendFormat("<createdby id='{1}'>{0}</createdby>\n", comment.CreatedBy.ToString(), comment.CreatedBy.Id.ToString());
+                                        buf.AppendFormat("<createdby id='{1}'>{0}</createdby>\n", SecurityElement.Escape(comment.CreatedBy.ToString()), comment.CreatedBy.Id.ToString());
                                     buf.AppendFormat("<createdon>{0}</createdon>\n", comment.CreatedOn.ToString("u"));
                                     buf.AppendLine("</comment>");
                                 }

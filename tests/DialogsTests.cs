@@ -1,0 +1,269 @@
+using System;
+using System.Windows.Forms;
+using ProjectLib;
+using ProjectManagerUI;
+using Xunit;
+
+namespace Tests
+{
+	// The dialogs of the main window (010) whose own rules carry a job, driven as the main window opens
+	// them: a modal dialog is answered by filling its controls and pressing its button once it shows.
+	public class DialogsTests
+	{
+		static ProjectManager NewManager()
+		{
+			ProjectManager.Instance = null;
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			manager.MakeDefaultLoggedIn();
+			return manager;
+		}
+
+		static T Control<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		// Answers the next dialog of type T that shows (ShowDialog runs its own loop, which goes idle).
+		static void Answer<T>(Action<T> answer) where T : Form
+		{
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					T form = open as T;
+					if (null != form && form.Visible)
+					{
+						Application.Idle -= idle;
+						answer(form);
+						return;
+					}
+				}
+			};
+			Application.Idle += idle;
+		}
+
+		// Answers the next message box (under Mono a MessageBoxForm) with the given result.
+		static void AnswerMessageBox(DialogResult result)
+		{
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+					{
+						Application.Idle -= idle;
+						open.DialogResult = result;
+						return;
+					}
+				}
+			};
+			Application.Idle += idle;
+		}
+
+		static void Press(Form form, string button)
+		{
+			Control<Button>(form, button).PerformClick();
+		}
+
+		[Fact]
+		public void AddProjectReturnsTheProjectTypedIntoFormProject()
+		{
+			ProjectManager manager = NewManager();
+			Answer<FormProject>(f =>
+			{
+				Control<TextBox>(f, "textBoxName").Text = "Website";
+				Control<TextBox>(f, "textBoxCode").Text = "W1";
+				Press(f, "buttonOK");
+			});
+
+			Project added = ProjectMainForm.AddProject(manager, null);
+
+			Assert.NotNull(added);
+			Assert.Equal("Website", added.ProjectName);
+			Assert.Equal("W1", added.ProjectCode);
+			Assert.Same(manager.LoggedInUser, added.Owner);
+			Assert.Contains(added, manager.GetProjectList());
+		}
+
+		[Fact]
+		public void EditProjectWritesTheFieldsBackAndAnArchivedCurrentProjectGoesBackToTheOverview()
+		{
+			ProjectManager manager = NewManager();
+			Project project = manager.AddProject("Old");
+			manager.CurrentProject = project;
+			manager.Dirty = false;
+			Answer<FormProject>(f =>
+			{
+				Assert.Equal("Old", Control<TextBox>(f, "textBoxName").Text);
+				Control<TextBox>(f, "textBoxName").Text = "New";
+				Control<TextBox>(f, "textBoxMission").Text = "Ship it";
+				Control<DateTimePicker>(f, "dateTimePickerFinish").Value = new DateTime(2030, 1, 31);
+				Control<CheckBox>(f, "checkBoxArchived").Checked = true;
+				Press(f, "buttonOK");
+			});
+
+			ProjectMainForm.EditProject(manager, null, project, EditModeType.Edit);
+
+			Assert.Equal("New", project.ProjectName);
+			Assert.Equal("Ship it", project.ProjectMission);
+			Assert.Equal(new DateTime(2030, 1, 31), project.ProjectFinishDate);
+			Assert.True(project.Archived);
+			Assert.Null(manager.CurrentProject);
+			Assert.True(manager.Dirty);
+		}
+
+		[Fact]
+		public void FormProjectCancelAndReadOnlyChangeNothing()
+		{
+			ProjectManager manager = NewManager();
+			Project project = manager.AddProject("Kept");
+			Answer<FormProject>(f =>
+			{
+				Control<TextBox>(f, "textBoxName").Text = "Changed";
+				Press(f, "buttonCancel");
+			});
+			ProjectMainForm.EditProject(manager, null, project, EditModeType.Edit);
+			Assert.Equal("Kept", project.ProjectName);
+
+			Answer<FormProject>(f =>
+			{
+				Assert.False(Control<Button>(f, "buttonOK").Visible);
+				Assert.True(Control<TextBox>(f, "textBoxName").ReadOnly);
+				Press(f, "buttonCancel");
+			});
+			ProjectMainForm.EditProject(manager, null, project, EditModeType.ReadOnly);
+			Assert.Equal("Kept", project.ProjectName);
+		}
+
+		[Fact]
+		public void AddMilestoneUsesTheDefaultDueDateAndTheLabelFilter()
+		{
+			ProjectManager manager = NewManager();
+			Project project = manager.AddProject("P");
+			ProjectLib.Label filter = manager.AddLabel("release");
+			DateTime due = new DateTime(2031, 5, 6);
+			Answer<FormMilestone>(f =>
+			{
+				Assert.Equal(due, Control<DateTimePicker>(f, "dateTimePickerDue").Value.Date);
+				Control<TextBox>(f, "textBoxName").Text = "Beta";
+				Press(f, "buttonOK");
+			});
+
+			Milestone added = ProjectMainForm.AddMilestone(manager, project, filter, EditModeType.Edit, due);
+
+			Assert.Equal("Beta", added.Name);
+			Assert.Equal(due, added.Due);
+			Assert.True(added.HasLabel(filter));
+			Assert.True(project.Milestones.ContainsKey(added.Id));
+		}
+
+		[Fact]
+		public void FormLabelsAddsRenamesAndDeletesLabelsAndRaisesLabelChanged()
+		{
+			ProjectManager manager = NewManager();
+			Milestone milestone = manager.AddProject("P").AddMilestone("M", DateTime.Today);
+			Task task = milestone.AddTask("T", manager.LoggedInUser);
+			int changes = 0;
+
+			using (FormLabels form = new FormLabels())
+			{
+				form.EditMode = EditModeType.Edit;
+				form.LabelChanged += delegate { changes++; };
+				form.Manager = manager;
+				form.Show();
+
+				Control<TextBox>(form, "textBoxName").Text = "bug";
+				Press(form, "buttonAdd");
+				ProjectLib.Label label = Assert.Single(manager.GetLabelList());
+				Assert.Equal("bug", label.Name);
+
+				// a second label of the same name is refused
+				AnswerMessageBox(DialogResult.OK);
+				Press(form, "buttonAdd");
+				Assert.Single(manager.GetLabelList());
+
+				Control<TextBox>(form, "textBoxName").Text = "defect";
+				Press(form, "buttonRename");
+				Assert.Equal("defect", label.Name);
+
+				// deleting takes the label off the items that carry it
+				task.AddLabel(label);
+				Control<ListBox>(form, "listBoxLabels").SelectedItem = label;
+				AnswerMessageBox(DialogResult.OK);
+				Press(form, "buttonDelete");
+				Assert.Empty(manager.GetLabelList());
+				Assert.False(task.HasLabel(label));
+				form.Close();
+			}
+			Assert.Equal(3, changes);
+		}
+
+		[Fact]
+		public void FormLabelSelectAppliesTheTickedLabels()
+		{
+			ProjectManager manager = NewManager();
+			ProjectLib.Label bug = manager.AddLabel("bug");
+			ProjectLib.Label feature = manager.AddLabel("feature");
+			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", manager.LoggedInUser);
+			task.AddLabel(bug);
+
+			FormLabelSelect select = new FormLabelSelect();
+			select.Manager = manager;
+			select.SetSelection(task);
+			Answer<FormLabelSelect>(f =>
+			{
+				CheckedListBox list = Control<CheckedListBox>(f, "checkedListBoxLabels");
+				Assert.True(list.GetItemChecked(list.Items.IndexOf(bug)));
+				list.SetItemChecked(list.Items.IndexOf(bug), false);
+				list.SetItemChecked(list.Items.IndexOf(feature), true);
+				Press(f, "buttonOK");
+			});
+			Assert.Equal(DialogResult.OK, select.ShowDialog());
+			select.ApplySelection(task);
+
+			Assert.False(task.HasLabel(bug));
+			Assert.True(task.HasLabel(feature));
+		}
+
+		[Fact]
+		public void FormUserRefusesATakenUserNameAndFormPasswordNeedsTheCurrentPassword()
+		{
+			ProjectManager manager = NewManager();
+			User ann = new User { UserName = "ann", Password = "old" };
+			manager.AddUser(ann);
+
+			FormUser add = new FormUser { Manager = manager, User = null, Mode = EditModeType.Edit };
+			Answer<FormUser>(f =>
+			{
+				Control<TextBox>(f, "textBoxUserName").Text = "ANN";
+				AnswerMessageBox(DialogResult.OK);
+				Press(f, "buttonOK");
+				Assert.True(f.Visible);
+				Control<TextBox>(f, "textBoxUserName").Text = "bob";
+				Press(f, "buttonOK");
+			});
+			Assert.Equal(DialogResult.OK, add.ShowDialog());
+			Assert.Equal("bob", add.User.UserName);
+			Assert.Same(manager.DefaultRole, add.User.Role);
+
+			FormPassword password = new FormPassword { User = ann };
+			Answer<FormPassword>(f =>
+			{
+				Control<TextBox>(f, "textBoxOld").Text = "wrong";
+				Control<TextBox>(f, "textBoxNew").Text = "new";
+				Control<TextBox>(f, "textBoxConfirm").Text = "new";
+				AnswerMessageBox(DialogResult.OK);
+				Press(f, "buttonOK");
+				Assert.Equal("old", ann.Password);
+				Control<TextBox>(f, "textBoxOld").Text = "old";
+				Press(f, "buttonOK");
+			});
+			Assert.Equal(DialogResult.OK, password.ShowDialog());
+			Assert.Equal("new", ann.Password);
+			Assert.Same(ann, manager.AuthenticateUser(new User { UserName = "ann", Password = "new" }));
+		}
+	}
+}

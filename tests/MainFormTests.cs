@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using ProjectLib;
+using ProjectManagerUI;
+using ProjectSettings;
+using ProjectSources;
+using SettingsLib;
+using Xunit;
+
+namespace Tests
+{
+	// The main window (010): the program started over a project file, and the rules of its static
+	// operations that the menus, the tree and the views call.
+	public class MainFormTests
+	{
+		const string MainTitle = "Project Manager .NET";
+
+		static string TempDir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		// The program folder (build/app) lies beside the tests' folder (build/tests).
+		static string ProgramFolder()
+		{
+			string tests = Path.GetDirectoryName(new Uri(typeof(MainFormTests).Assembly.CodeBase).LocalPath);
+			return Path.GetFullPath(Path.Combine(tests, "..", "app"));
+		}
+
+		[Fact]
+		public void ProgramOpensAFileSavedByTheFileStoreAndClosesCleanly()
+		{
+			// A copy of the program folder, so the settings the program writes stay out of the build.
+			string dir = TempDir();
+			string app = Path.Combine(dir, "app");
+			Directory.CreateDirectory(app);
+			foreach (string f in Directory.GetFiles(ProgramFolder()))
+			{
+				string name = Path.GetFileName(f);
+				if (name.EndsWith(".dat") && name != "pmconf.dat") continue;
+				File.Copy(f, Path.Combine(app, name));
+			}
+
+			string file = Path.Combine(dir, "plan.pmd");
+			ProjectManager manager = new ProjectManager();
+			Project project = manager.AddProject("Alpha");
+			Milestone milestone = project.AddMilestone("M1", DateTime.Now.Date.AddDays(7));
+			milestone.AddTask("T1", manager.DefaultUser);
+			FileProjectSource source = new FileProjectSource();
+			source.FileName = file;
+			source.FilePath = dir;
+			source.ProjectStore.SaveProject(manager);
+
+			ProcessStartInfo start = new ProcessStartInfo("mono", "ProjectManagerUI.exe \"" + file + "\"");
+			start.WorkingDirectory = app;
+			start.UseShellExecute = false;
+			start.EnvironmentVariables["MONO_IOMAP"] = "all";
+			Process program = Process.Start(start);
+			try
+			{
+				// The window is up and the file loaded (the store locks it on load).
+				DateTime until = DateTime.Now.AddSeconds(120);
+				while (DateTime.Now < until && !program.HasExited && !(X11.Find(MainTitle) && File.Exists(file + ".lck")))
+					Thread.Sleep(250);
+				Assert.False(program.HasExited, "the program ended at start");
+				Assert.True(File.Exists(file + ".lck"), "the file given on the command line was not loaded");
+				Thread.Sleep(2000);
+
+				// Closing the window (as the window manager does) runs FormClosing/FormClosed.
+				Assert.True(X11.Close(MainTitle));
+				Assert.True(program.WaitForExit(60000), "the window did not close");
+				Assert.Equal(0, program.ExitCode);
+			}
+			finally
+			{
+				if (!program.HasExited) program.Kill();
+			}
+
+			// On close the lock is released and the open file is kept as the last source.
+			Assert.False(File.Exists(file + ".lck"));
+			ProjectConnectionSettings connections = (ProjectConnectionSettings)new ProjectSettingsManager().Load(Path.Combine(app, "connections.dat"));
+			FileProjectSource last = connections.LastSource as FileProjectSource;
+			Assert.NotNull(last);
+			Assert.Equal(file, last.FileName);
+			Assert.True(File.Exists(Path.Combine(app, "settings.dat")));
+		}
+
+		static ProjectManager Plan(out Project project, out Milestone milestone, out Task task)
+		{
+			ProjectManager manager = new ProjectManager();
+			project = manager.AddProject("Alpha");
+			milestone = project.AddMilestone("M1", DateTime.Now.Date.AddDays(7));
+			task = milestone.AddTask("T1", manager.DefaultUser);
+			return manager;
+		}
+
+		[Fact]
+		public void ClonesAreCopiesNamedCopyAddedBesideTheOriginal()
+		{
+			Project project; Milestone milestone; Task task;
+			ProjectManager manager = Plan(out project, out milestone, out task);
+
+			Project projectCopy = ProjectMainForm.CloneProject(manager, project);
+			Assert.Equal("Alpha - Copy", projectCopy.ProjectName);
+			Assert.NotEqual(project.Id, projectCopy.Id);
+			Assert.Equal(2, manager.GetProjectList().Count);
+
+			Milestone milestoneCopy = ProjectMainForm.CloneMilestone(project, milestone);
+			Assert.Equal("M1 - Copy", milestoneCopy.Name);
+			Assert.True(project.Milestones.ContainsKey(milestoneCopy.Id));
+			Assert.Equal(1, milestoneCopy.TaskList.Count);
+
+			List<EditType> reported = new List<EditType>();
+			Task taskCopy = ProjectMainForm.CloneTask(milestone, milestone.TaskList, task, delegate(Task t, EditType type) { reported.Add(type); });
+			Assert.Equal("T1 - Copy", taskCopy.TaskName);
+			Assert.True(milestone.TaskList.ContainsKey(taskCopy.Id));
+			Assert.Equal(new List<EditType> { EditType.Modify }, reported);
+
+			// With a task as lister the copy becomes its subtask.
+			Task subCopy = ProjectMainForm.CloneTask(task, task.SubTasks, taskCopy, null);
+			Assert.Contains(subCopy, task.SubTasks);
+			Assert.True(subCopy.IsSubTask());
+		}
+
+		[Fact]
+		public void RatingClockAndAssignmentOperationsChangeTheTask()
+		{
+			Project project; Milestone milestone; Task task;
+			ProjectManager manager = Plan(out project, out milestone, out task);
+			manager.MakeDefaultLoggedIn();
+			int rating = task.Rating;
+
+			ProjectMainForm.IncreaseRating(manager, task);
+			Assert.Equal(rating + 1, task.Rating);
+			ProjectMainForm.DecreaseRating(manager, task);
+			ProjectMainForm.DecreaseRating(manager, task);
+			Assert.Equal(rating - 1, task.Rating);
+
+			Assert.False(task.IsClockedIn());
+			ProjectMainForm.ClockInOut(manager, task);
+			Assert.True(task.IsClockedIn());
+			ProjectMainForm.ClockInOut(manager, task);
+			Assert.False(task.IsClockedIn());
+
+			task.AssignedUser = manager.DefaultUser;
+			ProjectMainForm.ClearAssignments(manager, task, EditModeType.Edit);
+			Assert.Null(task.AssignedUser);
+
+			// Without a manager or a task the operations do nothing.
+			ProjectMainForm.IncreaseRating(null, task);
+			ProjectMainForm.ClockInOut(manager, null);
+			Assert.Null(ProjectMainForm.AddProject(null, new List<IAttachment>()));
+			Assert.Equal(rating - 1, task.Rating);
+		}
+
+		[Fact]
+		public void AFormLeftOffTheScreenIsMovedBackOntoIt()
+		{
+			using (Form form = new Form())
+			{
+				form.StartPosition = FormStartPosition.Manual;
+				form.Location = new Point(-5000, 40);
+				ProjectMainForm.EnsureFormVisible(form);
+				Rectangle area = Screen.FromControl(form).WorkingArea;
+				Assert.Equal(new Point(area.X, area.Y), form.Location);
+
+				// Only the left edge is checked: a form inside the area keeps its place.
+				form.Location = new Point(area.X + 10, area.Y + 20);
+				ProjectMainForm.EnsureFormVisible(form);
+				Assert.Equal(new Point(area.X + 10, area.Y + 20), form.Location);
+			}
+		}
+
+		[Fact]
+		public void FormsThatReadTheirIconAndImagesFromResourcesOpen()
+		{
+			// No image ships: the designers read their icon and image list from an empty resource
+			// set (null) and their button images from blank placeholders. (The overview tree, which
+			// needs the main window's settings, opens with the window in the start test.)
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			List<Control> made = new List<Control>();
+			try
+			{
+				made.Add(new FormSettings());
+				made.Add(new FormTask());
+				made.Add(new FormTaskSearch());
+				made.Add(new FormTaskSelector());
+				made.Add(new FormTaskSummaryFloat());
+				made.Add(new FormUsers());
+				// Each one is built with its controls (it threw before, without resources).
+				Assert.All(made, control => Assert.NotEmpty(control.Controls));
+			}
+			finally
+			{
+				foreach (Control control in made) control.Dispose();
+			}
+		}
+
+		// The tests drive the program's window through the X server the tests run on (xvfb-run),
+		// by its title, as a window manager would.
+		static class X11
+		{
+			[DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+			[DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+			[DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+			[DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+			[DllImport("libX11")] static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+			[DllImport("libX11")] static extern int XFree(IntPtr data);
+			[DllImport("libX11")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+			[DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
+			[DllImport("libX11")] static extern int XFlush(IntPtr display);
+
+			[StructLayout(LayoutKind.Sequential)]
+			struct XClientMessageEvent
+			{
+				public int type;
+				public IntPtr serial;
+				public int send_event;
+				public IntPtr display;
+				public IntPtr window;
+				public IntPtr message_type;
+				public int format;
+				public IntPtr l0, l1, l2, l3, l4;
+			}
+
+			static IntPtr find(IntPtr display, IntPtr window, string title)
+			{
+				IntPtr name;
+				if (XFetchName(display, window, out name) != 0 && name != IntPtr.Zero)
+				{
+					string text = Marshal.PtrToStringAnsi(name);
+					XFree(name);
+					if (text == title) return window;
+				}
+				IntPtr root, parent, children;
+				int count;
+				if (XQueryTree(display, window, out root, out parent, out children, out count) == 0) return IntPtr.Zero;
+				try
+				{
+					for (int i = 0; i < count; i++)
+					{
+						IntPtr found = find(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), title);
+						if (found != IntPtr.Zero) return found;
+					}
+				}
+				finally
+				{
+					if (children != IntPtr.Zero) XFree(children);
+				}
+				return IntPtr.Zero;
+			}
+
+			public static bool Find(string title)
+			{
+				IntPtr display = XOpenDisplay(IntPtr.Zero);
+				if (display == IntPtr.Zero) return false;
+				try { return find(display, XDefaultRootWindow(display), title) != IntPtr.Zero; }
+				finally { XCloseDisplay(display); }
+			}
+
+			// Sends WM_DELETE_WINDOW, the close request of the window's close box.
+			public static bool Close(string title)
+			{
+				IntPtr display = XOpenDisplay(IntPtr.Zero);
+				if (display == IntPtr.Zero) return false;
+				try
+				{
+					IntPtr window = find(display, XDefaultRootWindow(display), title);
+					if (window == IntPtr.Zero) return false;
+					XClientMessageEvent e = new XClientMessageEvent();
+					e.type = 33; // ClientMessage
+					e.window = window;
+					e.format = 32;
+					e.message_type = XInternAtom(display, "WM_PROTOCOLS", false);
+					e.l0 = XInternAtom(display, "WM_DELETE_WINDOW", false);
+					XSendEvent(display, window, false, IntPtr.Zero, ref e);
+					XFlush(display);
+					return true;
+				}
+				finally { XCloseDisplay(display); }
+			}
+		}
+	}
+}

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using ProjectLib;
+using ProjectSettings;
+using ProjectSources;
+using SettingsLib;
+using Xunit;
+
+namespace Tests
+{
+	// The local project file (FileProjectStore through FileProjectSource), its .lck lock, the sources
+	// kept in connections.dat, and the pmconf.dat the build puts beside the program.
+	public class SourcesTests
+	{
+		public SourcesTests()
+		{
+			// The store's session is this client's ID, which the program keeps in settings.dat.
+			if (ProjectManagerSettings.Settings.ClientID == Guid.Empty)
+				ProjectManagerSettings.Settings.ClientID = Guid.NewGuid();
+		}
+
+		static string TempFile(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return Path.Combine(dir, name);
+		}
+
+		static FileProjectSource Source(string file)
+		{
+			FileProjectSource source = new FileProjectSource();
+			source.FileName = file;
+			source.FilePath = Path.GetDirectoryName(file);
+			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
+			return source;
+		}
+
+		[Fact]
+		public void ProjectFileIsSavedCompressedAndLoadedBack()
+		{
+			string file = TempFile("plan.pmd");
+			ProjectManager manager = new ProjectManager();
+			manager.Name = "Plan";
+			manager.AddProject("Build the shed");
+			FileProjectSource source = Source(file);
+			source.ProjectStore.SaveProject(manager);
+
+			// On disk the file is the compressed BinaryFormatter data (GZip).
+			byte[] data = File.ReadAllBytes(file);
+			Assert.Equal(0x1f, data[0]);
+			Assert.Equal(0x8b, data[1]);
+
+			ProjectManager loaded = Source(file).ProjectStore.LoadProject();
+			Assert.Equal(manager.Id, loaded.Id);
+			Assert.Equal("Plan", loaded.Name);
+			Assert.Equal(file, loaded.FileName);
+			Assert.Contains(loaded.GetProjectList(), p => p.ProjectName == "Build the shed");
+		}
+
+		[Fact]
+		public void LoadTakesTheLockAndAnotherSessionIsRefused()
+		{
+			string file = TempFile("locked.pmd");
+			FileProjectSource mine = Source(file);
+			mine.ProjectStore.SaveProject(new ProjectManager());
+			ProjectManager manager = mine.ProjectStore.LoadProject();
+			Assert.True(File.Exists(file + ".lck"));
+			Assert.True(mine.ProjectStore.HasLock());
+			mine.ProjectStore.SaveProject(manager);
+
+			// Another client opening the same file sees the lock, does not hold it, may not save.
+			FileProjectSource other = Source(file);
+			other.ProjectStore.SessionID = Guid.NewGuid();
+			Assert.NotNull(other.ProjectStore.LoadProject());
+			Assert.True(other.ProjectStore.Locked);
+			Assert.False(other.ProjectStore.HasLock());
+			Assert.Equal(mine.ProjectStore.SessionID, other.ProjectStore.LockInfo.LockToken);
+			Exception refused = Assert.Throws<Exception>(() => other.ProjectStore.SaveProject(manager));
+			Assert.Equal("Do not have lock on file.", refused.Message);
+			Assert.False(other.ProjectStore.Unlock(false));
+
+			// Closing releases it.
+			Assert.True(mine.ProjectStore.Unlock(false));
+			Assert.False(File.Exists(file + ".lck"));
+		}
+
+		[Fact]
+		public void NewProjectLeavesNoLockFile()
+		{
+			// A new project has no file yet: no lock is written (it once went to a file named ".lck").
+			FileProjectSource source = new FileProjectSource();
+			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
+			Assert.NotNull(source.ProjectStore.NewProject("New Project"));
+			Assert.False(File.Exists(".lck"));
+			Assert.False(source.ProjectStore.Locked);
+		}
+
+		[Fact]
+		public void SourcesSurviveConnectionsFile()
+		{
+			string file = TempFile("connections.dat");
+			ProjectConnectionSettings settings = new ProjectConnectionSettings();
+			FileProjectSource source = new FileProjectSource();
+			source.SourceName = "Shared";
+			source.FilePath = Path.GetDirectoryName(file);
+			source.FileName = Path.Combine(source.FilePath, "plan.pmd");
+			settings.Sources.Add(source);
+			settings.LastSource = source;
+			PMFileInformation favorite = new PMFileInformation();
+			favorite.FileName = source.FileName;
+			favorite.Source = source;
+			settings.Favorites.Add(favorite);
+			ProjectSettingsManager man = new ProjectSettingsManager();
+			Assert.True(man.Save(settings, file));
+
+			ProjectConnectionSettings loaded = (ProjectConnectionSettings)man.Load(file);
+			FileProjectSource back = (FileProjectSource)loaded.Sources[0];
+			Assert.Same(back, loaded.LastSource);
+			Assert.Same(back, loaded.Favorites[0].Source);
+			Assert.Equal(source.Id, back.Id);
+			Assert.Equal("Shared", back.SourceName);
+			Assert.Equal(source.FileName, back.SelectedProjectFile);
+			Assert.NotNull(back.ProjectStore);
+			Assert.Same(back, back.ProjectStore.Source);
+		}
+
+		[Fact]
+		public void BuildPutsPmconfBesideTheProgram()
+		{
+			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "app", "pmconf.dat");
+			BasicSettings conf = (BasicSettings)new ProjectSettingsManager().Load(file);
+			Assert.Equal(1, conf.GetInteger("Major", 0));
+			Assert.Equal(15, conf.GetInteger("Trial", 0));
+			Assert.Equal("", conf.GetString("FFA1B0", "x"));
+			Assert.Equal("", conf.GetString("X65aj90", "x"));
+		}
+	}
+}
