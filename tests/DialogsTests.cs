@@ -265,5 +265,77 @@ namespace Tests
 			Assert.Equal("new", ann.Password);
 			Assert.Same(ann, manager.AuthenticateUser(new User { UserName = "ann", Password = "new" }));
 		}
+
+		[Fact]
+		public void TheWizardHandsOverItsAnswersAndOpensOnlyAnExistingFile()
+		{
+			FormAddProjectWizard wizard = new FormAddProjectWizard();
+			Answer<FormAddProjectWizard>(f =>
+			{
+				Assert.False(Control<Button>(f, "buttonFinish").Enabled);
+				Press(f, "buttonNext");
+				Control<TextBox>(f, "textBoxMission").Text = "Mission";
+				Press(f, "buttonNext");
+				Control<TextBox>(f, "textBoxMilestoneName").Text = "M1";
+				Control<DateTimePicker>(f, "dateTimePickerMilestoneDue").Value = new DateTime(2032, 2, 2);
+				Press(f, "buttonNext");
+				Control<TextBox>(f, "textBoxTaskName").Text = "T1";
+				Control<TextBox>(f, "textBoxTaskNotes").Text = "Notes";
+				Press(f, "buttonFinish");
+			});
+			Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+			Assert.True(wizard.NewProject);
+			Assert.Equal("Mission", wizard.MissionStatement);
+			Assert.Equal("M1", wizard.MilestoneName);
+			Assert.Equal(new DateTime(2032, 2, 2), wizard.MilestoneDueDate);
+			Assert.Equal("T1", wizard.TaskName);
+			Assert.Equal("Notes", wizard.TaskNotes);
+
+			string file = System.IO.Path.GetTempFileName();
+			FormAddProjectWizard open = new FormAddProjectWizard();
+			Answer<FormAddProjectWizard>(f =>
+			{
+				Control<RadioButton>(f, "radioButtonOpen").Checked = true;
+				Control<TextBox>(f, "textBoxFile").Text = file + ".missing";
+				AnswerMessageBox(DialogResult.OK);
+				Press(f, "buttonFinish");
+				Assert.True(f.Visible);
+				Control<TextBox>(f, "textBoxFile").Text = file;
+				Press(f, "buttonFinish");
+			});
+			Assert.Equal(DialogResult.OK, open.ShowDialog());
+			Assert.False(open.NewProject);
+			Assert.Equal(file, open.Info.FileName);
+			System.IO.File.Delete(file);
+		}
+
+		[Fact]
+		public void FormClockEventsAddsAndDeletesEventsOfTheTask()
+		{
+			ProjectManager manager = NewManager();
+			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", manager.LoggedInUser);
+			manager.Dirty = false;
+
+			FormClockEvents events = new FormClockEvents { Clockable = task, Mode = EditModeType.Edit };
+			Answer<FormClockEvents>(f =>
+			{
+				Control<DateTimePicker>(f, "dateTimePickerIn").Value = new DateTime(2030, 1, 1, 9, 0, 0);
+				Control<DateTimePicker>(f, "dateTimePickerOut").Value = new DateTime(2030, 1, 1, 11, 30, 0);
+				Press(f, "buttonAdd");
+				Assert.Equal(TimeSpan.FromMinutes(150), task.GetClockDuration());
+				Press(f, "buttonAdd");
+				ListView list = Control<ListView>(f, "listViewEvents");
+				Assert.Equal(2, list.Items.Count);
+				list.Items[0].Selected = true;
+				AnswerMessageBox(DialogResult.OK);
+				Press(f, "buttonDelete");
+				Assert.Single(task.GetClockEvents());
+				Press(f, "buttonClose");
+			});
+			events.ShowDialog();
+
+			Assert.Equal(TimeSpan.FromMinutes(150), task.GetClockDuration());
+			Assert.True(manager.Dirty);
+		}
 	}
 }

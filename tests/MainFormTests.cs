@@ -217,6 +217,12 @@ namespace Tests
 			[DllImport("libX11")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
 			[DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
 			[DllImport("libX11")] static extern int XFlush(IntPtr display);
+			[DllImport("libX11")] static extern IntPtr XSetErrorHandler(ErrorHandler handler);
+
+			// A window may go away while the tree is walked; Xlib's default handler would end the
+			// process on that BadWindow error, so errors are ignored.
+			delegate int ErrorHandler(IntPtr display, IntPtr error);
+			static readonly ErrorHandler ignore = delegate(IntPtr display, IntPtr error) { return 0; };
 
 			[StructLayout(LayoutKind.Sequential)]
 			struct XClientMessageEvent
@@ -258,9 +264,15 @@ namespace Tests
 				return IntPtr.Zero;
 			}
 
+			static IntPtr open()
+			{
+				XSetErrorHandler(ignore);
+				return XOpenDisplay(IntPtr.Zero);
+			}
+
 			public static bool Find(string title)
 			{
-				IntPtr display = XOpenDisplay(IntPtr.Zero);
+				IntPtr display = open();
 				if (display == IntPtr.Zero) return false;
 				try { return find(display, XDefaultRootWindow(display), title) != IntPtr.Zero; }
 				finally { XCloseDisplay(display); }
@@ -269,7 +281,7 @@ namespace Tests
 			// Sends WM_DELETE_WINDOW, the close request of the window's close box.
 			public static bool Close(string title)
 			{
-				IntPtr display = XOpenDisplay(IntPtr.Zero);
+				IntPtr display = open();
 				if (display == IntPtr.Zero) return false;
 				try
 				{

@@ -19,13 +19,14 @@ namespace Tests
 	// from a timer running inside the dialog's own message loop, as a user would answer them.
 	public class ReportsExportsTests
 	{
-		static readonly string Dir = Path.Combine(Path.GetTempPath(), "pm-reports-tests");
+		static readonly string Dir = Path.Combine(Path.GetTempPath(), "pm-reports-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
 		class Driver : IDisposable
 		{
 			readonly Timer _timer = new Timer();
 			readonly List<Func<Form, bool>> _handlers = new List<Func<Form, bool>>();
 			readonly HashSet<Form> _done = new HashSet<Form>();
+			readonly DateTime _giveUp = DateTime.Now.AddSeconds(30);
 
 			public Driver()
 			{
@@ -34,6 +35,8 @@ namespace Tests
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 						if (f.Visible && !_done.Contains(f) && _handlers.Any(h => h(f))) _done.Add(f);
+						// a dialog nobody answers fails the test instead of hanging the run
+						else if (f.Modal && DateTime.Now > _giveUp) f.DialogResult = DialogResult.Cancel;
 				};
 				_timer.Start();
 			}
@@ -44,13 +47,14 @@ namespace Tests
 				return this;
 			}
 
-			// the framework's file dialog: types the name and presses Save/Open; message boxes: "No"/"OK"
+			// the framework's file dialog: types the name and presses Save/Open (after this tick, so a
+			// prompt it opens is answered too); message boxes: "No"/"OK"
 			public Driver File(string path)
 			{
 				return On("DialogForm", f =>
 				{
 					foreach (ComboBox cb in All<ComboBox>(f).Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList)) cb.Text = path;
-					(Button(f, "Save") ?? Button(f, "Open")).PerformClick();
+					f.BeginInvoke((MethodInvoker)delegate { (Button(f, "Save") ?? Button(f, "Open")).PerformClick(); });
 				}).On("MessageBoxForm", f => (Button(f, "No") ?? Button(f, "OK")).PerformClick());
 			}
 

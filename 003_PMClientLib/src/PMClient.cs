@@ -411,6 +411,15 @@ namespace PMClientLib
 
                     t.startReconnectThread();
                 }
+                catch (RemotingException e)
+                {
+                    // Mono reports a refused or broken connection this way
+                    System.Diagnostics.Trace.WriteLine("PMClient remoting exception : " + e.Message);
+
+                    t._connected = false;
+
+                    t.startReconnectThread();
+                }
                 catch (Exception e)
                 {
                     System.Diagnostics.Trace.WriteLine("PMClient exception : " + e.Message);
@@ -484,7 +493,9 @@ namespace PMClientLib
 
                     _manager = Remoter.GetProjectManager(pm, _securityKey);
 
-                    _manager.ProjectDataChanged += new ProjectDataChangedEvent(_manager_ProjectDataChanged);
+                    // a new file is not on the server until SendNewProjectFile has posted it
+                    if (null != _manager)
+                        _manager.ProjectDataChanged += new ProjectDataChangedEvent(_manager_ProjectDataChanged);
 
                     _stopped = false;
 

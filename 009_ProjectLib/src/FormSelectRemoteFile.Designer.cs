@@ -28,6 +28,7 @@ namespace ProjectLib
             this.buttonAddFavorite = new System.Windows.Forms.Button();
             this.buttonRemoveFavorite = new System.Windows.Forms.Button();
             this.buttonLocal = new System.Windows.Forms.Button();
+            this.buttonNew = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -80,6 +81,17 @@ namespace ProjectLib
             this.buttonLocal.UseVisualStyleBackColor = true;
             this.buttonLocal.Click += new System.EventHandler(this.buttonLocal_Click);
             // 
+            // buttonNew
+            // 
+            this.buttonNew.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonNew.Location = new System.Drawing.Point(254, 280);
+            this.buttonNew.Name = "buttonNew";
+            this.buttonNew.Size = new System.Drawing.Size(118, 23);
+            this.buttonNew.TabIndex = 6;
+            this.buttonNew.Text = "New File...";
+            this.buttonNew.UseVisualStyleBackColor = true;
+            this.buttonNew.Click += new System.EventHandler(this.buttonNew_Click);
+            // 
             // buttonOK
             // 
             this.buttonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -113,6 +125,7 @@ namespace ProjectLib
             this.Controls.Add(this.buttonAddFavorite);
             this.Controls.Add(this.buttonRemoveFavorite);
             this.Controls.Add(this.buttonLocal);
+            this.Controls.Add(this.buttonNew);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
             this.MaximizeBox = false;
@@ -133,6 +146,7 @@ namespace ProjectLib
         private System.Windows.Forms.Button buttonAddFavorite;
         private System.Windows.Forms.Button buttonRemoveFavorite;
         private System.Windows.Forms.Button buttonLocal;
+        private System.Windows.Forms.Button buttonNew;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.Button buttonCancel;
     }

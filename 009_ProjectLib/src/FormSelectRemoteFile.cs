@@ -73,6 +73,7 @@ namespace ProjectLib
             foreach (PMSourceInformation info in _sources)
             {
                 TreeNode sourceNode = treeViewFiles.Nodes.Add(null == info.Source ? "" : info.Source.SourceName);
+                sourceNode.Tag = info;
                 if (null != info.Files)
                 {
                     foreach (PMFileInformation file in info.Files)
@@ -103,6 +104,7 @@ namespace ProjectLib
             buttonOK.Enabled = null != file;
             buttonAddFavorite.Enabled = null != file && !_favorites.Contains(file);
             buttonRemoveFavorite.Enabled = null != file && _favorites.Contains(file);
+            buttonNew.Enabled = null != treeViewFiles.SelectedNode && treeViewFiles.SelectedNode.Tag is PMSourceInformation;
         }
 
         private void treeViewFiles_AfterSelect(object sender, TreeViewEventArgs e)
@@ -136,6 +138,36 @@ namespace ProjectLib
                 _selected.FileName = dlgOpen.FileName;
                 _selected.ProjectFileName = Path.GetFileName(dlgOpen.FileName);
                 _localOpen = true;
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+
+        /// <summary>
+        /// Makes a new file through the selected source's store (which asks for its names and loads
+        /// it) and selects it, so the caller opens it from that source.
+        /// </summary>
+        private void buttonNew_Click(object sender, EventArgs e)
+        {
+            IProjectSource source = (treeViewFiles.SelectedNode.Tag as PMSourceInformation).Source;
+            ProjectManager manager = source.ProjectStore.NewProject(TSGlobalize.Localizer.Instance.Translate("New Project"));
+            if (null != manager)
+            {
+                _selected = new PMFileInformation();
+                _selected.DataID = manager.Id;
+                _selected.Source = source;
+                // Closing the store finishes sending the new file, so the source lists it.
+                source.ProjectStore.CloseProject();
+                PMSourceInformation info = source.GetProjectFiles();
+                if (null != info.Files)
+                {
+                    foreach (PMFileInformation file in info.Files)
+                    {
+                        if (file.DataID == manager.Id)
+                            _selected = file;
+                    }
+                }
+                _localOpen = false;
                 DialogResult = DialogResult.OK;
                 Close();
             }

@@ -45,6 +45,8 @@ namespace ProjectLib
 			_taskName = name;
 			_start = DateTime.Today;
 			_due = DateTime.Today;
+			// The task form's recurrence field starts at one day.
+			_recurrenceDays = 1;
 			if (null != createdBy)
 			{
 				CreatedBy = createdBy;

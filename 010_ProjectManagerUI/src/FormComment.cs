@@ -8,7 +8,8 @@ namespace ProjectManagerUI
 {
 	/// <summary>
 	/// Writes or shows one comment. A null Comment makes a new one, created by the logged-in user,
-	/// which the caller then adds to its commentable; an existing comment takes the text on OK.
+	/// which the caller then adds to its commentable; an existing comment takes the text on OK and
+	/// posts the change.
 	/// </summary>
 	public partial class FormComment : Form
 	{
@@ -60,13 +61,16 @@ namespace ProjectManagerUI
 			if ( DialogResult != DialogResult.OK )
 				return;
 
-			if ( null == _comment )
+			bool added = ( null == _comment );
+			if ( added )
 			{
 				_comment = new Comment();
 				if ( null != _manager )
 					_comment.CreatedBy = _manager.LoggedInUser;
 			}
 			_comment.Text = textBoxComment.Text;
+			if ( !added )
+				_comment.Post( PostType.Record, EditType.Modify );
 		}
 	}
 }

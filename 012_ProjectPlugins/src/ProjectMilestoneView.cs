@@ -80,6 +80,7 @@ namespace ProjectPlugins
 			_grid.MouseDoubleClick += new MouseEventHandler(_grid_MouseDoubleClick);
 			_grid.CellFormatting += new DataGridViewCellFormattingEventHandler(_grid_CellFormatting);
 			_grid.SelectionChanged += new EventHandler(_grid_SelectionChanged);
+			_grid.MouseClick += new MouseEventHandler(_grid_MouseClick);
 		}
 
 		private ToolStripMenuItem addMenuItem(string text, EventHandler click)
@@ -308,7 +309,18 @@ namespace ProjectPlugins
 		private void _grid_SelectionChanged(object sender, EventArgs e)
 		{
 			if (_populating || !_grid.Focused) return;
-			Milestone milestone = getSelectedMilestone();
+			setCurrentMilestone(getSelectedMilestone());
+		}
+
+		private void _grid_MouseClick(object sender, MouseEventArgs e)
+		{
+			DataGridView.HitTestInfo hit = _grid.HitTest(e.X, e.Y);
+			if (hit.RowIndex < 0) return;
+			setCurrentMilestone(getRowMilestone(_grid.Rows[hit.RowIndex]));
+		}
+
+		private void setCurrentMilestone(Milestone milestone)
+		{
 			if (null != milestone && null != _manager && milestone != _manager.CurrentMilestone)
 			{
 				signal(TaskSummaryMessageType.SetCurrentMilestone, milestone);

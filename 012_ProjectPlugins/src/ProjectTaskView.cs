@@ -40,6 +40,7 @@ namespace ProjectPlugins
 		private List<Task> _tasks = new List<Task>();
 		private Dictionary<Guid, Task> _taskById = new Dictionary<Guid, Task>();
 		private ITaskLister _lister;
+		private bool _followCurrent = false;
 		private bool _hideNotes = false;
 		private int _splitterDistance = 0;
 
@@ -275,7 +276,7 @@ namespace ProjectPlugins
 			}
 			else if (null != _manager && null != _manager.CurrentMilestone)
 			{
-				_lister = _manager.CurrentMilestone;
+				_lister = null;
 				_tasks = _manager.CurrentMilestone.GetTaskList(new GenericTaskComparerRating());
 			}
 			else
@@ -283,6 +284,8 @@ namespace ProjectPlugins
 				_lister = null;
 				_tasks = new List<Task>();
 			}
+			// With nothing given the view follows the manager's current milestone.
+			_followCurrent = !(parameters is Milestone || parameters is Task || parameters is ProjectTaskViewParameter);
 
 			populate();
         }
@@ -425,7 +428,7 @@ namespace ProjectPlugins
 			Task task = getRowTask(_grid.Rows[hit.RowIndex]);
 			if (null != task)
 			{
-				signalTask(TaskSummaryMessageType.EditTask, task, _lister);
+				signalTask(TaskSummaryMessageType.EditTask, task, getLister());
 				dataChanged();
 			}
 		}
@@ -438,7 +441,7 @@ namespace ProjectPlugins
 			bool edit = (_mode == EditModeType.Edit);
 			bool any = getSelectedTasks().Count > 0;
 
-			_newItem.Enabled = edit && (null != NewTaskEvent || null != _lister);
+			_newItem.Enabled = edit && (null != NewTaskEvent || null != getLister());
 			_editItem.Enabled = any;
 			_deleteItem.Enabled = edit && any;
 			_increaseRatingItem.Enabled = edit && any;
@@ -453,6 +456,15 @@ namespace ProjectPlugins
 			_copyItem.Enabled = any;
 		}
 
+		/// <summary>
+		/// The milestone or task new tasks go into.
+		/// </summary>
+		private ITaskLister getLister()
+		{
+			if (_followCurrent && null != _manager) return _manager.CurrentMilestone;
+			return _lister;
+		}
+
 		private void dataChanged()
 		{
 			if (null != DataChangedEvent) DataChangedEvent(this, EventArgs.Empty);
@@ -462,7 +474,7 @@ namespace ProjectPlugins
 		{
 			foreach (Task task in getSelectedTasks())
 			{
-				signalTask(type, task, _lister);
+				signalTask(type, task, getLister());
 			}
 			dataChanged();
 		}
@@ -472,7 +484,7 @@ namespace ProjectPlugins
 			Task task = getCurrentTask();
 			if (null != task)
 			{
-				signalTask(TaskSummaryMessageType.EditTask, task, _lister);
+				signalTask(TaskSummaryMessageType.EditTask, task, getLister());
 				dataChanged();
 			}
 		}
@@ -483,9 +495,9 @@ namespace ProjectPlugins
 			{
 				NewTaskEvent(this, EventArgs.Empty);
 			}
-			else if (null != _lister)
+			else if (null != getLister())
 			{
-				signalTask(TaskSummaryMessageType.NewTask, null, _lister);
+				signalTask(TaskSummaryMessageType.NewTask, null, getLister());
 			}
 			dataChanged();
 		}
@@ -529,13 +541,13 @@ namespace ProjectPlugins
 		private void _commentsItem_Click(object sender, EventArgs e)
 		{
 			Task task = getCurrentTask();
-			if (null != task) signalTask(TaskSummaryMessageType.EditTaskComments, task, _lister);
+			if (null != task) signalTask(TaskSummaryMessageType.EditTaskComments, task, getLister());
 		}
 
 		private void _attachmentsItem_Click(object sender, EventArgs e)
 		{
 			Task task = getCurrentTask();
-			if (null != task) signalTask(TaskSummaryMessageType.EditTaskAttachments, task, _lister);
+			if (null != task) signalTask(TaskSummaryMessageType.EditTaskAttachments, task, getLister());
 		}
 
 		private void _assignmentsItem_Click(object sender, EventArgs e)
@@ -543,7 +555,7 @@ namespace ProjectPlugins
 			Task task = getCurrentTask();
 			if (null != task)
 			{
-				signalTask(TaskSummaryMessageType.EditTaskAssignments, task, _lister);
+				signalTask(TaskSummaryMessageType.EditTaskAssignments, task, getLister());
 				dataChanged();
 			}
 		}

@@ -192,9 +192,9 @@ namespace ProjectSources
             _client.DataID = _source.DataID;
 
             // Only a ProjectManagerLoaded handler can set this to true; with no handler, or when
-            // Start fails, no login follows and no manager is returned.
+            // Start fails or the server has no such file, no login follows and no manager is returned.
             bool success = false;
-            if (_client.Start())
+            if (_client.Start() && null != _client.Manager)
             {
                 ProjectManagerLoadedEvent(this, _client.Manager, ref success);
             }
@@ -242,6 +242,7 @@ namespace ProjectSources
                 manager.Name = newProject.ProjectName;
                 manager.CurrentProject = manager.AddProject(name);
 
+                _client.ClientID = _sessionID;
                 _client.DataID = manager.Id;
                 _client.Start();
                 _client.SendNewProjectFile(manager, fileName);

@@ -177,9 +177,11 @@ namespace ProjectServerStandIn
 		{
 			lock (_files)
 			{
+				// A client this server has not yet sent the file to (one that comes back after a
+				// restart of the server) is told of the current version by the poll.
 				ProjectFile pf = find(dataID);
-				if (pf != null)
-					pf.Seen[clientID] = pf.Version;
+				if (pf != null && !pf.Seen.ContainsKey(clientID))
+					pf.Seen[clientID] = -1;
 			}
 		}
 
