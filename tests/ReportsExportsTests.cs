@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -377,12 +376,7 @@ namespace Tests
 
 			string html = NewFile("tasklist.html"), csv = NewFile("tasklist.csv");
 			using (new Driver().File(html)) Button(surface, "Export...").PerformClick();
-			using (new Driver().File(csv))
-			{
-				Button b = Button(surface, "Export CSV");
-				if (null != b) b.PerformClick();
-				else surface.Report.GetType().GetMethod("_rsurface_ExportCSV", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(surface.Report, new object[] { surface, EventArgs.Empty });
-			}
+			using (new Driver().File(csv)) Button(surface, "Export CSV").PerformClick();
 			string[] htmlTasks = Regex.Matches(System.IO.File.ReadAllText(html), "<td class='Task'>([^<]*)</td>").Cast<Match>().Skip(1).Select(x => System.Net.WebUtility.HtmlDecode(x.Groups[1].Value)).ToArray();
 			string[] csvTasks = System.IO.File.ReadAllLines(csv).Skip(1).Select(r => r.Split(',')[0].Trim('"')).ToArray();
 			Assert.Equal(new[] { "Deploy", "Idle", "Write & review" }, htmlTasks.OrderBy(n => n));

@@ -101,6 +101,7 @@ namespace ProjectBasicReports
             {
                 // Cleared only here, so a later run keeps the view's grid on the surface.
                 _rsurface.PanelReportData.Controls.Clear();
+                _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
                 _view = new ProjectTaskView();
                 _view.HideNotes();
                 _view.Manager = _manager;

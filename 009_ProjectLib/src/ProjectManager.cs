@@ -35,10 +35,11 @@ namespace ProjectLib
 		private List<IAttachment> _attachments = new List<IAttachment>();
 		private User _defaultUser;
 		private Role _defaultRole;
-		private Project _currentProject;
-		private Milestone _currentMilestone;
-		private Task _currentTask;
-		private Note _currentNote;
+		// The selection belongs to the window, not the file: a loaded manager starts with nothing current.
+		[NonSerialized] private Project _currentProject;
+		[NonSerialized] private Milestone _currentMilestone;
+		[NonSerialized] private Task _currentTask;
+		[NonSerialized] private Note _currentNote;
 
 		[NonSerialized]
 		private string _fileName = string.Empty;

@@ -622,6 +622,7 @@ namespace ProjectManagerUI {
 				}
 
 				if (_new) {
+					_task.ResumePostNotification();	// deferred since setTaskData
 					// With no lister, a new task joins the current milestone and becomes the
 					// current task. In either case the siblings are resequenced.
 					if (null == _lister) {

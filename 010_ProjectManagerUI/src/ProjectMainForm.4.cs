@@ -662,7 +662,8 @@ namespace ProjectManagerUI
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
 			UpdateManager update = new UpdateManager();
-			update.Url = ProjectSettingsGlobals.SiteURL;
+			// The setting SiteURL points the check at another site service; it defaults to the site's address.
+			update.Url = ProjectManagerSettings.Settings.GetString("SiteURL", ProjectSettingsGlobals.SiteURL);
 			try
 			{
 				UpdateResults result = update.CheckForUpdate();

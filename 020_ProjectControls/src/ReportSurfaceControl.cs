@@ -17,6 +17,7 @@ namespace ProjectControls
         private Button buttonRefresh;
         private Button buttonExport;
         private Button buttonPrint;
+        private Button buttonExportCSV;
         private Button buttonClose;
         private Panel panelReportData;
         private StatusStrip statusStripReport;
@@ -28,6 +29,16 @@ namespace ProjectControls
         /// Raised by the host just before the surface goes away, so the report can save its state.
         /// </summary>
         public event EventHandler BeforeClose;
+
+        private EventHandler _exportCSV;
+        /// <summary>
+        /// Raised by the "Export CSV" button, which shows once a report handles it.
+        /// </summary>
+        public event EventHandler ExportCSV
+        {
+            add { _exportCSV += value; buttonExportCSV.Visible = true; }
+            remove { _exportCSV -= value; }
+        }
 
         public ReportSurfaceControl()
         {
@@ -51,6 +62,7 @@ namespace ProjectControls
             this.buttonRefresh = new System.Windows.Forms.Button();
             this.buttonExport = new System.Windows.Forms.Button();
             this.buttonPrint = new System.Windows.Forms.Button();
+            this.buttonExportCSV = new System.Windows.Forms.Button();
             this.buttonClose = new System.Windows.Forms.Button();
             this.panelReportData = new System.Windows.Forms.Panel();
             this.statusStripReport = new System.Windows.Forms.StatusStrip();
@@ -62,6 +74,7 @@ namespace ProjectControls
             this.panelCommands.Controls.Add(this.buttonRefresh);
             this.panelCommands.Controls.Add(this.buttonExport);
             this.panelCommands.Controls.Add(this.buttonPrint);
+            this.panelCommands.Controls.Add(this.buttonExportCSV);
             this.panelCommands.Controls.Add(this.buttonClose);
             this.panelCommands.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCommands.Location = new System.Drawing.Point(0, 0);
@@ -98,6 +111,17 @@ namespace ProjectControls
             this.buttonPrint.Text = "Print...";
             this.buttonPrint.UseVisualStyleBackColor = true;
             this.buttonPrint.Click += new System.EventHandler(this.buttonPrint_Click);
+            // 
+            // buttonExportCSV
+            // 
+            this.buttonExportCSV.Location = new System.Drawing.Point(246, 3);
+            this.buttonExportCSV.Name = "buttonExportCSV";
+            this.buttonExportCSV.Size = new System.Drawing.Size(75, 23);
+            this.buttonExportCSV.TabIndex = 4;
+            this.buttonExportCSV.Text = "Export CSV";
+            this.buttonExportCSV.UseVisualStyleBackColor = true;
+            this.buttonExportCSV.Visible = false;
+            this.buttonExportCSV.Click += new System.EventHandler(this.buttonExportCSV_Click);
             // 
             // buttonClose
             // 
@@ -214,6 +238,11 @@ namespace ProjectControls
         private void buttonPrint_Click(object sender, EventArgs e)
         {
             if (null != _report) _report.Print(ProjectManager.Instance);
+        }
+
+        private void buttonExportCSV_Click(object sender, EventArgs e)
+        {
+            if (null != _exportCSV) _exportCSV(this, EventArgs.Empty);
         }
     }
 }
