@@ -94,7 +94,8 @@ namespace Tests
 			Assert.Equal(version + 1, loaded.SerializationVersion);
 			Assert.True(loaded.SecurityEnabled);
 			Project p = loaded.Projects[project.Id];
-			Assert.Same(p, loaded.CurrentProject);
+			// The selection is the window's, so a loaded file starts with nothing current.
+			Assert.Null(loaded.CurrentProject);
 			Task t = p.Milestones[milestone.Id].TaskList[task.Id];
 			Assert.Equal("Design", t.TaskName);
 			Assert.Same(loaded.Users[bob.Id], t.AssignedUser);

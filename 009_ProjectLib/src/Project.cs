@@ -138,6 +138,19 @@ namespace ProjectLib
 			return note;
 		}
 
+		/// <summary>
+		/// Adds an existing note (a merged one) under its own Id.
+		/// </summary>
+		public Note AddNote(Note note)
+		{
+			note.ProjectId = Id;
+			note.Deleted = false;
+			_notes[note.Id] = note;
+			touch();
+			Post(PostType.Record, EditType.Add);
+			return note;
+		}
+
 		public void DeleteNote(Note note)
 		{
 			if (_notes.Remove(note.Id))

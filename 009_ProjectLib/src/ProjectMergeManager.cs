@@ -310,8 +310,8 @@ namespace ProjectLib
 					return;
 				}
 			}
-			// TODO: a note the target's project lacks needs Project.AddNote(Note) (asked of the
-			// model's owner); AddNote(title, text) would give it a new Id.
+			adoptNote(note);
+			project.AddNote(note);
 		}
 
 		private void mergeMilestone(Milestone milestone, Milestone mine)
