@@ -30,11 +30,11 @@ namespace Tests
 			public Driver()
 			{
 				_timer.Interval = 100;
+				// a dialog nobody answers is cancelled after a while: the test fails instead of hanging
 				_timer.Tick += delegate
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 						if (f.Visible && !_done.Contains(f) && _handlers.Any(h => h(f))) _done.Add(f);
-						// a dialog nobody answers fails the test instead of hanging the run
 						else if (f.Modal && DateTime.Now > _giveUp) f.DialogResult = DialogResult.Cancel;
 				};
 				_timer.Start();

@@ -45,7 +45,8 @@ namespace ProjectAbstractVisuals
         {
             get
             {
-                return false;
+                // Counts the tasks of every project (manager.GetEntireTaskList): a roll-up visual for the overview.
+                return true;
             }
         }
 

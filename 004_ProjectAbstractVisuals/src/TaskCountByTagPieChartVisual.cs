@@ -59,7 +59,8 @@ namespace ProjectAbstractVisuals
         /// <value><c>true</c> if [overview]; otherwise, <c>false</c>.</value>
         public bool Overview
         {
-            get { return false; }
+            // Counts the tasks of every project (manager.GetEntireTaskList): a roll-up visual for the overview.
+            get { return true; }
         }
 
         /// <summary>

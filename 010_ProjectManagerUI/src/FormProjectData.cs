@@ -57,6 +57,8 @@ namespace ProjectManagerUI
 			_manager.Name = textBoxName.Text;
 			_manager.SecurityEnabled = checkBoxSecurityEnabled.Checked;
 			_manager.RequiresLogin = checkBoxRequiresLogin.Checked;
+			// The manager's own properties are part of the file: unsaved until the next save.
+			_manager.Dirty = true;
 			_manager.PostProjectManagerChanges();
 		}
 	}

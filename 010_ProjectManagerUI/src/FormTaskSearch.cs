@@ -266,7 +266,8 @@ namespace ProjectManagerUI
 				}
 			}
 
-			if (foundResult)
+			// With "Hide Completed" ticked, completed tasks are left out of the results.
+			if (foundResult && !(checkBoxHideCompleted.Checked && task.Completed))
 			{
 				_results.Add(task);
 			}
@@ -294,6 +295,7 @@ namespace ProjectManagerUI
 				parameter.Task = null;
 				parameter.TaskList = _results;
 				_view.RefreshData(_manager, parameter);
+				toolStripStatusLabelCount.Text = Localizer.Instance.Translate("Found:") + " " + _results.Count;
 			}
 		}
 
@@ -338,6 +340,7 @@ namespace ProjectManagerUI
 
 			// Uses the same view name as the Open call in Load.
 			_view.Close("TaskViewTaskSearch");
+			_manager.ProjectDataChanged -= new ProjectDataChangedEvent(_manager_ProjectDataChanged);
 		}
 
 		private void checkBoxHideCompleted_CheckedChanged(object sender, EventArgs e)

@@ -227,6 +227,7 @@ namespace ProjectManagerUI
                         // completed milestones still count toward the project percentage.
                         projectTotalCount += totalCount;
                         projectCompleteCount += completeCount;
+                        if (mcs.TotalOverdue > 0) hasOverDue = true;
 
                         // When a milestone has no tasks, 0/0 gives NaN, which is reset to 0. For
                         // example, 3 of 4 complete gives 75.
@@ -419,9 +420,11 @@ namespace ProjectManagerUI
                 }
                 else
                 {
-                    if (treeViewTasks.SelectedNode.Tag is Task)
+                    // The item of the selected node, kept by selectItem: under Mono the tree
+                    // loses its selected node when the closed dialog's handle is destroyed.
+                    if (_lastSelected is Task)
                     {
-                        Task selectedTask = treeViewTasks.SelectedNode.Tag as Task;
+                        Task selectedTask = _lastSelected as Task;
                         list.Add(selectedTask);
                     }
                 }
@@ -447,9 +450,11 @@ namespace ProjectManagerUI
                 }
                 else
                 {
-                    if (treeViewTasks.SelectedNode.Tag is Milestone)
+                    // The item of the selected node, kept by selectItem: under Mono the tree
+                    // loses its selected node when the closed dialog's handle is destroyed.
+                    if (_lastSelected is Milestone)
                     {
-                        Milestone selectedMil = treeViewTasks.SelectedNode.Tag as Milestone;
+                        Milestone selectedMil = _lastSelected as Milestone;
                         list.Add(selectedMil);
                     }
                 }

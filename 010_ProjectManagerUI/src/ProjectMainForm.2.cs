@@ -272,6 +272,10 @@ namespace ProjectManagerUI
                 {
                     _manager.CurrentProject = null;
                 }
+
+                // The toolbar, hidden while loading, is shown for the project or overview now
+                // selected in the combo box.
+                setProjectOperation();
             }
         }
 

@@ -643,6 +643,9 @@ namespace ProjectManagerUI
 				// DoEvents lets the closed dialog repaint before the summaries load, and again
 				// before the forced reload post.
 				Application.DoEvents();
+				// The panes' choices are kept in their definitions before the pages are rebuilt.
+				foreach (UserControlVisualDisplay ctrl in _summaries)
+					ctrl.SaveIndexes();
 				loadProjectSummaries();
 				Application.DoEvents();
 				_manager.ForcePost(PostType.Manager, EditType.Other, null);
@@ -713,7 +716,7 @@ namespace ProjectManagerUI
 						string website = ProjectManagerSettings.Settings.GetString("Website", "http://www.vendor.example/");
 						string url = "http://www.vendor.example/downloads.html";
 
-						Process.Start(url);
+						startBrowser(url);
 					}
 				}
 			}
@@ -772,7 +775,7 @@ namespace ProjectManagerUI
 			string homeURL = ProjectSettingsGlobals.HomeURL;
 			string sURL = homeURL;
 
-			Process.Start(sURL);
+			startBrowser(sURL);
 		}
 
 		private void supportAndForumToolStripMenuItem_Click(object sender, EventArgs e)
@@ -780,7 +783,22 @@ namespace ProjectManagerUI
 			string supportURL = ProjectSettingsGlobals.SupportURL;
 			string sURL = supportURL;
 
-			Process.Start(sURL);
+			startBrowser(sURL);
+		}
+
+		/// <summary>
+		/// Opens the address in the browser; where no browser can be started the address is shown.
+		/// </summary>
+		private static void startBrowser(string url)
+		{
+			try
+			{
+				Process.Start(url);
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				MessageBox.Show(Localizer.Instance.Translate("No web browser could be started. Please open:") + "\n" + url);
+			}
 		}
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -848,10 +866,21 @@ namespace ProjectManagerUI
 
 		private void navigateToMilestoneOperation(Milestone milestone)
 		{
+			if (null != milestone)
+			{
+				ProjectHelper helper = new ProjectHelper(_manager);
+				navigateToProjectOperation(helper.GetMilestoneProject(milestone));
+				setMilestone(milestone);
+			}
 		}
 
 		private void setMilestone(Milestone milestone)
 		{
+			// The milestone page shows the milestone selected with its tasks.
+			tabControl1.SelectedTab = tabPageMilestone;
+			_manager.CurrentMilestone = milestone;
+			refreshMilestoneList(_manager.CurrentProject, true);
+			refreshTaskList();
 		}
 
 		private void _labelForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -869,6 +898,13 @@ namespace ProjectManagerUI
 
 		private void navigateToTaskOperation(Task task)
 		{
+			if (null != task)
+			{
+				// A subtask is found through the top-level task of its branch.
+				ProjectHelper helper = new ProjectHelper(_manager);
+				navigateToMilestoneOperation(helper.GetTaskMilestone(task.TopMostTask));
+				_manager.CurrentTask = task;
+			}
 		}
 
 		/// <summary>

@@ -353,6 +353,22 @@ namespace ProjectManagerUI
             }
         }
 
+        /// <summary>
+        /// When another client has saved the project file, the tray balloon offers a reload; a
+        /// click on it reloads (notifyIconMain_BalloonTipClicked).
+        /// </summary>
+        private void _updateCheckTimer_Tick(object sender, EventArgs e)
+        {
+            if ((null != _source) && (null != _manager) && _source.ProjectStore.Updated())
+            {
+                _balloonAction = NotifyBalloonAction.ReloadFileMessage;
+                notifyIconMain.BalloonTipTitle = Localizer.Instance.Translate("Project File Changed");
+                notifyIconMain.BalloonTipText = Source.SelectedProjectFile + Environment.NewLine +
+                    Localizer.Instance.Translate("Another user saved the project file. Click here to reload it.");
+                notifyIconMain.ShowBalloonTip(10000);
+            }
+        }
+
         private void notifyIconMain_BalloonTipClicked(object sender, EventArgs e)
         {
             // Only a reload balloon reacts to a click. The project is reloaded first so that the

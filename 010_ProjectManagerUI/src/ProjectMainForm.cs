@@ -80,6 +80,7 @@ namespace ProjectManagerUI
         private List<UserControlVisualDisplay> _summaries;
 
         private Timer _autoSaveTimer;
+        private Timer _updateCheckTimer;
 
         private FormWindowState _currentState;
         private NotifyBalloonAction _balloonAction;
@@ -395,6 +396,11 @@ namespace ProjectManagerUI
 
             _autoSaveTimer = new Timer();
             _autoSaveTimer.Tick += new EventHandler(_autoSaveTimer_Tick);
+            // Every 10 seconds the store is asked whether another client saved the file.
+            _updateCheckTimer = new Timer();
+            _updateCheckTimer.Interval = 10000;
+            _updateCheckTimer.Tick += new EventHandler(_updateCheckTimer_Tick);
+            _updateCheckTimer.Enabled = true;
       
             // Element 0 is the executable path, so a project file passed on the command line is at
             // index 1; only that first argument is used.
@@ -435,7 +441,8 @@ namespace ProjectManagerUI
             List<TabPage> pagesToAdd = new List<TabPage>();
             foreach (ProjectSummaryDefinition definition in _summarySettings.Summaries.Values)
             {
-                if (definition.Id == guidOnlineHelp)
+                // Pages the user set not to show (Settings, Summary Views) get no tab.
+                if (definition.Id == guidOnlineHelp || !definition.Visible)
                     continue;
                 TabPage tpge = new TabPage(definition.Name);
                 tpge.BackColor = System.Drawing.Color.Transparent;

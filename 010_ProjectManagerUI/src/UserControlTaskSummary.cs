@@ -386,7 +386,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		private void UserControlTaskSummary_Load(object sender, EventArgs e)
 		{
-			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") != PermissionType.None)
+			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") == PermissionType.None)
 			{
 				exportSelectedToolStripMenuItem.Visible = false;
 				toolStripSeparator4.Visible = false;

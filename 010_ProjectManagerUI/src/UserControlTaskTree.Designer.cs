@@ -34,6 +34,7 @@ namespace ProjectManagerUI
 			this.deleteMilestoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.addTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.goToMilestoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuStripTask = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.editAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
@@ -44,6 +45,7 @@ namespace ProjectManagerUI
 			this.showTaskDetailsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
 			this.attachmentsToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.goToTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.contextMenuStripOverview = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.projectFilePropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -164,7 +166,8 @@ namespace ProjectManagerUI
             this.toolStripSeparator6,
             this.deleteMilestoneToolStripMenuItem,
             this.toolStripSeparator4,
-            this.addTaskToolStripMenuItem});
+            this.addTaskToolStripMenuItem,
+            this.goToMilestoneToolStripMenuItem});
 			this.contextMenuStripMilestone.Name = "contextMenuStripMilestone";
 			this.contextMenuStripMilestone.Size = new System.Drawing.Size(180, 82);
 			// 
@@ -203,6 +206,13 @@ namespace ProjectManagerUI
 			this.addTaskToolStripMenuItem.Text = "Add Task...";
 			this.addTaskToolStripMenuItem.Click += new System.EventHandler(this.addTaskToolStripMenuItem_Click);
 			// 
+			// goToMilestoneToolStripMenuItem
+			// 
+			this.goToMilestoneToolStripMenuItem.Name = "goToMilestoneToolStripMenuItem";
+			this.goToMilestoneToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.goToMilestoneToolStripMenuItem.Text = "Go to Milestone Page";
+			this.goToMilestoneToolStripMenuItem.Click += new System.EventHandler(this.goToMilestoneToolStripMenuItem_Click);
+			// 
 			// contextMenuStripTask
 			// 
 			this.contextMenuStripTask.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -214,7 +224,8 @@ namespace ProjectManagerUI
             this.toolStripSeparator9,
             this.showTaskDetailsToolStripMenuItem,
             this.toolStripSeparator14,
-            this.attachmentsToolStripMenuItem2});
+            this.attachmentsToolStripMenuItem2,
+            this.goToTaskToolStripMenuItem});
 			this.contextMenuStripTask.Name = "contextMenuStripTask";
 			this.contextMenuStripTask.Size = new System.Drawing.Size(196, 138);
 			// 
@@ -277,6 +288,13 @@ namespace ProjectManagerUI
 			this.attachmentsToolStripMenuItem2.Size = new System.Drawing.Size(195, 22);
 			this.attachmentsToolStripMenuItem2.Text = "Attachments...";
 			this.attachmentsToolStripMenuItem2.Click += new System.EventHandler(this.attachmentsToolStripMenuItem2_Click);
+			// 
+			// goToTaskToolStripMenuItem
+			// 
+			this.goToTaskToolStripMenuItem.Name = "goToTaskToolStripMenuItem";
+			this.goToTaskToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
+			this.goToTaskToolStripMenuItem.Text = "Go to Milestone Page";
+			this.goToTaskToolStripMenuItem.Click += new System.EventHandler(this.goToTaskToolStripMenuItem_Click);
 			// 
 			// contextMenuStripOverview
 			// 
@@ -370,6 +388,9 @@ namespace ProjectManagerUI
 			this.treeViewTasks.Size = new System.Drawing.Size(258, 504);
 			this.treeViewTasks.TabIndex = 0;
 			this.treeViewTasks.AfterSelect += new Infragistics.Win.UltraWinTree.AfterNodeSelectEventHandler(this.treeViewTasks_AfterSelect);
+			this.treeViewTasks.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewTasks_NodeMouseDoubleClick);
+			this.treeViewTasks.KeyDown += new System.Windows.Forms.KeyEventHandler(this.treeViewTasks_KeyDown);
+			this.treeViewTasks.Leave += new System.EventHandler(this.treeViewTasks_Leave);
 			// 
 			// imageList1
 			// 
@@ -454,6 +475,8 @@ namespace ProjectManagerUI
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripProject;
 		private System.Windows.Forms.ToolStripMenuItem editProjectToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem goToProjectToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem goToMilestoneToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem goToTaskToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem addMilestoneToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem addProjectToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;

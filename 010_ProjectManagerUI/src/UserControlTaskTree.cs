@@ -313,9 +313,10 @@ namespace ProjectManagerUI
         /// </summary>
         public void SaveSizes()
         {
-            // Writes to the same key that LoadSizes reads. The two views are closed so their
-            // overview layouts are saved too.
+            // Writes to the same key that LoadSizes reads. The views are closed so their
+            // overview layouts, and the visuals chosen in the overview panes, are saved too.
             ProjectManagerSettings.Settings.SetInteger(Name + ".SplitterDistance", splitContainerMain.SplitterDistance);
+            _projectView.Close("ProjectProjectViewOverview");
             _milestoneView.Close("ProjectMilestoneViewOverview");
             _taskView.Close("ProjectTaskViewOverview");
         }

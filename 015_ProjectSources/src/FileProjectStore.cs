@@ -275,6 +275,7 @@ namespace ProjectSources
                     {
                         s.Close();
                     }
+                    _lastWritten = File.GetLastWriteTimeUtc(tmpSource.FileName);
                     
                     ProjectManagerSavedEvent(this, manager);
                 }
@@ -371,6 +372,7 @@ namespace ProjectSources
                 {
                     br.Close();
                 }
+                _lastWritten = File.GetLastWriteTimeUtc(tmpSource.FileName);
 
                 if (!Locked)
                 {
@@ -425,9 +427,21 @@ namespace ProjectSources
 
         }
 
+        private DateTime _lastWritten = DateTime.MinValue;
+
+        /// <summary>
+        /// True once for each write of the file by another client since this store last loaded,
+        /// saved or asked.
+        /// </summary>
         public bool Updated()
         {
-            return false;
+            FileProjectSource row = _source as FileProjectSource;
+            if ((null == row) || !File.Exists(row.FileName))
+                return false;
+            DateTime written = File.GetLastWriteTimeUtc(row.FileName);
+            bool updated = (_lastWritten != DateTime.MinValue) && (written != _lastWritten);
+            _lastWritten = written;
+            return updated;
         }
 
         public bool IsAvailable()

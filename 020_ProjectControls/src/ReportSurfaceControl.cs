@@ -18,6 +18,7 @@ namespace ProjectControls
         private Button buttonExport;
         private Button buttonPrint;
         private Button buttonExportCSV;
+        private Button buttonChange;
         private Button buttonClose;
         private Panel panelReportData;
         private StatusStrip statusStripReport;
@@ -38,6 +39,17 @@ namespace ProjectControls
         {
             add { _exportCSV += value; buttonExportCSV.Visible = true; }
             remove { _exportCSV -= value; }
+        }
+
+        private EventHandler _bulkChange;
+        /// <summary>
+        /// Raised by the "Change..." button (bulk change of the listed items), which shows once a
+        /// report handles it.
+        /// </summary>
+        public event EventHandler BulkChange
+        {
+            add { _bulkChange += value; buttonChange.Visible = true; }
+            remove { _bulkChange -= value; }
         }
 
         public ReportSurfaceControl()
@@ -63,6 +75,7 @@ namespace ProjectControls
             this.buttonExport = new System.Windows.Forms.Button();
             this.buttonPrint = new System.Windows.Forms.Button();
             this.buttonExportCSV = new System.Windows.Forms.Button();
+            this.buttonChange = new System.Windows.Forms.Button();
             this.buttonClose = new System.Windows.Forms.Button();
             this.panelReportData = new System.Windows.Forms.Panel();
             this.statusStripReport = new System.Windows.Forms.StatusStrip();
@@ -75,6 +88,7 @@ namespace ProjectControls
             this.panelCommands.Controls.Add(this.buttonExport);
             this.panelCommands.Controls.Add(this.buttonPrint);
             this.panelCommands.Controls.Add(this.buttonExportCSV);
+            this.panelCommands.Controls.Add(this.buttonChange);
             this.panelCommands.Controls.Add(this.buttonClose);
             this.panelCommands.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCommands.Location = new System.Drawing.Point(0, 0);
@@ -122,6 +136,17 @@ namespace ProjectControls
             this.buttonExportCSV.UseVisualStyleBackColor = true;
             this.buttonExportCSV.Visible = false;
             this.buttonExportCSV.Click += new System.EventHandler(this.buttonExportCSV_Click);
+            // 
+            // buttonChange
+            // 
+            this.buttonChange.Location = new System.Drawing.Point(327, 3);
+            this.buttonChange.Name = "buttonChange";
+            this.buttonChange.Size = new System.Drawing.Size(75, 23);
+            this.buttonChange.TabIndex = 5;
+            this.buttonChange.Text = "Change...";
+            this.buttonChange.UseVisualStyleBackColor = true;
+            this.buttonChange.Visible = false;
+            this.buttonChange.Click += new System.EventHandler(this.buttonChange_Click);
             // 
             // buttonClose
             // 
@@ -243,6 +268,11 @@ namespace ProjectControls
         private void buttonExportCSV_Click(object sender, EventArgs e)
         {
             if (null != _exportCSV) _exportCSV(this, EventArgs.Empty);
+        }
+
+        private void buttonChange_Click(object sender, EventArgs e)
+        {
+            if (null != _bulkChange) _bulkChange(this, EventArgs.Empty);
         }
     }
 }

@@ -109,7 +109,10 @@ namespace TSGlobalize
 		/// <summary>Translates the control's text and those of its children, menus and list columns.</summary>
 		public void TranslateControls(Control control)
 		{
-			control.Text = Translate(control.Text);
+			// Set only when it changes: setting a DateTimePicker's Text raises its ValueChanged.
+			string text = Translate(control.Text);
+			if (text != control.Text)
+				control.Text = text;
 			ToolStrip strip = control as ToolStrip;
 			if (strip != null)
 				TranslateItems(strip.Items);

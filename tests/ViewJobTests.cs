@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ProjectAbstractVisuals;
+using ProjectLib;
+using ProjectManagerUI;
+using ProjectPlugins;
+using ProjectSettings;
+using ProjectSummaries;
+using ProjectUserControls;
+using ProjectVisuals;
+using Xunit;
+
+namespace Tests
+{
+	// The viewing jobs as the main window runs them: the overview page's panes, Find Tasks and the task
+	// picker of the task dialog.
+	public class ViewJobTests
+	{
+		static ProjectManager NewManager()
+		{
+			ProjectManager.Instance = null;
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			manager.MakeDefaultLoggedIn();
+			return manager;
+		}
+
+		// What the plug-in scan finds: every visual and renderer of 004, 016 and 018, by full type name.
+		static Dictionary<string, Type> Scan(Type iface, params Assembly[] assemblies)
+		{
+			Dictionary<string, Type> found = new Dictionary<string, Type>();
+			foreach (Assembly assembly in assemblies)
+				foreach (Type type in assembly.GetTypes())
+					if (!type.IsAbstract && type.GetInterface(iface.Name) != null) found.Add(type.ToString(), type);
+			return found;
+		}
+
+		static List<string> Offered(Control display)
+		{
+			List<string> ids = new List<string>();
+			foreach (object item in ((ComboBox)display.Controls.Find("comboBoxSelection", true)[0]).Items)
+				ids.Add(((IProjectVisual)item).Id);
+			return ids;
+		}
+
+		[Fact]
+		public void TheOverviewPanesOfferTheRollUpVisualsAndKeepTheOneChosen()
+		{
+			ProjectManager manager = NewManager();
+			manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today).AddTask("T1", manager.DefaultUser);
+			Dictionary<string, Type> visuals = Scan(typeof(IProjectVisual), typeof(ProjectActivityBase).Assembly,
+				typeof(TaskDueSoonVisual).Assembly, typeof(ProjectCompletionVisual).Assembly);
+			Dictionary<string, Type> renderers = Scan(typeof(IVisualRenderer), typeof(ProjectCompletionVisual).Assembly);
+
+			// The overview page (the tree's ProjectProjectView) offers the visuals that count every project.
+			ProjectSummaryDefinition definition = new ProjectSummaryDefinition();
+			definition.Index1 = "HoursByUserColumnChartVisual1";
+			ProjectProjectView overview = new ProjectProjectView();
+			Panel page = new Panel();
+			overview.Surface = page;
+			overview.Defintion = definition;
+			overview.Plugins = visuals;
+			overview.Renderers = renderers;
+			overview.Exporters = new List<ITaskExporter>();
+			overview.Open("ProjectProjectViewOverview");
+			overview.Render(manager, null);
+			overview.RefreshData(manager, null);
+			UserControlVisualDisplay display = (UserControlVisualDisplay)page.Controls[0];
+			List<string> offered = Offered(display);
+			Assert.Equal(7, offered.Count);
+			Assert.Contains("HoursByUserColumnChartVisual1", offered);
+			Assert.Contains("TenProjectActivitySplineChartVisual1", offered);
+			Assert.DoesNotContain("TaskDueSoonVisual1", offered);
+			Assert.Equal("HoursByUserColumnChartVisual1", display.Index1);
+
+			// A project summary page offers the others (the current project's visuals).
+			UserControlVisualDisplay projectPage = new UserControlVisualDisplay();
+			projectPage.Definition = new ProjectSummaryDefinition();
+			projectPage.Plugins = visuals;
+			projectPage.Renderers = renderers;
+			projectPage.Exporters = new List<ITaskExporter>();
+			projectPage.Overview = false;
+			projectPage.LoadVisual();
+			List<string> project = Offered(projectPage);
+			Assert.Contains("CompletedByPieChartVisual1", project);
+			Assert.Contains("TaskDueSoonVisual1", project);
+			Assert.DoesNotContain("HoursByUserColumnChartVisual1", project);
+
+			// Closing the view (as the tree does on exit) keeps the pane's choice in the definition.
+			ComboBox pane2 = (ComboBox)display.Controls.Find("comboBoxSelection", true)[1];
+			pane2.SelectedIndex = offered.IndexOf("TaskCountByTagPieChartVisual");
+			overview.Close("ProjectProjectViewOverview");
+			Assert.Equal("TaskCountByTagPieChartVisual", definition.Index2);
+		}
+
+		[Fact]
+		public void FindTasksCountsItsResultsAndHidesCompletedOnes()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			Milestone milestone = manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today);
+			milestone.AddTask("rocket engine", manager.DefaultUser);
+			Task done = milestone.AddTask("fuel", manager.DefaultUser);
+			done.Notes = "rocket fuel";
+			done.SetCompleted(true, manager.DefaultUser);
+			milestone.AddTask("launch pad", manager.DefaultUser);
+
+			FormTaskSearch form = new FormTaskSearch();
+			form.Manager = manager;
+			form.Show();
+			try
+			{
+				ToolStripStatusLabel count = (ToolStripStatusLabel)typeof(FormTaskSearch)
+					.GetField("toolStripStatusLabelCount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
+				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
+				Assert.Equal("Found: 2", count.Text);
+
+				((CheckBox)form.Controls.Find("checkBoxHideCompleted", true)[0]).Checked = true;
+				Assert.Equal("Found: 1", count.Text);
+
+				// Once closed, the form no longer searches again on every change of the data.
+				form.Close();
+				milestone.AddTask("rocket nose", manager.DefaultUser).Post(PostType.Record, EditType.Add);
+				Assert.Equal("Found: 1", count.Text);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void TheTaskPickerReturnsTheTaskChosenAfterItsDialogHasClosed()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			Milestone milestone = manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today);
+			milestone.AddTask("T1", manager.DefaultUser).Due = DateTime.Today.AddDays(-2);
+			Task wanted = milestone.AddTask("T2", manager.DefaultUser);
+
+			using (FormTaskSelector picker = new FormTaskSelector())
+			{
+				picker.Manager = manager;
+				picker.SingleSelect = true;
+				EventHandler idle = null;
+				idle = delegate
+				{
+					if (!picker.Visible) return;
+					Application.Idle -= idle;
+					TreeView tree = (TreeView)picker.Controls.Find("treeViewTasks", true)[0];
+					// A project with an overdue task is shown in dark red.
+					Assert.Equal(System.Drawing.Color.DarkRed, tree.Nodes[0].ForeColor);
+					tree.SelectedNode = tree.Nodes.Find(wanted.Id.ToString(), true)[0];
+					((Button)picker.Controls.Find("buttonOK", true)[0]).PerformClick();
+				};
+				Application.Idle += idle;
+				Assert.Equal(DialogResult.OK, picker.ShowDialog());
+
+				// Under Mono the tree has dropped its selection by now; the picker still knows it.
+				Assert.Equal(new List<Task> { wanted }, picker.SelectedTasks);
+			}
+		}
+
+		[Fact]
+		public void ATaskSummaryListShowsTheFirstOpenTasksAndFloatsInItsOwnWindow()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			ProjectMainForm.TaskExportPlugins = new List<ITaskExporter>();
+			Project project = manager.AddProject("Apollo");
+			Milestone milestone = project.AddMilestone("M1", DateTime.Today);
+			for (int i = 0; i < 4; i++) milestone.AddTask("T" + i, manager.DefaultUser).Due = DateTime.Today.AddDays(3 - i);
+			milestone.AddTask("done", manager.DefaultUser).SetCompleted(true, manager.DefaultUser);
+
+			using (Form host = new Form())
+			{
+				UserControlTaskSummary summary = new UserControlTaskSummary();
+				summary.Name = "dueSummary";
+				summary.Manager = manager;
+				ProjectQueries.TaskQueryParameter parameter = new ProjectQueries.TaskQueryParameter();
+				parameter.Projects.Add(project);
+				parameter.Options.Add("completed", "false");
+				summary.Parameter = parameter;
+				summary.Comparer = new GenericTaskComparerDue();
+				summary.Limit = 2;
+				summary.DataProperty = "";
+				summary.ShowFloatOption = true;
+				host.Controls.Add(summary);
+				host.Show();
+				summary.RefreshData();
+
+				// The two open tasks due first.
+				ListView list = (ListView)summary.Controls.Find("listViewTasks", true)[0];
+				Assert.Equal(new[] { "T3", "T2" }, new[] { list.Items[0].Text, list.Items[1].Text });
+				Assert.Equal(2, list.Items.Count);
+
+				// The "popup" link opens the floating copy, once.
+				LinkLabel popup = (LinkLabel)summary.Controls.Find("linkLabelFloat", true)[0];
+				typeof(UserControlTaskSummary).GetMethod("linkLabelFloat_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(summary, new object[] { popup, null });
+				Assert.Single(UserControlTaskSummary.Floats);
+				FormTaskSummaryFloat floating = UserControlTaskSummary.Floats[0];
+				Assert.True(floating.Visible);
+				floating.Close();
+				Assert.Empty(UserControlTaskSummary.Floats);
+			}
+		}
+	}
+}
