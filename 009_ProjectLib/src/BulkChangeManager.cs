@@ -83,6 +83,7 @@ namespace ProjectLib
 			{
 				manager.ResumePostNotification();
 			}
+			manager.Dirty = true;	// setters such as Rating, Due and Key post nothing, so mark the file changed here
 			manager.ForcePost(PostType.Bulk, EditType.Modify, this);
 			return true;
 		}

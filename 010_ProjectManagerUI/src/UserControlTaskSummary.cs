@@ -671,7 +671,7 @@ namespace ProjectManagerUI
 							if (_dataProperty.Length > 0)
 							{
 								SortedList<string, ReportData> hash = task.ReportDataHash();
-								ReportData data = hash[_dataProperty];
+								ReportData data = hash.ContainsKey( _dataProperty) ? hash[_dataProperty] : null;
 								if (null != data)
 								{
 									// The header takes the title of each row's data, so the last

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ProjectControls;
+using ProjectLib;
+using ProjectManagerUI;
+using Xunit;
+
+namespace Tests
+{
+	// Jobs 13-24 (editing data) along the paths the window takes, where those paths were mended.
+	public class EditJobTests
+	{
+		static ProjectManager NewManager()
+		{
+			ProjectManager.Instance = null;
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			manager.MakeDefaultLoggedIn();
+			return manager;
+		}
+
+		static T Control<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		// Job 15: "New Task..." on the Subtasks tab of an open task editor opens a second editor; after its
+		// OK the subtask is added and posted, so the first editor's subtask list (which refreshes on
+		// ProjectDataChanged) shows it, and the new task posts its own later changes.
+		[Fact]
+		public void SubTaskAddedFromTheTaskEditorIsPosted()
+		{
+			ProjectManager manager = NewManager();
+			Milestone milestone = manager.AddProject("P").AddMilestone("M", DateTime.Today);
+			Task parent = milestone.AddTask("Parent", manager.LoggedInUser);
+			List<EditType> posts = new List<EditType>();
+			manager.ProjectDataChanged += delegate(Guid id, long version, PostType postType, EditType editType, object data) { posts.Add(editType); };
+
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.AddTask(manager, null, null, EditModeType.Edit, parent, parent.SubTasks, null, false);
+			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			Control<TextBox>(editor, "textBoxName").Text = "Child";
+			Control<Button>(editor, "buttonOK").PerformClick();
+
+			Assert.Single(parent.SubTasks);
+			Task child = parent.SubTasks[0];
+			Assert.Equal("Child", child.TaskName);
+			Assert.Contains(EditType.Add, posts);
+
+			posts.Clear();
+			child.IncreaseRating();
+			Assert.Single(posts);
+		}
+
+		// Job 24: a bulk change marks the file changed, so it is saved and asked about on exit.
+		[Fact]
+		public void BulkChangeMarksTheFileChanged()
+		{
+			ProjectManager manager = NewManager();
+			Milestone milestone = manager.AddProject("P").AddMilestone("M", DateTime.Today);
+			List<Task> tasks = new List<Task> { milestone.AddTask("A", manager.LoggedInUser) };
+			manager.Dirty = false;
+
+			using (TaskBulkChangeForm form = new TaskBulkChangeForm())
+			{
+				form.Manager = manager;
+				Control<NumericUpDown>(form, "numericUpDownRating").Value = 3;
+				Assert.True(new BulkChangeManager { Manager = manager }.Apply(manager, form, tasks));
+			}
+			Assert.Equal(3, tasks[0].Rating);
+			Assert.True(manager.Dirty);
+		}
+
+		// Job 24: the report surface offers "Change..." once a report handles BulkChange, and the button
+		// raises it.
+		[Fact]
+		public void ReportSurfaceChangeButtonRaisesBulkChange()
+		{
+			using (Form host = new Form())
+			{
+				ReportSurfaceControl surface = new ReportSurfaceControl();
+				host.Controls.Add(surface);
+				host.Show();
+				Button change = Control<Button>(surface, "buttonChange");
+				Assert.False(change.Visible);
+				int raised = 0;
+				surface.BulkChange += delegate { raised++; };
+				Assert.True(change.Visible);
+				change.PerformClick();
+				Assert.Equal(1, raised);
+			}
+		}
+	}
+}
