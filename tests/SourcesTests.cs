@@ -127,7 +127,7 @@ namespace Tests
 		[Fact]
 		public void BuildPutsPmconfBesideTheProgram()
 		{
-			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "app", "pmconf.dat");
+			string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SourcesTests).Assembly.CodeBase).LocalPath), "..", "app", "pmconf.dat");
 			BasicSettings conf = (BasicSettings)new ProjectSettingsManager().Load(file);
 			Assert.Equal(1, conf.GetInteger("Major", 0));
 			Assert.Equal(15, conf.GetInteger("Trial", 0));

@@ -102,6 +102,7 @@ namespace ProjectBasicReports
                 // Cleared only here, so a later run keeps the view's grid on the surface.
                 _rsurface.PanelReportData.Controls.Clear();
                 _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
+                _rsurface.BulkChange += new EventHandler(ButtonChange_Click);
                 _view = new ProjectTaskView();
                 _view.HideNotes();
                 _view.Manager = _manager;
@@ -275,8 +276,8 @@ namespace ProjectBasicReports
 
         private void ButtonChange_Click(object sender, EventArgs e)
         {
-            // The list passed on is always empty.
-            List<Task> tasks = new List<Task>();
+            // The rows of the latest run are changed.
+            List<Task> tasks = (null == _results) ? new List<Task>() : new List<Task>(_results);
             BulkChange(tasks);
         }
 

@@ -1087,6 +1087,9 @@ namespace ProjectManagerUI
                 }
 
                 refreshProjectList();
+                // The milestone page shows this file's current project, not a project of the file before.
+                _milestoneView.Project = manager.CurrentProject;
+                refreshMilestoneList(manager.CurrentProject, true);
                 refreshLabelForm();
                 // The task list is refreshed directly only when no milestone is selected or it has
                 // no tasks.

@@ -794,6 +794,9 @@ namespace ProjectManagerUI
 
             try
             {
+                // Unsaved changes are offered for saving first, as for New and Reload.
+                if (DialogResult.Cancel == saveWithCheck()) return;
+
                 // Without any configured sources, the plain local file dialog is used instead of
                 // the remote picker.
                 if (_sources.Count > 0)
@@ -1217,6 +1220,7 @@ namespace ProjectManagerUI
                         if (true == t.Completed)
                             _manager.CurrentMilestone.TaskList.Remove(t.Id);
                     }
+                    _manager.Dirty = true;     // the list is changed without a post, so mark the file changed here
 
                     // The views are refreshed directly here rather than relying on a data-changed
                     // post.

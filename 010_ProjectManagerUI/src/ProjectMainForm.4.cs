@@ -923,8 +923,10 @@ namespace ProjectManagerUI
 				{
 					// Open these files...
 					StringCollection files = d.GetFileDropList();
-					if (files.Count > 0)
+					// Like File › Open: unsaved changes are offered for saving, the old file is unlocked.
+					if (files.Count > 0 && DialogResult.Cancel != saveWithCheck())
 					{
+						_source.ProjectStore.Unlock(false);
 						openLocalProjectFile(files[0]);
 						loadProjectManager();
 						this.Focus();
@@ -1105,6 +1107,9 @@ namespace ProjectManagerUI
 			{
 				_manager.ResumePostNotification();
 			}
+			refreshProjectClockText();
+			refreshTaskList();
+			RefreshReports();
 		}
 
 		private void lockedModeToolStripMenuItem_Click(object sender, EventArgs e)

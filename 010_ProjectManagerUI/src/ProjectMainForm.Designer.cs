@@ -37,6 +37,8 @@ namespace ProjectManagerUI
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.addProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyToClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.trashCompletedTasksToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.overviewPageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.projectSummaryPageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -294,7 +296,9 @@ namespace ProjectManagerUI
             // toolStripMenuItem2
             // 
             this.toolStripMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.addProjectToolStripMenuItem});
+            this.addProjectToolStripMenuItem,
+            this.copyToClipboardToolStripMenuItem,
+            this.trashCompletedTasksToolStripMenuItem});
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Text = "&Project";
             // 
@@ -304,6 +308,18 @@ namespace ProjectManagerUI
             this.addProjectToolStripMenuItem.Name = "addProjectToolStripMenuItem";
             this.addProjectToolStripMenuItem.Text = "Add Project...";
             this.addProjectToolStripMenuItem.Click += new System.EventHandler(this.addProjectToolStripMenuItem_Click);
+            // 
+            // copyToClipboardToolStripMenuItem
+            // 
+            this.copyToClipboardToolStripMenuItem.Name = "copyToClipboardToolStripMenuItem";
+            this.copyToClipboardToolStripMenuItem.Text = "Copy Milestone to Clipboard";
+            this.copyToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyToClipboardToolStripMenuItem_Click);
+            // 
+            // trashCompletedTasksToolStripMenuItem
+            // 
+            this.trashCompletedTasksToolStripMenuItem.Name = "trashCompletedTasksToolStripMenuItem";
+            this.trashCompletedTasksToolStripMenuItem.Text = "Trash Completed Tasks";
+            this.trashCompletedTasksToolStripMenuItem.Click += new System.EventHandler(this.trashCompletedTasksToolStripMenuItem_Click);
             // 
             // viewToolStripMenuItem
             // 

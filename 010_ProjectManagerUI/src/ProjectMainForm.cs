@@ -185,6 +185,8 @@ namespace ProjectManagerUI
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripMenuItem toolStripMenuItem2;
         private ToolStripMenuItem addProjectToolStripMenuItem;
+        private ToolStripMenuItem copyToClipboardToolStripMenuItem;
+        private ToolStripMenuItem trashCompletedTasksToolStripMenuItem;
         private ToolStripMenuItem newToolStripMenuItem1;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem projectFileWizardToolStripMenuItem;
