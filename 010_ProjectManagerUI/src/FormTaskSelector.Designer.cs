@@ -157,7 +157,7 @@ namespace ProjectManagerUI
             // 
             // toolStripButtonAddTask
             // 
-            this.toolStripButtonAddTask.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButtonAddTask.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.toolStripButtonAddTask.Image = global::ProjectManagerUI.Properties.Resources.add1;
             this.toolStripButtonAddTask.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonAddTask.Name = "toolStripButtonAddTask";
@@ -174,7 +174,7 @@ namespace ProjectManagerUI
             // 
             // toolStripButtonRemoveTask
             // 
-            this.toolStripButtonRemoveTask.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButtonRemoveTask.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.toolStripButtonRemoveTask.Image = global::ProjectManagerUI.Properties.Resources.delete;
             this.toolStripButtonRemoveTask.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonRemoveTask.Name = "toolStripButtonRemoveTask";

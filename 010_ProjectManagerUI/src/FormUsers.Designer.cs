@@ -124,7 +124,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonAddUser
 			// 
-			this.buttonAddUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonAddUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonAddUser.Image = global::ProjectManagerUI.Properties.Resources.add1;
 			this.buttonAddUser.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonAddUser.Name = "buttonAddUser";
@@ -139,7 +139,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonEditUser
 			// 
-			this.buttonEditUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonEditUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonEditUser.Image = global::ProjectManagerUI.Properties.Resources.edit;
 			this.buttonEditUser.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonEditUser.Name = "buttonEditUser";
@@ -154,7 +154,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonDeleteUser
 			// 
-			this.buttonDeleteUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonDeleteUser.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonDeleteUser.Image = global::ProjectManagerUI.Properties.Resources.delete;
 			this.buttonDeleteUser.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonDeleteUser.Name = "buttonDeleteUser";
@@ -228,7 +228,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonAddRole
 			// 
-			this.buttonAddRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonAddRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonAddRole.Image = global::ProjectManagerUI.Properties.Resources.add1;
 			this.buttonAddRole.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonAddRole.Name = "buttonAddRole";
@@ -243,7 +243,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonEditRole
 			// 
-			this.buttonEditRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonEditRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonEditRole.Image = global::ProjectManagerUI.Properties.Resources.edit;
 			this.buttonEditRole.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonEditRole.Name = "buttonEditRole";
@@ -258,7 +258,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonRemoveRole
 			// 
-			this.buttonRemoveRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonRemoveRole.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonRemoveRole.Image = global::ProjectManagerUI.Properties.Resources.delete;
 			this.buttonRemoveRole.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonRemoveRole.Name = "buttonRemoveRole";
@@ -376,7 +376,7 @@ namespace ProjectManagerUI
 			// 
 			// buttonDeleteAppPermission
 			// 
-			this.buttonDeleteAppPermission.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.buttonDeleteAppPermission.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
 			this.buttonDeleteAppPermission.Image = global::ProjectManagerUI.Properties.Resources.delete;
 			this.buttonDeleteAppPermission.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.buttonDeleteAppPermission.Name = "buttonDeleteAppPermission";
