@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using ProjectControls;
 using ProjectLib;
@@ -89,6 +90,45 @@ namespace Tests
 				Assert.True(change.Visible);
 				change.PerformClick();
 				Assert.Equal(1, raised);
+			}
+		}
+			// Job 22: attachments of the whole file, from the overview's context menu in the project tree
+		// (the overview node's tag is the string "overview").
+		[Fact]
+		public void OverviewMenuOpensTheFileAttachments()
+		{
+			ProjectManager manager = NewManager();
+			// Not loaded (Load needs the main window's settings), so it is not disposed either: its
+			// Dispose closes the views that Load builds.
+			UserControlTaskTree tree = new UserControlTaskTree();
+			GC.SuppressFinalize(tree);
+			{
+				ContextMenuStrip overview = (ContextMenuStrip)typeof(UserControlTaskTree).GetField("contextMenuStripOverview", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
+				ToolStripItem attachments = null;
+				foreach (ToolStripItem item in overview.Items)
+					if (item.Name == "attachmentsToolStripMenuItem") attachments = item;
+				Assert.NotNull(attachments);
+
+				typeof(UserControlTaskTree).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, manager);
+				typeof(UserControlTaskTree).GetField("_lastSelected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, "overview");
+				bool shown = false;
+				EventHandler idle = null;
+				idle = delegate
+				{
+					foreach (Form open in Application.OpenForms)
+					{
+						if (open is FormAttachments && open.Visible)
+						{
+							Application.Idle -= idle;
+							shown = true;
+							open.Close();
+							return;
+						}
+					}
+				};
+				Application.Idle += idle;
+				attachments.PerformClick();
+				Assert.True(shown);
 			}
 		}
 	}

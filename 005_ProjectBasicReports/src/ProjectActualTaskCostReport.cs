@@ -328,7 +328,15 @@ namespace ProjectBasicReports
                     if (null != fileTarget)
                     {
                         //start the OS handler for the file
-                        System.Diagnostics.Process.Start(fileTarget.FileName);
+                        // Without a program for the file type (no shell handler) only a message is shown.
+                        try
+                        {
+                            System.Diagnostics.Process.Start(fileTarget.FileName);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("No program could be started to open " + fileTarget.FileName + ".");
+                        }
                     }
                 }
             }
@@ -348,7 +356,16 @@ namespace ProjectBasicReports
         /// </summary>
         public bool Print(ProjectManager manager)
         {
-            _browser.Print();
+            // A browser without an engine (Mono) cannot print: only a message is shown then.
+            try
+            {
+                _browser.Print();
+            }
+            catch (NotImplementedException)
+            {
+                MessageBox.Show("This report cannot be printed here; export it and print the file.");
+                return false;
+            }
             return true;
         }
 

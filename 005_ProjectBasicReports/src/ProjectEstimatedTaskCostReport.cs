@@ -282,7 +282,15 @@ namespace ProjectBasicReports
                 if (MessageBox.Show("Do you want to see the exported data?", "Show Report", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // Opens the saved file with the program the shell links to .html files.
-                    System.Diagnostics.Process.Start(export.FileName);
+                    // Without a program for the file type (no shell handler) only a message is shown.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(export.FileName);
+                    }
+                    catch
+                    {
+                        MessageBox.Show("No program could be started to open " + export.FileName + ".");
+                    }
                 }
             }
 
@@ -305,7 +313,16 @@ namespace ProjectBasicReports
         /// </summary>
         public bool Print(ProjectManager manager)
         {
-            _browser.Print();
+            // A browser without an engine (Mono) cannot print: only a message is shown then.
+            try
+            {
+                _browser.Print();
+            }
+            catch (NotImplementedException)
+            {
+                MessageBox.Show("This report cannot be printed here; export it and print the file.");
+                return false;
+            }
 
             return true;
         }

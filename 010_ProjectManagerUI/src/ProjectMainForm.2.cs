@@ -653,9 +653,10 @@ namespace ProjectManagerUI
         {
             _reportControls.Remove((sender as ReportRenderTabPage).ReportSurfaceControl);
             ReportRenderTabPage item = sender as ReportRenderTabPage;
-            tabControl1.TabPages.Remove(item);
-            // After a tab closes, the first tab is selected again.
+            // The first tab is selected again, before the page goes (removing the selected page
+            // that holds the focus throws under Mono).
             tabControl1.SelectedIndex = 0;
+            tabControl1.TabPages.Remove(item);
         }
 
         // Blackbox for all pluggins

@@ -671,8 +671,9 @@ namespace ProjectManagerUI
         /// </summary>
         private void newProjectFileOperation()
         {
-            //Save Current If Applicable            
-            saveWithCheck();
+            //Save Current If Applicable (Cancel keeps the current project)
+            if (DialogResult.Cancel == saveWithCheck())
+                return;
 
             //Release Lock
             if (false == (null == _source))

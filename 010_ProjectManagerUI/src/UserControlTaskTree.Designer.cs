@@ -49,6 +49,7 @@ namespace ProjectManagerUI
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.contextMenuStripOverview = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.projectFilePropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.attachmentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
 			this.expandToProjectsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
@@ -300,6 +301,7 @@ namespace ProjectManagerUI
 			// 
 			this.contextMenuStripOverview.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.projectFilePropertiesToolStripMenuItem,
+            this.attachmentsToolStripMenuItem,
             this.toolStripSeparator15,
             this.expandToProjectsToolStripMenuItem,
             this.toolStripSeparator10,
@@ -314,6 +316,13 @@ namespace ProjectManagerUI
 			this.projectFilePropertiesToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
 			this.projectFilePropertiesToolStripMenuItem.Text = "Project File Properties...";
 			this.projectFilePropertiesToolStripMenuItem.Click += new System.EventHandler(this.projectFilePropertiesToolStripMenuItem_Click);
+			// 
+			// attachmentsToolStripMenuItem
+			// 
+			this.attachmentsToolStripMenuItem.Name = "attachmentsToolStripMenuItem";
+			this.attachmentsToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
+			this.attachmentsToolStripMenuItem.Text = "Attachments...";
+			this.attachmentsToolStripMenuItem.Click += new System.EventHandler(this.attachmentsToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator15
 			// 
@@ -504,6 +513,7 @@ namespace ProjectManagerUI
 		private System.Windows.Forms.ToolStripMenuItem collapseAllToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem expandToProjectsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+		private System.Windows.Forms.ToolStripMenuItem attachmentsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem attachmentsToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;

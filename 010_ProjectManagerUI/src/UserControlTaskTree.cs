@@ -1013,9 +1013,9 @@ namespace ProjectManagerUI
 
 		private void attachmentsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-            // Manager-level attachments open only when nothing is selected. Editing them needs
-            // full control of security settings, otherwise the form opens read-only.
-            if (_lastSelected == null)
+            // Manager-level attachments open only when nothing or the overview (tag "overview") is
+            // selected. Editing them needs full control of security settings, otherwise the form opens read-only.
+            if (_lastSelected == null || _lastSelected is string)
             {
                 EditModeType currentMode = _mode;
                 if (_manager.LoggedInUser.Role.GetPermission("edit_securitysettings") != PermissionType.Edit)

@@ -335,7 +335,15 @@ namespace ProjectLib
                     {
                         // Opens the file with whatever program the shell has registered for its
                         // extension.
-                        System.Diagnostics.Process.Start(target.FileName);
+                        // Without a program for the file type (no shell handler) only a message is shown.
+                        try
+                        {
+                            System.Diagnostics.Process.Start(target.FileName);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("No program could be started to open " + target.FileName + ".");
+                        }
                     }
                 }
             }

@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using ProjectLib;
+using ProjectManagerUI;
+using ProjectSettings;
+using ProjectSources;
+using Xunit;
+
+namespace Tests
+{
+	// Session and project-file jobs as the main window runs them: log in to a file with users, the
+	// file's properties, and noticing that another client saved the open file (reload balloon).
+	public class FileJobTests
+	{
+		public FileJobTests()
+		{
+			if (ProjectManagerSettings.Settings == null)
+				ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			if (ProjectManagerSettings.Settings.ClientID == Guid.Empty)
+				ProjectManagerSettings.Settings.ClientID = Guid.NewGuid();
+		}
+
+		static string TempFile(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return Path.Combine(dir, name);
+		}
+
+		static FileProjectSource Source(string file, Guid session)
+		{
+			FileProjectSource source = new FileProjectSource();
+			source.FileName = file;
+			source.FilePath = Path.GetDirectoryName(file);
+			source.ProjectStore.SessionID = session;
+			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
+			return source;
+		}
+
+		static T Control<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		// Answers the next dialog of type T that shows (its ShowDialog loop goes idle).
+		static void Answer<T>(Action<T> answer) where T : Form
+		{
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					T form = open as T;
+					if (null != form && form.Visible)
+					{
+						Application.Idle -= idle;
+						answer(form);
+						return;
+					}
+				}
+			};
+			Application.Idle += idle;
+		}
+
+		static void AnswerMessageBox(DialogResult result)
+		{
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+					{
+						Application.Idle -= idle;
+						open.DialogResult = result;
+						return;
+					}
+				}
+			};
+			Application.Idle += idle;
+		}
+
+		[Fact]
+		public void TheStoreTellsOnceThatAnotherClientSavedTheFile()
+		{
+			string file = TempFile("shared.pmd");
+			FileProjectSource mine = Source(file, Guid.NewGuid());
+			ProjectManager manager = new ProjectManager();
+			manager.AddProject("Alpha");
+			mine.ProjectStore.SaveProject(manager);
+			mine.ProjectStore.LoadProject();
+			// Its own save is no news; Locked Mode then hands the file to another client.
+			mine.ProjectStore.SaveProject(manager);
+			Assert.False(mine.ProjectStore.Updated());
+			Assert.True(mine.ProjectStore.Unlock(false));
+
+			Thread.Sleep(1100);
+			FileProjectSource other = Source(file, Guid.NewGuid());
+			ProjectManager theirs = other.ProjectStore.LoadProject();
+			Assert.True(other.ProjectStore.HasLock());
+			theirs.AddProject("Beta");
+			other.ProjectStore.SaveProject(theirs);
+
+			Assert.True(mine.ProjectStore.Updated());
+			Assert.False(mine.ProjectStore.Updated());
+			// A reload reads the other client's version.
+			ProjectManager reloaded = mine.ProjectStore.LoadProject();
+			Assert.Equal(theirs.SerializationVersion, reloaded.SerializationVersion);
+			Assert.Contains(reloaded.GetProjectList(), p => p.ProjectName == "Beta");
+			Assert.False(mine.ProjectStore.HasLock());
+			Assert.True(other.ProjectStore.Unlock(false));
+		}
+
+		[Fact]
+		public void FilePropertiesAreChangesToSave()
+		{
+			ProjectManager.Instance = null;
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			manager.MakeDefaultLoggedIn();
+			manager.Dirty = false;
+
+			FormProjectData form = new FormProjectData { Manager = manager, Mode = EditModeType.Edit };
+			Answer<FormProjectData>(f =>
+			{
+				Control<TextBox>(f, "textBoxName").Text = "Bridge";
+				Control<CheckBox>(f, "checkBoxSecurityEnabled").Checked = true;
+				Control<Button>(f, "buttonOK").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, form.ShowDialog());
+
+			Assert.Equal("Bridge", manager.Name);
+			Assert.True(manager.SecurityEnabled);
+			Assert.False(manager.RequiresLogin);
+			// The main window's Save and its exit prompt follow Dirty.
+			Assert.True(manager.Dirty);
+		}
+
+		[Fact]
+		public void AUserOfASavedFileLogsInThroughFormLogin()
+		{
+			string file = TempFile("secure.pmd");
+			ProjectManager.Instance = null;
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			manager.MakeDefaultLoggedIn();
+			manager.AddUser(new User { UserName = "alice", Password = "pw1" });
+			manager.SecurityEnabled = true;
+			FileProjectSource source = Source(file, Guid.NewGuid());
+			source.ProjectStore.SaveProject(manager);
+
+			ProjectManager loaded = source.ProjectStore.LoadProject();
+			Assert.True(loaded.SecurityEnabled);
+			ProjectManager.Instance = loaded;
+			FormLogin login = new FormLogin { Manager = loaded, LoginPath = file };
+			Answer<FormLogin>(f =>
+			{
+				// A wrong password keeps the form open for another try.
+				Control<TextBox>(f, "textBoxUserName").Text = "alice";
+				Control<TextBox>(f, "textBoxPassword").Text = "wrong";
+				AnswerMessageBox(DialogResult.OK);
+				Control<Button>(f, "buttonOK").PerformClick();
+				Assert.True(f.Visible);
+				Control<TextBox>(f, "textBoxPassword").Text = "pw1";
+				Control<Button>(f, "buttonOK").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, login.ShowDialog());
+			Assert.Equal("alice", login.User.UserName);
+			Assert.Same(login.User, loaded.LoggedInUser);
+			source.ProjectStore.Unlock(false);
+		}
+	}
+}
