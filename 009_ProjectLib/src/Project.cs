@@ -8,7 +8,7 @@ namespace ProjectLib
 	/// clock events and attachments.
 	/// </summary>
 	[Serializable]
-	public class Project : ProjectObject, IClockable, IAttachable, ICloneable
+	public class Project : ClockedObject, ICloneable
 	{
 		private string _projectName = string.Empty;
 		private string _projectMission = string.Empty;
@@ -17,11 +17,8 @@ namespace ProjectLib
 		private DateTime _projectStartDate;
 		private DateTime _projectFinishDate;
 		private User _owner;
-		private bool _clockedIn;
 		private SortedList<Guid, Milestone> _milestones = new SortedList<Guid, Milestone>();
 		private SortedList<Guid, Note> _notes = new SortedList<Guid, Note>();
-		private List<ClockEvent> _clockEvents = new List<ClockEvent>();
-		private List<IAttachment> _attachments = new List<IAttachment>();
 
 		public Project()
 			: base()
@@ -165,92 +162,6 @@ namespace ProjectLib
 		{
 			return _projectName;
 		}
-
-		#region IClockable Members
-
-		public List<ClockEvent> GetClockEvents()
-		{
-			return _clockEvents;
-		}
-
-		public string GetClockDurationString()
-		{
-			return ProjectHelper.GetTimeSpanString(GetClockDuration());
-		}
-
-		public TimeSpan GetClockDuration()
-		{
-			TimeSpan ts = TimeSpan.Zero;
-			foreach (ClockEvent ce in _clockEvents)
-				ts += ce.Duration;
-			return ts;
-		}
-
-		public void ClockIn()
-		{
-			new ProjectHelper().ClockIn(this);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public void ClockOut()
-		{
-			new ProjectHelper().ClockOut(this);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public bool IsClockedIn()
-		{
-			return _clockedIn;
-		}
-
-		public void SetClockedIn(bool state)
-		{
-			_clockedIn = state;
-		}
-
-		public void AddClockEvent(ClockEvent clockEvent)
-		{
-			_clockEvents.Add(clockEvent);
-			touch();
-		}
-
-		public void DeleteClockEvent(ClockEvent clockEvent)
-		{
-			_clockEvents.Remove(clockEvent);
-			touch();
-		}
-
-		#endregion
-
-		#region IAttachable Members
-
-		public IAttachment GetAttachment(Guid id)
-		{
-			return _attachments.Find(delegate(IAttachment a) { return a.Id == id; });
-		}
-
-		public void AddAttachment(IAttachment attachment)
-		{
-			_attachments.Add(attachment);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public void RemoveAttachment(IAttachment attachment)
-		{
-			_attachments.Remove(attachment);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public List<IAttachment> GetAttachments()
-		{
-			return new List<IAttachment>(_attachments);
-		}
-
-		#endregion
 
 		#region ICloneable Members
 

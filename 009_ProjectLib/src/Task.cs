@@ -10,7 +10,7 @@ namespace ProjectLib
 	/// comments and attachments.
 	/// </summary>
 	[Serializable]
-	public class Task : ProjectObject, ITaskLister, IClockable, ICommentable, IAttachable, IReportable, ICloneable
+	public class Task : ClockedObject, ITaskLister, ICommentable, IReportable, ICloneable
 	{
 		private string _taskName;
 		private string _notes = string.Empty;
@@ -30,14 +30,11 @@ namespace ProjectLib
 		private bool _recurrence;
 		private int _recurrenceDays;
 		private int _recurrenceSetting;
-		private bool _clockedIn;
 		private bool _new = true;
 		private Task _parentTask;
 		private List<Task> _subTasks = new List<Task>();
 		private List<Task> _linkedTasks = new List<Task>();
-		private List<ClockEvent> _clockEvents = new List<ClockEvent>();
 		private List<Comment> _comments = new List<Comment>();
-		private List<IAttachment> _attachments = new List<IAttachment>();
 
 		public Task(string name, User createdBy)
 			: base()
@@ -220,7 +217,7 @@ namespace ProjectLib
 
 		public bool ClockedIn
 		{
-			get { return _clockedIn; }
+			get { return IsClockedIn(); }
 		}
 
 		public bool IsOverDue
@@ -439,7 +436,7 @@ namespace ProjectLib
 		public string GetIndicatorString()
 		{
 			StringBuilder sb = new StringBuilder();
-			if (_clockedIn) sb.Append("C");
+			if (IsClockedIn()) sb.Append("C");
 			if (_subTasks.Count > 0) sb.Append("S");
 			if (_linkedTasks.Count > 0) sb.Append("L");
 			if (!string.IsNullOrEmpty(_notes)) sb.Append("N");
@@ -520,64 +517,6 @@ namespace ProjectLib
 
 		#endregion
 
-		#region IClockable Members
-
-		public List<ClockEvent> GetClockEvents()
-		{
-			return _clockEvents;
-		}
-
-		public string GetClockDurationString()
-		{
-			return ProjectHelper.GetTimeSpanString(GetClockDuration());
-		}
-
-		public TimeSpan GetClockDuration()
-		{
-			TimeSpan ts = TimeSpan.Zero;
-			foreach (ClockEvent ce in _clockEvents)
-				ts += ce.Duration;
-			return ts;
-		}
-
-		public void ClockIn()
-		{
-			new ProjectHelper().ClockIn(this);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public void ClockOut()
-		{
-			new ProjectHelper().ClockOut(this);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public bool IsClockedIn()
-		{
-			return _clockedIn;
-		}
-
-		public void SetClockedIn(bool state)
-		{
-			_clockedIn = state;
-		}
-
-		public void AddClockEvent(ClockEvent clockEvent)
-		{
-			_clockEvents.Add(clockEvent);
-			touch();
-		}
-
-		public void DeleteClockEvent(ClockEvent clockEvent)
-		{
-			_clockEvents.Remove(clockEvent);
-			touch();
-		}
-
-		#endregion
-
 		#region ICommentable Members
 
 		public Comment GetComment(Guid id)
@@ -602,34 +541,6 @@ namespace ProjectLib
 		public List<Comment> GetComments()
 		{
 			return new List<Comment>(_comments);
-		}
-
-		#endregion
-
-		#region IAttachable Members
-
-		public IAttachment GetAttachment(Guid id)
-		{
-			return _attachments.Find(delegate(IAttachment a) { return a.Id == id; });
-		}
-
-		public void AddAttachment(IAttachment attachment)
-		{
-			_attachments.Add(attachment);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public void RemoveAttachment(IAttachment attachment)
-		{
-			_attachments.Remove(attachment);
-			touch();
-			Post(PostType.Record, EditType.Modify);
-		}
-
-		public List<IAttachment> GetAttachments()
-		{
-			return new List<IAttachment>(_attachments);
 		}
 
 		#endregion
