@@ -375,6 +375,8 @@ namespace Tests
 			Assert.Equal(140m, manager.GetTaskEstimatedCost(parent));
 			Assert.Equal(40m, manager.GetTaskCalculatedCost(parent));
 			Assert.Equal(40m, manager.GetProjectCalculatedCost(project));
+			parent.OverrideCalculatedCost = true;
+			Assert.Equal(140m, manager.GetTaskCalculatedCost(parent));
 			Assert.Equal(TimeSpan.FromHours(1), parent.GetEstimatedTime());
 			parent.UseManualEstimate = true;
 			Assert.Equal(TimeSpan.FromHours(5), manager.GetTaskEstimatedTime(parent));

@@ -388,23 +388,30 @@ namespace Tests
 		static Dictionary<string, decimal[]> CostSheet(string report, bool inWindow)
 		{
 			ProjectManager m = Model();
+			// a subtask of "Code" (200 fixed): its 50 shows as a row and is already in its parent's cost
+			Task sub = new Task("Review code", null); sub.Cost = 50; sub.OverrideCalculatedCost = true;
+			Tasks(m).Single(t => t.TaskName == "Code").AddSubTask(sub);
 			Form host;
 			ReportSurfaceControl surface = Open(report, m, inWindow, new Driver().AllProjects("FormProjectSelect"), out host);
-			Assert.Single(All<WebBrowser>(surface.PanelReportData));
+			// the pane shows the rows, subtask included, and each project's grand total
+			string shown = Assert.Single(All<WebBrowserStandIn.WebBrowser>(surface.PanelReportData)).Text;
+			Assert.Contains("Review code", shown);
 			surface.RefreshReport();
 			string file = NewFile(report + ".html");
 			using (new Driver().AllProjects("FormProjectSelect").File(file)) Button(surface, "Export...").PerformClick();
 			host.Close();
-			return Regex.Split(System.IO.File.ReadAllText(file), "<table border='1px'").Skip(1).ToDictionary(
+			Dictionary<string, decimal[]> sheet = Regex.Split(System.IO.File.ReadAllText(file), "<table border='1px'").Skip(1).ToDictionary(
 				t => System.Net.WebUtility.HtmlDecode(Regex.Match(t, "Report, (.*?)</td>").Groups[1].Value),
 				t => Regex.Matches(t, "(?:Subtotal|Grand Total)\\s*</td>\\s*<td[^>]*>[^<]*</td>\\s*<td>\\s*([^<]*)</td>").Cast<Match>().Select(x => decimal.Parse(x.Groups[1].Value.Trim(), System.Globalization.NumberStyles.Number)).ToArray());
+			Assert.Equal(sheet.Values.Select(v => v.Last().ToString("N")), Regex.Matches(shown, "Grand Total +\\S+ +(\\S+)").Cast<Match>().Select(x => x.Groups[1].Value));
+			return sheet;
 		}
 
 		[Fact]
 		public void ActualCostReportTotalsTheMilestoneSubtotals()
 		{
 			Dictionary<string, decimal[]> sheet = CostSheet("ProjectActualTaskCostReport", true);
-			Assert.Equal(new decimal[] { 120, 200, 320 }, sheet["R&D <1>"]);
+			Assert.Equal(new decimal[] { 120, 250, 370 }, sheet["R&D <1>"]);
 			Assert.Equal(new decimal[] { 10, 10 }, sheet["Ops"]);
 		}
 
@@ -412,7 +419,7 @@ namespace Tests
 		public void EstimatedCostReportTotalsTheMilestoneSubtotals()
 		{
 			Dictionary<string, decimal[]> sheet = CostSheet("ProjectEstimatedTaskCostReport", false);
-			Assert.Equal(new decimal[] { 150, 200, 350 }, sheet["R&D <1>"]);
+			Assert.Equal(new decimal[] { 150, 250, 400 }, sheet["R&D <1>"]);
 			Assert.Equal(new decimal[] { 10, 10 }, sheet["Ops"]);
 		}
 	}

@@ -9,6 +9,8 @@ using ProjectQueries;
 using ProjectControls;
 using ProjectExports;
 using SelroVik;
+// Mono has no engine for the WebBrowser control; the stand-in shows the report's rows as text.
+using WebBrowser = WebBrowserStandIn.WebBrowser;
 
 namespace ProjectBasicReports
 {
@@ -149,7 +151,10 @@ namespace ProjectBasicReports
                             cost = _manager.GetTaskCalculatedCost(task);
                         }
 
-                        total_task_cost += cost;
+                        // A parent's cost already holds its subtasks', so only top-level tasks
+                        // add to the subtotal.
+                        if (null == task.ParentTask)
+                            total_task_cost += cost;
 
                         sb.AppendLine("<tr>");
                         // Tasks with zero cost are shown in grey.

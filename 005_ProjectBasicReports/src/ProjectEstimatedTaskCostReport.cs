@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using ProjectLib;
 using ProjectControls;
 using SelroVik;
+// Mono has no engine for the WebBrowser control; the stand-in shows the report's rows as text.
+using WebBrowser = WebBrowserStandIn.WebBrowser;
 
 namespace ProjectBasicReports
 {
@@ -117,8 +119,8 @@ namespace ProjectBasicReports
                     TimeSpan subtotal = new TimeSpan();
                     decimal subtotalCost = 0;
 
-                    // Tasks are gathered from the milestone in rating order and each task adds to
-                    // both the time and cost subtotals.
+                    // Tasks are gathered from the milestone in rating order and each task adds its
+                    // time; only top-level tasks add their cost, which holds their subtasks'.
                     List<Task> tasks = m.GetEntireTaskList(new GenericTaskComparerRating() as IComparer<Task>);
                     foreach (Task task in tasks)
                     {
@@ -127,7 +129,8 @@ namespace ProjectBasicReports
                         // row both use one value; a task with zero estimated cost is drawn in
                         // grey.
                         decimal taskCost = _manager.GetTaskEstimatedCost(task);
-                        subtotalCost += taskCost;
+                        if (null == task.ParentTask)
+                            subtotalCost += taskCost;
 
                         sb.AppendLine("<tr>");
 

@@ -692,13 +692,13 @@ namespace ProjectLib
 		#region Cost and time roll-ups
 
 		/// <summary>
-		/// The task's fixed cost when it overrides the calculation, otherwise the sum of its
+		/// The task's estimated cost when it overrides the calculation, otherwise the sum of its
 		/// subtasks' calculated costs.
 		/// </summary>
 		public decimal GetTaskCalculatedCost(Task task)
 		{
 			if (task.OverrideCalculatedCost)
-				return task.Cost;
+				return GetTaskEstimatedCost(task);
 			decimal cost = 0;
 			foreach (Task sub in task.SubTasks)
 				cost += GetTaskCalculatedCost(sub);
