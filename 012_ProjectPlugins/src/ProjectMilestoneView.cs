@@ -56,20 +56,7 @@ namespace ProjectPlugins
 			_tagItem = addMenuItem("Add Label...", new EventHandler(_tagItem_Click));
 			_menu.Opening += new System.ComponentModel.CancelEventHandler(_menu_Opening);
 
-			_grid.AutoGenerateColumns = false;
-			_grid.ReadOnly = true;
-			_grid.AllowUserToAddRows = false;
-			_grid.AllowUserToDeleteRows = false;
-			_grid.AllowUserToResizeRows = false;
-			_grid.RowHeadersVisible = false;
-			_grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			_grid.MultiSelect = false;
-			_grid.BackgroundColor = SystemColors.Window;
-			_grid.Dock = DockStyle.Fill;
-			_grid.Name = "gridMilestones";
-			_grid.ContextMenuStrip = _menu;
-			// Bound even before the grid has a parent, so the rows are there as soon as the data is.
-			_grid.BindingContext = new BindingContext();
+			ViewGrid.Setup(_grid, "gridMilestones", false, _menu);
 
 			addColumn(new DataGridViewTextBoxColumn(), "Name", "Milestone", 400);
 			addColumn(new DataGridViewTextBoxColumn(), "Tags", "Tags", 90);
@@ -85,20 +72,12 @@ namespace ProjectPlugins
 
 		private ToolStripMenuItem addMenuItem(string text, EventHandler click)
 		{
-			ToolStripMenuItem item = new ToolStripMenuItem(text);
-			item.Click += click;
-			_menu.Items.Add(item);
-			return item;
+			return ViewGrid.AddMenuItem(_menu, text, click);
 		}
 
 		private DataGridViewColumn addColumn(DataGridViewColumn column, string property, string header, int width)
 		{
-			column.DataPropertyName = property;
-			column.Name = property;
-			column.HeaderText = Localizer.Instance.Translate(header);
-			column.Width = width;
-			_grid.Columns.Add(column);
-			return column;
+			return ViewGrid.AddColumn(_grid, column, property, header, width);
 		}
 
         public string Id
