@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ProjectLib;
 using Xunit;
+using static Tests.TestSupport;
 
 // ProjectManager.Instance is static and read by every model object, so test classes must not run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,16 +29,6 @@ namespace Tests
 				posts.Add(new Post { Id = id, PostType = postType, EditType = editType, Data = data });
 			};
 			return posts;
-		}
-
-		// A file as the program builds one: a manager that is Instance, with its default user logged in.
-		static ProjectManager NewManager()
-		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
-			return manager;
 		}
 
 		// What FileProjectStore does: the whole manager through BinaryFormatter, then ReSyncLists.
@@ -478,11 +469,6 @@ namespace Tests
 		#endregion
 
 		#region Bulk change
-
-		static T Control<T>(Form form, string name) where T : System.Windows.Forms.Control
-		{
-			return (T)form.Controls.Find(name, true)[0];
-		}
 
 		[Fact]
 		public void BulkChangeAppliesTheTickedChangesToEveryTask()

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using ProjectLib;
 using ProjectManagerUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -10,59 +11,6 @@ namespace Tests
 	// them: a modal dialog is answered by filling its controls and pressing its button once it shows.
 	public class DialogsTests
 	{
-		static ProjectManager NewManager()
-		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
-			return manager;
-		}
-
-		static T Control<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		// Answers the next dialog of type T that shows (ShowDialog runs its own loop, which goes idle).
-		static void Answer<T>(Action<T> answer) where T : Form
-		{
-			EventHandler idle = null;
-			idle = delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					T form = open as T;
-					if (null != form && form.Visible)
-					{
-						Application.Idle -= idle;
-						answer(form);
-						return;
-					}
-				}
-			};
-			Application.Idle += idle;
-		}
-
-		// Answers the next message box (under Mono a MessageBoxForm) with the given result.
-		static void AnswerMessageBox(DialogResult result)
-		{
-			EventHandler idle = null;
-			idle = delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-					{
-						Application.Idle -= idle;
-						open.DialogResult = result;
-						return;
-					}
-				}
-			};
-			Application.Idle += idle;
-		}
-
 		static void Press(Form form, string button)
 		{
 			Control<Button>(form, button).PerformClick();

@@ -6,26 +6,13 @@ using ProjectControls;
 using ProjectLib;
 using ProjectManagerUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
 	// Jobs 13-24 (editing data) along the paths the window takes, where those paths were mended.
 	public class EditJobTests
 	{
-		static ProjectManager NewManager()
-		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
-			return manager;
-		}
-
-		static T Control<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		// Job 15: "New Task..." on the Subtasks tab of an open task editor opens a second editor; after its
 		// OK the subtask is added and posted, so the first editor's subtask list (which refreshes on
 		// ProjectDataChanged) shows it, and the new task posts its own later changes.

@@ -7,6 +7,7 @@ using ProjectManagerUI;
 using ProjectSettings;
 using ProjectSources;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -22,13 +23,6 @@ namespace Tests
 				ProjectManagerSettings.Settings.ClientID = Guid.NewGuid();
 		}
 
-		static string TempFile(string name)
-		{
-			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			return Path.Combine(dir, name);
-		}
-
 		static FileProjectSource Source(string file, Guid session)
 		{
 			FileProjectSource source = new FileProjectSource();
@@ -37,49 +31,6 @@ namespace Tests
 			source.ProjectStore.SessionID = session;
 			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
 			return source;
-		}
-
-		static T Control<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		// Answers the next dialog of type T that shows (its ShowDialog loop goes idle).
-		static void Answer<T>(Action<T> answer) where T : Form
-		{
-			EventHandler idle = null;
-			idle = delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					T form = open as T;
-					if (null != form && form.Visible)
-					{
-						Application.Idle -= idle;
-						answer(form);
-						return;
-					}
-				}
-			};
-			Application.Idle += idle;
-		}
-
-		static void AnswerMessageBox(DialogResult result)
-		{
-			EventHandler idle = null;
-			idle = delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-					{
-						Application.Idle -= idle;
-						open.DialogResult = result;
-						return;
-					}
-				}
-			};
-			Application.Idle += idle;
 		}
 
 		[Fact]

@@ -12,6 +12,7 @@ using ProjectSettings;
 using ProjectSources;
 using SettingsLib;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -20,13 +21,6 @@ namespace Tests
 	public class MainFormTests
 	{
 		const string MainTitle = "Project Manager .NET";
-
-		static string TempDir()
-		{
-			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			return dir;
-		}
 
 		// The program folder (build/app) lies beside the tests' folder (build/tests).
 		static string ProgramFolder()

@@ -3,6 +3,7 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using ProjectLib;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -10,15 +11,6 @@ namespace Tests
 	// read back as FileProjectStore does.
 	public class MergeCopyTests
 	{
-		static ProjectManager NewManager()
-		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
-			return manager;
-		}
-
 		static ProjectManager SaveAndLoad(ProjectManager manager)
 		{
 			BinaryFormatter formatter = new BinaryFormatter();

@@ -4,19 +4,13 @@ using System.IO;
 using ProjectSettings;
 using SettingsLib;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
 	// The program keeps settings.dat, summaries.dat and taskview.dat through ProjectSettingsManager.
 	public class SettingsTests
 	{
-		static string TempFile(string name)
-		{
-			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			return Path.Combine(dir, name);
-		}
-
 		[Fact]
 		public void ProgramSettingsSurviveSaveAndLoad()
 		{

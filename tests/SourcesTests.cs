@@ -5,6 +5,7 @@ using ProjectSettings;
 using ProjectSources;
 using SettingsLib;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -17,13 +18,6 @@ namespace Tests
 			// The store's session is this client's ID, which the program keeps in settings.dat.
 			if (ProjectManagerSettings.Settings.ClientID == Guid.Empty)
 				ProjectManagerSettings.Settings.ClientID = Guid.NewGuid();
-		}
-
-		static string TempFile(string name)
-		{
-			string dir = Path.Combine(Path.GetTempPath(), "pmtests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			return Path.Combine(dir, name);
 		}
 
 		static FileProjectSource Source(string file)

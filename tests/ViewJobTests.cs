@@ -11,6 +11,7 @@ using ProjectSummaries;
 using ProjectUserControls;
 using ProjectVisuals;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -18,15 +19,6 @@ namespace Tests
 	// picker of the task dialog.
 	public class ViewJobTests
 	{
-		static ProjectManager NewManager()
-		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
-			return manager;
-		}
-
 		// What the plug-in scan finds: every visual and renderer of 004, 016 and 018, by full type name.
 		static Dictionary<string, Type> Scan(Type iface, params Assembly[] assemblies)
 		{
