@@ -222,8 +222,8 @@ namespace ProjectManagerUI
 				form.HideCompletedTasks = hideCompleted;
 				form.Mode = mode;
 
-				// In network mode a user without the edit_tasks permission gets the editor in file
-				// mode instead.
+				// In Edit mode a user without the Edit permission on edit_tasks gets the editor
+				// read-only instead.
 				if (mode == EditModeType.Edit)
 				{
 					if (manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit)

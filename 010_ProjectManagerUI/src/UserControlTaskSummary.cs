@@ -834,7 +834,7 @@ namespace ProjectManagerUI
 		{
 			if (null != _currentTask)
 			{
-				// Users whose edit_tasks permission is not Denied get Edit mode. This changes
+				// Users whose edit_tasks permission is not None get Edit mode. This changes
 				// _mode for the panel, not only for this dialog.
 				if (_manager.LoggedInUser.Role.GetPermission( "edit_tasks") != PermissionType.None) _mode = EditModeType.Edit;
 

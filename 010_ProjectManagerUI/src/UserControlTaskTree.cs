@@ -250,7 +250,7 @@ namespace ProjectManagerUI
                     deleteProjectToolStripMenuItem.Enabled = false;
                     permMode = EditModeType.ReadOnly;
                 }
-                // The project view gets None when the user lacks full control of projects.
+                // The project view is read-only when the user lacks the Edit permission on projects.
                 // Otherwise it gets the requested mode.
                 _projectView.Mode = permMode;
 

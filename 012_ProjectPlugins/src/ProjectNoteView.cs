@@ -145,7 +145,7 @@ namespace ProjectPlugins
 
 				_view.Manager = _manager;
 
-				// Any permission other than Denied allows editing.
+				// Any permission other than None allows editing.
 				if (_manager.LoggedInUser.Role.GetPermission("edit_notes")
 					== PermissionType.None)
 				{

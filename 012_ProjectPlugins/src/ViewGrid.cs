@@ -1,16 +1,16 @@
 namespace ProjectPlugins
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
 	using TSGlobalize;
 
-    /// <summary>
-    /// The read-only, whole-row grid, its columns and its context menu items, as the milestone
-    /// and task views both build them.
-    /// </summary>
-    static class ViewGrid
-    {
+	/// <summary>
+	/// The read-only, whole-row grid, its columns and its context menu items, as the milestone
+	/// and task views both build them.
+	/// </summary>
+	static class ViewGrid
+	{
 		public static void Setup(DataGridView grid, string name, bool multiSelect, ContextMenuStrip menu)
 		{
 			grid.AutoGenerateColumns = false;
@@ -46,5 +46,5 @@ namespace ProjectPlugins
 			grid.Columns.Add(column);
 			return column;
 		}
-    }
+	}
 }

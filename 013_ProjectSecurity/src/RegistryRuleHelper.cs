@@ -26,7 +26,7 @@ namespace ProjectSecurity
 		/// <summary>
 		/// gets a value
 		/// </summary>
-		/// <returns>the value, or an empty string if it is not set or cannot be read</returns>
+		/// <returns>the value, or an empty string if it is not set; a value that cannot be read throws</returns>
 		public string GetRuleValue(byte company, byte product, byte major, byte minor, byte release, string name, string password)
 		{
 			string retValue = String.Empty;
@@ -38,14 +38,8 @@ namespace ProjectSecurity
 					string stored = key.GetValue(name) as string;
 					if (!String.IsNullOrEmpty(stored))
 					{
-						try
-						{
-							byte[] data = crypt(Convert.FromBase64String(stored), path, password, false);
-							retValue = Encoding.UTF8.GetString(data);
-						}
-						catch
-						{
-						}
+						byte[] data = crypt(Convert.FromBase64String(stored), path, password, false);
+						retValue = Encoding.UTF8.GetString(data);
 					}
 				}
 			}

@@ -6,9 +6,9 @@ using ProjectQueries;
 namespace ProjectSummaries
 {
 	/// <summary>
-	/// TaskOverdueVisual - shows a list of overdue tasks
+	/// TaskOverDueVisual - shows a list of overdue tasks
 	/// </summary>
-	public class TaskOverdueVisual : TaskSummaryBase, IProjectVisual
+	public class TaskOverDueVisual : TaskSummaryBase, IProjectVisual
 	{
 		/// <summary>
 		/// Visual title
