@@ -333,15 +333,7 @@ namespace ProjectBasicReports
                     if (null != fileTarget)
                     {
                         //start the OS handler for the file
-                        // Without a program for the file type (no shell handler) only a message is shown.
-                        try
-                        {
-                            System.Diagnostics.Process.Start(fileTarget.FileName);
-                        }
-                        catch
-                        {
-                            MessageBox.Show("No program could be started to open " + fileTarget.FileName + ".");
-                        }
+                        FileExportTarget.Open(fileTarget.FileName);
                     }
                 }
             }

@@ -285,15 +285,7 @@ namespace ProjectBasicReports
                 if (MessageBox.Show("Do you want to see the exported data?", "Show Report", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // Opens the saved file with the program the shell links to .html files.
-                    // Without a program for the file type (no shell handler) only a message is shown.
-                    try
-                    {
-                        System.Diagnostics.Process.Start(export.FileName);
-                    }
-                    catch
-                    {
-                        MessageBox.Show("No program could be started to open " + export.FileName + ".");
-                    }
+                    FileExportTarget.Open(export.FileName);
                 }
             }
 

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Windows.Forms;
+using TSGlobalize;
 
 namespace ProjectLib
 {
@@ -24,6 +26,22 @@ namespace ProjectLib
             get { return _fileName; }
             // Read when each export arrives, so a new name applies from the next export on.
             set { _fileName = value; }
+        }
+
+        /// <summary>
+        /// Opens the file with the program the shell links to its type; where none can be started the
+        /// file's name is shown.
+        /// </summary>
+        public static void Open(string fileName)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(fileName);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                MessageBox.Show(Localizer.Instance.Translate("No program could be started to open:") + "\n" + fileName);
+            }
         }
         #endregion
 

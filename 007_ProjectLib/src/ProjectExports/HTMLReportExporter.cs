@@ -215,15 +215,7 @@ namespace ProjectExports
                 // show results if desired...
                 if (MessageBox.Show("Do you want to see the exported data?", "Show Report", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Without a program for the file type (no shell handler) only a message is shown.
-                    try
-                    {
-                        System.Diagnostics.Process.Start(fileTarget.FileName);
-                    }
-                    catch
-                    {
-                        MessageBox.Show("No program could be started to open " + fileTarget.FileName + ".");
-                    }
+                    FileExportTarget.Open(fileTarget.FileName);
                 }
             }
             // Cancelling the save dialog still returns the exporter, with nothing written.

@@ -261,15 +261,7 @@ namespace ProjectLib
                         System.Windows.Forms.MessageBox.Show("Do you want to see the exported data?", "Show Report", System.Windows.Forms.MessageBoxButtons.YesNo))
                     {
                         // Opens the file with whatever program the shell associates with .html.
-                        // Without a program for the file type (no shell handler) only a message is shown.
-                        try
-                        {
-                            System.Diagnostics.Process.Start(fileTarget.FileName);
-                        }
-                        catch
-                        {
-                            System.Windows.Forms.MessageBox.Show("No program could be started to open " + fileTarget.FileName + ".");
-                        }
+                        FileExportTarget.Open(fileTarget.FileName);
                     }
                 }
             }

@@ -290,15 +290,7 @@ namespace ProjectLib
                     // show resulting data if desired...
                     if (MessageBox.Show("Do you want to see the exported data?", "Show Report", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        // Without a program for the file type (no shell handler) only a message is shown.
-                        try
-                        {
-                            Process.Start(target.FileName);
-                        }
-                        catch
-                        {
-                            MessageBox.Show("No program could be started to open " + target.FileName + ".");
-                        }
+                        FileExportTarget.Open(target.FileName);
                     }
                 }
             }

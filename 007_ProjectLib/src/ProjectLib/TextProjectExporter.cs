@@ -181,15 +181,7 @@ namespace ProjectLib
                     if (System.Windows.Forms.DialogResult.Yes ==
                         System.Windows.Forms.MessageBox.Show("Do you want to see the exported data?", "Show Report", System.Windows.Forms.MessageBoxButtons.YesNo))
                     {
-                        // Without a program for the file type (no shell handler) only a message is shown.
-                        try
-                        {
-                            System.Diagnostics.Process.Start(fileTarget.FileName);
-                        }
-                        catch
-                        {
-                            System.Windows.Forms.MessageBox.Show("No program could be started to open " + fileTarget.FileName + ".");
-                        }
+                        FileExportTarget.Open(fileTarget.FileName);
                     }
                 }
             }

@@ -335,15 +335,7 @@ namespace ProjectLib
                     {
                         // Opens the file with whatever program the shell has registered for its
                         // extension.
-                        // Without a program for the file type (no shell handler) only a message is shown.
-                        try
-                        {
-                            System.Diagnostics.Process.Start(target.FileName);
-                        }
-                        catch
-                        {
-                            MessageBox.Show("No program could be started to open " + target.FileName + ".");
-                        }
+                        FileExportTarget.Open(target.FileName);
                     }
                 }
             }
