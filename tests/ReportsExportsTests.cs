@@ -422,5 +422,17 @@ namespace Tests
 			Assert.Equal(new decimal[] { 150, 250, 400 }, sheet["R&D <1>"]);
 			Assert.Equal(new decimal[] { 10, 10 }, sheet["Ops"]);
 		}
+
+		[Fact]
+		public void TaskListHtmlExportGroupsByTheChosenGroupBy()
+		{
+			Form host;
+			ReportSurfaceControl surface = Open("AdvancedTaskListReport", Model(), false, new Driver().AllProjects("TaskReportOptionsForm", f => ((ProjectBasicReports.TaskReportOptionsForm)f).ComboBoxGroupBy.SelectedIndex = 3), out host);
+			string html = NewFile("tasklist-grouped.html");
+			using (new Driver().File(html)) Button(surface, "Export...").PerformClick();
+			host.Close();
+			// Completion Date: the open tasks first, under a blank date
+			Assert.Equal(new[] { "(4 items)", DateTime.Today.ToShortDateString() + " (1 items)" }, Regex.Matches(System.IO.File.ReadAllText(html), "<td class='group'>\\s*(.*?)\\s*</td>").Cast<Match>().Select(x => x.Groups[1].Value));
+		}
 	}
 }

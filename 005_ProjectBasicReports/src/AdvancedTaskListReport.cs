@@ -31,6 +31,13 @@ namespace ProjectBasicReports
         /// </summary>
         private List<TaskQueryParameter> _parameters = null;
         private ReportSurfaceControl _rsurface = null;
+        /// <summary>
+        /// Group By choice of the latest run; it names the Task.ReportData property and type the HTML
+        /// export groups by (None: ungrouped).
+        /// </summary>
+        private int _groupBy = 0;
+        private static readonly string[] _groupProperties = { null, "Completed", "Due", "CompletedOn", "Rating" };
+        private static readonly Type[] _groupTypes = { null, typeof(bool), typeof(DateTime), typeof(DateTime), typeof(int) };
         #endregion
         #region Constructors
 
@@ -113,11 +120,12 @@ namespace ProjectBasicReports
                 // never set.
                 _view.Render(_manager, _exporters);
             }
-            // Default grouping choice; the selected value is not read back into the query.
+            // Default grouping choice; the choice made groups the HTML export.
             form.ComboBoxGroupBy.SelectedIndex = 0;
 
             if (DialogResult.OK == form.ShowDialog())
             {
+                _groupBy = form.ComboBoxGroupBy.SelectedIndex;
                 TaskQueryParameter parameter = new TaskQueryParameter();
                 parameter.Projects.AddRange(form.SelectedProjects);
                 parameter.Milestones.AddRange(form.SelectedMilestones);
@@ -355,6 +363,8 @@ namespace ProjectBasicReports
                 HTMLReportExporter exporter = new HTMLReportExporter();
                 exporter.ReportName = ReportName;
                 exporter.ProjectManager = manager;
+                exporter.Property = _groupProperties[_groupBy];
+                exporter.PropertyType = _groupTypes[_groupBy];
                 exporter.Export(manager, null, reportables);
                 ret = true;
             }

@@ -20,9 +20,9 @@ namespace ProjectLib
             }
             catch
             {
-                // If either string does not convert, the pair counts as equal, so unparsable text
-                // stays unordered.
-                return 0;
+                // If either string does not convert, the two compare as text, so a blank date (a
+                // task not completed) sorts before the dates in a group of its own.
+                return string.CompareOrdinal(x, y);
             }
         }
 
