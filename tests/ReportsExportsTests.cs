@@ -434,5 +434,17 @@ namespace Tests
 			// Completion Date: the open tasks first, under a blank date
 			Assert.Equal(new[] { "(4 items)", DateTime.Today.ToShortDateString() + " (1 items)" }, Regex.Matches(System.IO.File.ReadAllText(html), "<td class='group'>\\s*(.*?)\\s*</td>").Cast<Match>().Select(x => x.Groups[1].Value));
 		}
+
+		[Fact]
+		public void TaskListCsvExportGivesACompletedTaskTheHundredPercentTheGridShows()
+		{
+			Form host;
+			ReportSurfaceControl surface = Open("AdvancedTaskListReport", Model(), false, TaskListOptions(1), out host);
+			string csv = NewFile("tasklist-done.csv");
+			using (new Driver().File(csv)) Button(surface, "Export CSV").PerformClick();
+			host.Close();
+			string[] rows = System.IO.File.ReadAllLines(csv);
+			Assert.Equal("\"100\"", rows[1].Split(',')[Array.IndexOf(rows[0].Split(','), "Percent Completed")]);
+		}
 	}
 }

@@ -557,7 +557,7 @@ namespace ProjectLib
 			list.Add(new ReportData("Assigned To", "AssignedUser", assigned, 100, assigned));
 			list.Add(new ReportData("Completed", "Completed", _completed.ToString(), 60, _completed));
 			list.Add(new ReportData("Completed On", "CompletedOn", _completed ? _completedOn.ToShortDateString() : "", 100, _completedOn));
-			list.Add(new ReportData("Percent Completed", "PercentCompleted", _percentCompleted.ToString(), 60, _percentCompleted));
+			list.Add(new ReportData("Percent Completed", "PercentCompleted", (_completed ? 100 : _percentCompleted).ToString(), 60, _completed ? 100 : _percentCompleted));
 			list.Add(new ReportData("Key", "Key", _key, true, 60, _key, typeof(string)));
 			list.Add(new ReportData("Labels", "Labels", GetLabelString(), 100, GetLabelString()));
 			list.Add(new ReportData("Time Spent", "ClockDuration", GetClockDurationString(), 80, GetClockDuration()));
