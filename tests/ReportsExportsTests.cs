@@ -446,5 +446,13 @@ namespace Tests
 			string[] rows = System.IO.File.ReadAllLines(csv);
 			Assert.Equal("\"100\"", rows[1].Split(',')[Array.IndexOf(rows[0].Split(','), "Percent Completed")]);
 		}
+
+		[Fact]
+		public void RssItemsCarryTheirOwnPubDateInRfc1123Form()
+		{
+			DateTime before = DateTime.UtcNow.AddSeconds(-1);
+			XDocument doc = XDocument.Parse(Export(new RSSProjectExporter(), Model(), "export-rss-date.xml"));
+			Assert.All(doc.Descendants("item"), i => Assert.InRange(DateTime.ParseExact(i.Element("pubDate").Value, "r", System.Globalization.CultureInfo.InvariantCulture), before, DateTime.UtcNow));
+		}
 	}
 }

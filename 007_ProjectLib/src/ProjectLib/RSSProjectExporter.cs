@@ -170,12 +170,10 @@ namespace ProjectLib
                             // item node...
                             buf.AppendLine("<item>");
                             buf.AppendFormat("<title>Project: {0} - Milestone: {1}</title>\n", SecurityElement.Escape(project.ProjectName), SecurityElement.Escape(ms.ToString()));
+                            buf.AppendFormat("<pubDate>{0}</pubDate>\n", DateTime.UtcNow.ToString("r"));
 
                             // description in form of a table shoving down each task in the Milestone...
                             buf.AppendLine("<description>");
-                            // pubDate sits inside the description and uses the local culture
-                            // format, so the feed shows it as text, not as an item date.
-                            buf.AppendFormat("<pubDate>{0}</pubDate>\n", DateTime.Now.ToString());
                             // Markup inside description is escaped so the XML stays well formed
                             // and readers render the table as HTML.
                             buf.AppendLine(processHTML("<table class='tasks' width='100%'>"));
