@@ -422,5 +422,37 @@ namespace Tests
 			Assert.Equal(new decimal[] { 150, 250, 400 }, sheet["R&D <1>"]);
 			Assert.Equal(new decimal[] { 10, 10 }, sheet["Ops"]);
 		}
+
+		[Fact]
+		public void TaskListHtmlExportGroupsByTheChosenGroupBy()
+		{
+			Form host;
+			ReportSurfaceControl surface = Open("AdvancedTaskListReport", Model(), false, new Driver().AllProjects("TaskReportOptionsForm", f => ((ProjectBasicReports.TaskReportOptionsForm)f).ComboBoxGroupBy.SelectedIndex = 3), out host);
+			string html = NewFile("tasklist-grouped.html");
+			using (new Driver().File(html)) Button(surface, "Export...").PerformClick();
+			host.Close();
+			// Completion Date: the open tasks first, under a blank date
+			Assert.Equal(new[] { "(4 items)", DateTime.Today.ToShortDateString() + " (1 items)" }, Regex.Matches(System.IO.File.ReadAllText(html), "<td class='group'>\\s*(.*?)\\s*</td>").Cast<Match>().Select(x => x.Groups[1].Value));
+		}
+
+		[Fact]
+		public void TaskListCsvExportGivesACompletedTaskTheHundredPercentTheGridShows()
+		{
+			Form host;
+			ReportSurfaceControl surface = Open("AdvancedTaskListReport", Model(), false, TaskListOptions(1), out host);
+			string csv = NewFile("tasklist-done.csv");
+			using (new Driver().File(csv)) Button(surface, "Export CSV").PerformClick();
+			host.Close();
+			string[] rows = System.IO.File.ReadAllLines(csv);
+			Assert.Equal("\"100\"", rows[1].Split(',')[Array.IndexOf(rows[0].Split(','), "Percent Completed")]);
+		}
+
+		[Fact]
+		public void RssItemsCarryTheirOwnPubDateInRfc1123Form()
+		{
+			DateTime before = DateTime.UtcNow.AddSeconds(-1);
+			XDocument doc = XDocument.Parse(Export(new RSSProjectExporter(), Model(), "export-rss-date.xml"));
+			Assert.All(doc.Descendants("item"), i => Assert.InRange(DateTime.ParseExact(i.Element("pubDate").Value, "r", System.Globalization.CultureInfo.InvariantCulture), before, DateTime.UtcNow));
+		}
 	}
 }
