@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ProjectAbstractVisuals;
 using ProjectLib;
@@ -198,6 +199,69 @@ namespace Tests
 				Assert.True(floating.Visible);
 				floating.Close();
 				Assert.Empty(UserControlTaskSummary.Floats);
+			}
+		}
+
+		// The main window as its InitializeComponent builds it, with the milestone and task views its Load
+		// places and the manager it loads, joined to the manager's current-selection events as the load
+		// joins them. Its constructor, which reads the settings files beside the program, is left out.
+		static ProjectMainForm MainWindow(ProjectManager manager)
+		{
+			ProjectMainForm main = (ProjectMainForm)FormatterServices.GetUninitializedObject(typeof(ProjectMainForm));
+			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+			Type type = typeof(ProjectMainForm);
+			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			type.GetMethod("InitializeComponent", flags).Invoke(main, null);
+			ProjectMilestoneView milestones = new ProjectMilestoneView();
+			milestones.Surface = (Panel)type.GetField("panelMilestoneView", flags).GetValue(main);
+			milestones.Subscriber = main;
+			milestones.Render(null, null);
+			ProjectTaskView tasks = new ProjectTaskView();
+			((ProjectTaskBase)tasks).Surface = (Panel)type.GetField("panelTaskListing", flags).GetValue(main);
+			((ProjectTaskBase)tasks).Subscriber = main;
+			((ProjectTaskBase)tasks).Render(null, null);
+			type.GetField("_milestoneView", flags).SetValue(main, milestones);
+			type.GetField("_taskView", flags).SetValue(main, tasks);
+			type.GetField("_summaries", flags).SetValue(main, new List<UserControlVisualDisplay>());
+			type.GetField("_projectPlugins", flags).SetValue(main, new List<IProjectPlugin>());
+			type.GetField("_manager", flags).SetValue(main, manager);
+			manager.CurrentProjectChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "manager_CurrentProjectChanged");
+			manager.CurrentMilestoneChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "_manager_CurrentMilestoneChanged");
+			return main;
+		}
+
+		[Fact]
+		public void TheMilestonePageTaskGridFollowsTheCurrentMilestoneAfterAProjectSwitchOrItsDeletion()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			Project alpha = manager.AddProject("Alpha");
+			Milestone m1 = alpha.AddMilestone("M1", DateTime.Today);
+			m1.AddTask("T1", manager.DefaultUser);
+			Project beta = manager.AddProject("Beta");
+			beta.AddMilestone("B1", DateTime.Today).AddTask("B1 task", manager.DefaultUser);
+			using (ProjectMainForm main = MainWindow(manager))
+			{
+				DataGridView grid = Control<DataGridView>(main, "gridTasks");
+				// A milestone clicked on the page becomes current and its tasks are listed.
+				TaskSummaryMessage click = new TaskSummaryMessage();
+				click.MessageType = TaskSummaryMessageType.SetCurrentMilestone;
+				click.Milestone = m1;
+				manager.CurrentProject = alpha;
+				main.Signal(this, typeof(TaskSummaryMessage), click);
+				Assert.Equal(1, grid.Rows.Count);
+
+				// Another project chosen in the toolbar: none of its milestones is current yet.
+				manager.CurrentProject = beta;
+				Assert.Null(manager.CurrentMilestone);
+				Assert.Equal(0, grid.Rows.Count);
+
+				// The current milestone deleted.
+				manager.CurrentProject = alpha;
+				main.Signal(this, typeof(TaskSummaryMessage), click);
+				AnswerMessageBox(DialogResult.OK);
+				ProjectMainForm.DeleteMilestone(manager, alpha, m1);
+				Assert.Equal(0, grid.Rows.Count);
 			}
 		}
 	}

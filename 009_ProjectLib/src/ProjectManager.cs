@@ -308,6 +308,8 @@ namespace ProjectLib
 				if (_currentProject != value)
 				{
 					_currentProject = value;
+					// The old project's milestone is not current in the new one.
+					CurrentMilestone = null;
 					raiseCurrent(CurrentProjectChanged);
 				}
 			}

@@ -209,6 +209,7 @@ namespace ProjectManagerUI
         private void _manager_CurrentMilestoneChanged(object sender, EventArgs e)
         {
             refreshProjectPlugins();
+            refreshTaskList();
         }
 
         private void manager_CurrentTaskChanged(object sender, EventArgs e)
