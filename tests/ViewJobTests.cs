@@ -264,5 +264,35 @@ namespace Tests
 				Assert.Equal(0, grid.Rows.Count);
 			}
 		}
+
+		[Fact]
+		public void TheMainWindowsTaskSummaryListsTheCurrentProjectAndEditsTheTaskDoubleClicked()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.TaskExportPlugins = new List<ITaskExporter>();
+			Project alpha = manager.AddProject("Alpha");
+			Milestone milestone = alpha.AddMilestone("M1", DateTime.Today);
+			milestone.AddTask("T1", manager.DefaultUser);
+			Task wanted = milestone.AddTask("T2", manager.DefaultUser);
+			manager.AddProject("Beta").AddMilestone("B1", DateTime.Today).AddTask("other", manager.DefaultUser);
+			using (ProjectMainForm main = MainWindow(manager))
+			{
+				manager.CurrentProject = alpha;
+				UserControlTaskSummary summary = Control<UserControlTaskSummary>(main, "taskSummaryView");
+				ListView list = Control<ListView>(summary, "listViewTasks");
+				Assert.Equal(2, list.Items.Count);
+
+				// Selected as a click selects it (the list needs its window for that).
+				Assert.NotEqual(IntPtr.Zero, list.Handle);
+				list.SelectedItems.Clear();
+				list.Items.Find(wanted.Id.ToString(), false)[0].Selected = true;
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+				FormTask editor = ProjectMainForm.TaskFormList.Find(form => form.Task == wanted);
+				Assert.NotNull(editor);
+				editor.Close();
+			}
+		}
 	}
 }

@@ -491,6 +491,7 @@ namespace ProjectManagerUI
         private void setTaskEditMode(EditModeType mode)
         {            
             _taskView.Mode = mode;
+            taskSummaryView.Mode = mode;
 
             if (mode == EditModeType.Edit)
             {
@@ -609,6 +610,10 @@ namespace ProjectManagerUI
         /// </summary>
         private void refreshProjectDetails()
         {
+            // The task summary and its floating copies list the current project's tasks (Parameter null).
+            taskSummaryView.Manager = _manager;
+            taskSummaryView.RefreshData();
+            foreach (FormTaskSummaryFloat form in UserControlTaskSummary.Floats) form.RefreshData();
             if (_manager.CurrentProject is Project)
             {
                 refreshVisuals();

@@ -85,6 +85,7 @@ namespace ProjectManagerUI
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPageProjectSummary = new System.Windows.Forms.TabPage();
             this.visualPanel = new System.Windows.Forms.Panel();
+            this.taskSummaryView = new ProjectManagerUI.UserControlTaskSummary();
             this.tabControlSummaries = new System.Windows.Forms.TabControl();
             this.tabPageMilestone = new System.Windows.Forms.TabPage();
             this.splitContainerMilestone = new System.Windows.Forms.SplitContainer();
@@ -620,6 +621,7 @@ namespace ProjectManagerUI
             // tabPageProjectSummary
             // 
             this.tabPageProjectSummary.Controls.Add(this.visualPanel);
+            this.tabPageProjectSummary.Controls.Add(this.taskSummaryView);
             this.tabPageProjectSummary.Location = new System.Drawing.Point(4, 22);
             this.tabPageProjectSummary.Name = "tabPageProjectSummary";
             this.tabPageProjectSummary.Padding = new System.Windows.Forms.Padding(3);
@@ -636,6 +638,23 @@ namespace ProjectManagerUI
             this.visualPanel.Name = "visualPanel";
             this.visualPanel.Size = new System.Drawing.Size(1002, 597);
             this.visualPanel.TabIndex = 0;
+            // 
+            // taskSummaryView
+            // 
+            this.taskSummaryView.ColumnTitleTaskData = "Data";
+            this.taskSummaryView.Comparer = null;
+            this.taskSummaryView.DataProperty = "";
+            this.taskSummaryView.Dock = System.Windows.Forms.DockStyle.Right;
+            this.taskSummaryView.Limit = 0;
+            this.taskSummaryView.Location = new System.Drawing.Point(651, 3);
+            this.taskSummaryView.Manager = null;
+            this.taskSummaryView.Name = "taskSummaryView";
+            this.taskSummaryView.Parameter = null;
+            this.taskSummaryView.ShowFloatOption = true;
+            this.taskSummaryView.Size = new System.Drawing.Size(354, 597);
+            this.taskSummaryView.TabIndex = 1;
+            this.taskSummaryView.Title = "Tasks";
+            this.taskSummaryView.ItemDoubleClick += new System.EventHandler(this.taskSummaryView_ItemDoubleClick);
             // 
             // tabControlSummaries
             // 

@@ -178,6 +178,7 @@ namespace ProjectManagerUI
         private ToolStripMenuItem configureSourcesToolStripMenuItem;
         private TabControl tabControlSummaries;
         private TabPage tabPageMain;
+        private ProjectManagerUI.UserControlTaskSummary taskSummaryView;
         private Panel panelMilestoneView;
         private ToolStripMenuItem pageSetupToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
