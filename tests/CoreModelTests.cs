@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ProjectLib;
 using Xunit;
@@ -29,20 +27,6 @@ namespace Tests
 				posts.Add(new Post { Id = id, PostType = postType, EditType = editType, Data = data });
 			};
 			return posts;
-		}
-
-		// What FileProjectStore does: the whole manager through BinaryFormatter, then ReSyncLists.
-		static ProjectManager SaveAndLoad(ProjectManager manager)
-		{
-			BinaryFormatter formatter = new BinaryFormatter();
-			using (MemoryStream ms = new MemoryStream())
-			{
-				formatter.Serialize(ms, manager);
-				ms.Position = 0;
-				ProjectManager loaded = (ProjectManager)formatter.Deserialize(ms);
-				loaded.ReSyncLists();
-				return loaded;
-			}
 		}
 
 		static Task TaskIn(Milestone milestone, string name)
@@ -393,9 +377,12 @@ namespace Tests
 			Assert.True(task.GetClockEvents()[0].Completed);
 			task.ClockIn();
 			task.ClockOut();
-			Assert.Equal(2, task.GetClockEvents().Count);
-			Assert.True(task.GetClockDuration() >= TimeSpan.Zero);
-			Assert.Equal("0d:0h:0m", task.GetClockDurationString());
+			List<ClockEvent> events = task.GetClockEvents();
+			Assert.Equal(2, events.Count);
+			events[0].ClockInTime = events[0].ClockOutTime.AddHours(-2);
+			events[1].ClockInTime = events[1].ClockOutTime.AddMinutes(-30);
+			Assert.Equal(TimeSpan.FromMinutes(150), task.GetClockDuration());
+			Assert.Equal("0d:2h:30m", task.GetClockDurationString());
 
 			project.ClockIn();
 			Assert.True(project.IsClockedIn());
@@ -480,6 +467,7 @@ namespace Tests
 			Milestone m2 = project.AddMilestone("M2", DateTime.Today.AddDays(1));
 			List<Task> tasks = new List<Task> { TaskIn(m1, "A"), TaskIn(m1, "B") };
 			List<Post> posts = Listen(manager);
+			manager.Dirty = false;
 
 			using (TaskBulkChangeForm form = new TaskBulkChangeForm())
 			{
@@ -506,6 +494,8 @@ namespace Tests
 			Assert.Empty(m1.TaskList);
 			Assert.Single(posts);
 			Assert.Equal(PostType.Bulk, posts[0].PostType);
+			// The file is changed, so it is saved and asked about on exit.
+			Assert.True(manager.Dirty);
 		}
 
 		[Fact]

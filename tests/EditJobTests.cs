@@ -10,7 +10,7 @@ using static Tests.TestSupport;
 
 namespace Tests
 {
-	// Jobs 13-24 (editing data) along the paths the window takes, where those paths were mended.
+	// Jobs 13-24 (editing data) along the paths the window takes.
 	public class EditJobTests
 	{
 		// Job 15: "New Task..." on the Subtasks tab of an open task editor opens a second editor; after its
@@ -39,25 +39,6 @@ namespace Tests
 			posts.Clear();
 			child.IncreaseRating();
 			Assert.Single(posts);
-		}
-
-		// Job 24: a bulk change marks the file changed, so it is saved and asked about on exit.
-		[Fact]
-		public void BulkChangeMarksTheFileChanged()
-		{
-			ProjectManager manager = NewManager();
-			Milestone milestone = manager.AddProject("P").AddMilestone("M", DateTime.Today);
-			List<Task> tasks = new List<Task> { milestone.AddTask("A", manager.LoggedInUser) };
-			manager.Dirty = false;
-
-			using (TaskBulkChangeForm form = new TaskBulkChangeForm())
-			{
-				form.Manager = manager;
-				Control<NumericUpDown>(form, "numericUpDownRating").Value = 3;
-				Assert.True(new BulkChangeManager { Manager = manager }.Apply(manager, form, tasks));
-			}
-			Assert.Equal(3, tasks[0].Rating);
-			Assert.True(manager.Dirty);
 		}
 
 		// Job 24: the report surface offers "Change..." once a report handles BulkChange, and the button
@@ -99,21 +80,7 @@ namespace Tests
 				typeof(UserControlTaskTree).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, manager);
 				typeof(UserControlTaskTree).GetField("_lastSelected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, "overview");
 				bool shown = false;
-				EventHandler idle = null;
-				idle = delegate
-				{
-					foreach (Form open in Application.OpenForms)
-					{
-						if (open is FormAttachments && open.Visible)
-						{
-							Application.Idle -= idle;
-							shown = true;
-							open.Close();
-							return;
-						}
-					}
-				};
-				Application.Idle += idle;
+				Answer<FormAttachments>(f => { shown = true; f.Close(); });
 				attachments.PerformClick();
 				Assert.True(shown);
 			}

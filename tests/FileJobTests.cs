@@ -67,10 +67,7 @@ namespace Tests
 		[Fact]
 		public void FilePropertiesAreChangesToSave()
 		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.Dirty = false;
 
 			FormProjectData form = new FormProjectData { Manager = manager, Mode = EditModeType.Edit };
@@ -93,10 +90,7 @@ namespace Tests
 		public void AUserOfASavedFileLogsInThroughFormLogin()
 		{
 			string file = TempFile("secure.pmd");
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.AddUser(new User { UserName = "alice", Password = "pw1" });
 			manager.SecurityEnabled = true;
 			FileProjectSource source = Source(file, Guid.NewGuid());

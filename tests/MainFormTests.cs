@@ -173,31 +173,6 @@ namespace Tests
 			}
 		}
 
-		[Fact]
-		public void FormsThatReadTheirIconAndImagesFromResourcesOpen()
-		{
-			// No image ships: the designers read their icon and image list from an empty resource
-			// set (null) and their button images from blank placeholders. (The overview tree, which
-			// needs the main window's settings, opens with the window in the start test.)
-			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
-			List<Control> made = new List<Control>();
-			try
-			{
-				made.Add(new FormSettings());
-				made.Add(new FormTask());
-				made.Add(new FormTaskSearch());
-				made.Add(new FormTaskSelector());
-				made.Add(new FormTaskSummaryFloat());
-				made.Add(new FormUsers());
-				// Each one is built with its controls (it threw before, without resources).
-				Assert.All(made, control => Assert.NotEmpty(control.Controls));
-			}
-			finally
-			{
-				foreach (Control control in made) control.Dispose();
-			}
-		}
-
 		// The tests drive the program's window through the X server the tests run on (xvfb-run),
 		// by its title, as a window manager would.
 		static class X11

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using ProjectLib;
 using Xunit;
 using static Tests.TestSupport;
@@ -11,19 +9,6 @@ namespace Tests
 	// read back as FileProjectStore does.
 	public class MergeCopyTests
 	{
-		static ProjectManager SaveAndLoad(ProjectManager manager)
-		{
-			BinaryFormatter formatter = new BinaryFormatter();
-			using (MemoryStream ms = new MemoryStream())
-			{
-				formatter.Serialize(ms, manager);
-				ms.Position = 0;
-				ProjectManager loaded = (ProjectManager)formatter.Deserialize(ms);
-				loaded.ReSyncLists();
-				return loaded;
-			}
-		}
-
 		[Fact]
 		public void MergeTakesTheNewerVersionAndAddsWhatTheTargetLacks()
 		{

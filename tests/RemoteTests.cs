@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
@@ -10,6 +9,7 @@ using PMClientLib;
 using ProjectLib;
 using ProjectSources;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -43,17 +43,11 @@ namespace Tests
 		[Fact]
 		public void AChangePostedByOneClientReachesTheOther()
 		{
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-			string folder = Path.Combine(Path.GetTempPath(), "pmserver-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
+			int port = FreePort();
+			string folder = TempDir();
 
 			// A file in the server's folder, stored as the file store stores it.
-			ProjectManager.Instance = null;
-			ProjectManager file = new ProjectManager();
-			ProjectManager.Instance = file;
+			ProjectManager file = NewManager();
 			file.Name = "Shared";
 			file.AddProject("Alpha");
 			MemoryStream ms = new MemoryStream();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -8,6 +7,7 @@ using ProjectControls;
 using ProjectLib;
 using ProjectManagerUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -47,42 +47,29 @@ namespace Tests
 		[Fact]
 		public void PrintingACostReportWithoutABrowserEngineOnlyShowsAMessage()
 		{
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.AddProject("Alpha").AddMilestone("M1", DateTime.Today).AddTask("T1", manager.DefaultUser).Cost = 5;
 			IProjectReport report = (IProjectReport)Activator.CreateInstance(typeof(ProjectBasicReports.TaskReportOptionsForm).Assembly.GetType("ProjectBasicReports.ProjectActualTaskCostReport"));
 			ReportRenderForm window = new ReportRenderForm();
 			window.ReportSurfaceControl.Report = report;
-			List<string> answered = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			// answers the dialogs from inside their own message loops: all projects, then the message
-			timer.Tick += delegate
+			// all projects, then the message
+			Answer<FormProjectSelect>(f =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToArray())
-				{
-					answered.Add(f.GetType().Name);
-					if (f is FormProjectSelect)
-					{
-						ListBox projects = (ListBox)f.Controls.Find("listBoxProjects", true)[0];
-						projects.SetSelected(0, true);
-					}
-					f.DialogResult = DialogResult.OK;
-				}
-			};
-			timer.Start();
+				Control<ListBox>(f, "listBoxProjects").SetSelected(0, true);
+				f.DialogResult = DialogResult.OK;
+			});
+			bool told = false;
+			Answer<Form>(f => { told = true; f.DialogResult = DialogResult.OK; }, "MessageBoxForm");
 			try
 			{
 				Assert.True(report.Report(manager, window.ReportSurfaceControl, null));
 				window.Show();
 				Assert.True(report.PrintEnabled);
 				Assert.False(report.Print(manager));
-				Assert.Equal(new[] { "FormProjectSelect", "MessageBoxForm" }, answered.Distinct());
+				Assert.True(told);
 			}
 			finally
 			{
-				timer.Stop();
 				window.Close();
 			}
 		}

@@ -9,67 +9,40 @@ using ProjectControls;
 using ProjectLib;
 using ProjectSources;
 using Xunit;
+using static Tests.TestSupport;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace Tests
 {
 	// Reports (005), File › Export (007), File › Import (008) and the Outlook and Excel task exporters
 	// (011, 007), driven through the calls the main window makes. The dialogs they open are answered
-	// from a timer running inside the dialog's own message loop, as a user would answer them.
+	// inside the dialog's own message loop, as a user would answer them.
 	public class ReportsExportsTests
 	{
 		static readonly string Dir = Path.Combine(Path.GetTempPath(), "pm-reports-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
-		class Driver : IDisposable
+		// the framework's file dialog: types the name and presses Save/Open (after the answer, so a prompt
+		// it opens is answered too); an export then asks whether to show the file: "No"
+		static void AnswerFile(string path, bool askToShow = true)
 		{
-			readonly Timer _timer = new Timer();
-			readonly List<Func<Form, bool>> _handlers = new List<Func<Form, bool>>();
-			readonly HashSet<Form> _done = new HashSet<Form>();
-			readonly DateTime _giveUp = DateTime.Now.AddSeconds(30);
-
-			public Driver()
+			Answer<Form>(f =>
 			{
-				_timer.Interval = 100;
-				// a dialog nobody answers is cancelled after a while: the test fails instead of hanging
-				_timer.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-						if (f.Visible && !_done.Contains(f) && _handlers.Any(h => h(f))) _done.Add(f);
-						else if (f.Modal && DateTime.Now > _giveUp) f.DialogResult = DialogResult.Cancel;
-				};
-				_timer.Start();
-			}
+				foreach (ComboBox cb in All<ComboBox>(f).Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList)) cb.Text = path;
+				f.BeginInvoke((MethodInvoker)delegate { (Button(f, "Save") ?? Button(f, "Open")).PerformClick(); });
+			}, "DialogForm");
+			if (askToShow) AnswerMessageBox(DialogResult.No);
+		}
 
-			public Driver On(string formType, Action<Form> act)
+		// selects every item of the dialog's list box "listBoxProjects", then OK
+		static void AnswerAllProjects<T>(Action<T> more = null) where T : Form
+		{
+			Answer<T>(f =>
 			{
-				_handlers.Add(f => { if (f.GetType().Name != formType) return false; act(f); return true; });
-				return this;
-			}
-
-			// the framework's file dialog: types the name and presses Save/Open (after this tick, so a
-			// prompt it opens is answered too); message boxes: "No"/"OK"
-			public Driver File(string path)
-			{
-				return On("DialogForm", f =>
-				{
-					foreach (ComboBox cb in All<ComboBox>(f).Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList)) cb.Text = path;
-					f.BeginInvoke((MethodInvoker)delegate { (Button(f, "Save") ?? Button(f, "Open")).PerformClick(); });
-				}).On("MessageBoxForm", f => (Button(f, "No") ?? Button(f, "OK")).PerformClick());
-			}
-
-			// selects every item of the form's list box "listBoxProjects", then OK
-			public Driver AllProjects(string formType, Action<Form> more = null)
-			{
-				return On(formType, f =>
-				{
-					ListBox lb = (ListBox)f.Controls.Find("listBoxProjects", true)[0];
-					for (int i = 0; i < lb.Items.Count; i++) lb.SetSelected(i, true);
-					if (null != more) more(f);
-					Button(f, "OK").PerformClick();
-				});
-			}
-
-			public void Dispose() { _timer.Stop(); _timer.Dispose(); }
+				ListBox lb = Control<ListBox>(f, "listBoxProjects");
+				for (int i = 0; i < lb.Items.Count; i++) lb.SetSelected(i, true);
+				if (null != more) more(f);
+				Button(f, "OK").PerformClick();
+			});
 		}
 
 		static IEnumerable<T> All<T>(Control c) where T : Control
@@ -95,9 +68,7 @@ namespace Tests
 		// Ops: "Run" (10 fixed) and the archived "Old" (1000 fixed).
 		static ProjectManager Model()
 		{
-			ProjectManager m = new ProjectManager();
-			ProjectManager.Instance = m;
-			m.MakeDefaultLoggedIn();
+			ProjectManager m = NewManager();
 			User ann = new User(); ann.UserName = "Ann & Co"; m.AddUser(ann);
 			User bob = new User(); bob.UserName = "Bob <B>"; m.AddUser(bob);
 			ProjectLib.Label urgent = m.AddLabel("Urgent & Now");
@@ -128,7 +99,9 @@ namespace Tests
 			string file = NewFile(name);
 			exporter.DefaultPath = Dir;
 			exporter.ProjectManager = m;
-			using (new Driver().File(file).AllProjects("FormProjectSelect")) exporter.Export();
+			AnswerAllProjects<FormProjectSelect>();
+			AnswerFile(file);
+			exporter.Export();
 			return System.IO.File.ReadAllText(file);
 		}
 
@@ -199,13 +172,15 @@ namespace Tests
 			IProjectExporter exporter = new ProjectExporter();
 			exporter.DefaultPath = Dir;
 			exporter.ProjectManager = m;
-			using (new Driver().File(file).On("FormProjectSelect", f =>
+			Answer<FormProjectSelect>(f =>
 			{
-				ListBox lb = (ListBox)f.Controls.Find("listBoxProjects", true)[0];
+				ListBox lb = Control<ListBox>(f, "listBoxProjects");
 				lb.ClearSelected();
 				lb.SelectedItem = lb.Items.Cast<Project>().First(p => p.ProjectName == "Ops");
 				Button(f, "OK").PerformClick();
-			})) exporter.Export();
+			});
+			AnswerFile(file, false);
+			exporter.Export();
 			ProjectManager saved = Load(file);
 			Assert.Equal("Ops", saved.GetProjectList().Single().ProjectName);
 			Assert.Equal(2, Tasks(saved).Count);
@@ -213,10 +188,11 @@ namespace Tests
 		}
 
 		// item_Import_Click: DefaultPath, Import(manager)
-		static bool Import(IProjectImporter importer, ProjectManager m, string file, Driver driver)
+		static bool Import(IProjectImporter importer, ProjectManager m, string file)
 		{
 			importer.DefaultPath = Dir;
-			using (driver.File(file)) return importer.Import(m);
+			AnswerFile(file, false);
+			return importer.Import(m);
 		}
 
 		[Fact]
@@ -226,7 +202,8 @@ namespace Tests
 			Save(Model(), file);
 			ProjectManager target = new ProjectManager();
 			target.AddProject("Mine");
-			Assert.True(Import(new ProjectCopyImporter(), target, file, new Driver().AllProjects("FormProjectImportSelect")));
+			AnswerAllProjects<FormProjectImportSelect>();
+			Assert.True(Import(new ProjectCopyImporter(), target, file));
 			Assert.Equal(new[] { "Mine", "Ops", "R&D <1>" }, target.GetProjectList().Select(p => p.ProjectName).OrderBy(n => n));
 			Assert.Equal(6, Tasks(target).Count);
 			Assert.Contains("Urgent & Now", target.GetLabelList().Select(l => l.Name));
@@ -244,7 +221,7 @@ namespace Tests
 			Tasks(other).First(t => t.TaskName == "Idle").TaskName = "Idle, renamed elsewhere";
 			other.GetProjectList().First(p => p.ProjectName == "Ops").AddMilestone("New", DateTime.Today).AddTask("Added elsewhere", null);
 			Save(other, b);
-			Assert.True(Import(new ProjectMergeImporter(), mine, b, new Driver()));
+			Assert.True(Import(new ProjectMergeImporter(), mine, b));
 			Assert.Equal(new[] { "Added elsewhere", "Archived", "Code", "Deploy", "Done", "Idle, renamed elsewhere", "Write & review" }, Tasks(mine).Select(t => t.TaskName).OrderBy(n => n));
 		}
 
@@ -286,14 +263,15 @@ namespace Tests
 			fresh.Subject = "From Outlook " + Guid.NewGuid(); fresh.DueDate = DateTime.Today.AddDays(3); fresh.Save();
 			m.CurrentProject = m.GetProjectList().First(p => p.ProjectName == "R&D <1>");
 			m.CurrentMilestone = m.CurrentProject.Milestones.Values.First(x => x.Name == "Build");
-			using (new Driver().On("FormOutlookTaskResolver", f =>
+			Answer<FormOutlookTaskResolver>(f =>
 			{
 				ListView tasks = (ListView)f.Controls.Find("listViewTasks", true)[0];
 				foreach (ListViewItem i in tasks.Items) i.Selected = i.Text == fresh.Subject;
 				((ListView)f.Controls.Find("listViewMilestones", true)[0]).Items.Cast<ListViewItem>().First(i => i.Text == "Build").Selected = true;
 				Button(f, "Add to Project Manager").PerformClick();
 				f.Close();
-			})) Assert.True(new OutlookTaskImporter().Import(m));
+			});
+			Assert.True(new OutlookTaskImporter().Import(m));
 			Assert.Equal("Code, done in Outlook", code.TaskName);
 			Assert.True(code.Completed);
 			Task added = m.CurrentMilestone.GetTaskList(null).Single(t => t.TaskName == fresh.Subject);
@@ -333,13 +311,14 @@ namespace Tests
 			grid.SelectAll();
 			ToolStripMenuItem export = grid.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Export Selected");
 			string file = NewFile("tasks.xls");
-			using (new Driver().File(file)) export.DropDownItems[0].PerformClick();
+			AnswerFile(file, false);
+			export.DropDownItems[0].PerformClick();
 			XDocument sheet = XDocument.Load(file);
 			Assert.Equal(4, sheet.Descendants().Count(e => e.Name.LocalName == "Row"));
 			form.Close();
 		}
 
-		static ReportSurfaceControl Open(string report, ProjectManager m, bool inWindow, Driver driver, out Form host)
+		static ReportSurfaceControl Open(string report, ProjectManager m, bool inWindow, out Form host)
 		{
 			IProjectReport r = (IProjectReport)Activator.CreateInstance(typeof(ProjectBasicReports.TaskReportOptionsForm).Assembly.GetType("ProjectBasicReports." + report));
 			r.Exporters = new List<ITaskExporter>();
@@ -348,14 +327,14 @@ namespace Tests
 			if (inWindow) { ReportRenderForm form = new ReportRenderForm(); host = form; surface = form.ReportSurfaceControl; }
 			else { ReportRenderTabPage page = new ReportRenderTabPage(); TabControl tabs = new TabControl(); tabs.TabPages.Add(page); host = new Form(); host.Controls.Add(tabs); surface = page.ReportSurfaceControl; }
 			surface.Report = r;
-			using (driver) Assert.True(r.Report(m, surface, null));
+			Assert.True(r.Report(m, surface, null));
 			host.Show();
 			return surface;
 		}
 
-		static Driver TaskListOptions(int completed)
+		static void AnswerTaskListOptions(int completed)
 		{
-			return new Driver().AllProjects("TaskReportOptionsForm", f => ((ProjectBasicReports.TaskReportOptionsForm)f).ComboBoxCompleted.SelectedIndex = completed);
+			AnswerAllProjects<ProjectBasicReports.TaskReportOptionsForm>(f => f.ComboBoxCompleted.SelectedIndex = completed);
 		}
 
 		static string Total(ReportSurfaceControl s) { return s.StatusStripControl.Items[0].Text; }
@@ -365,9 +344,11 @@ namespace Tests
 		{
 			ProjectManager m = Model();
 			Form host;
-			ReportSurfaceControl surface = Open("AdvancedTaskListReport", m, false, TaskListOptions(0), out host);
+			AnswerTaskListOptions(0);
+			ReportSurfaceControl surface = Open("AdvancedTaskListReport", m, false, out host);
 			Assert.Equal("Total: 5", Total(surface));
-			using (TaskListOptions(2)) surface.Report.Report(m, surface, null);
+			AnswerTaskListOptions(2);
+			surface.Report.Report(m, surface, null);
 			Assert.Equal("Total: 4", Total(surface));
 			Tasks(m).First(t => t.TaskName == "Code").SetCompleted(true, null);
 			surface.RefreshReport();
@@ -375,8 +356,10 @@ namespace Tests
 			Assert.Equal(3, All<DataGridView>(surface).First().Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
 			string html = NewFile("tasklist.html"), csv = NewFile("tasklist.csv");
-			using (new Driver().File(html)) Button(surface, "Export...").PerformClick();
-			using (new Driver().File(csv)) Button(surface, "Export CSV").PerformClick();
+			AnswerFile(html);
+			Button(surface, "Export...").PerformClick();
+			AnswerFile(csv);
+			Button(surface, "Export CSV").PerformClick();
 			string[] htmlTasks = Regex.Matches(System.IO.File.ReadAllText(html), "<td class='Task'>([^<]*)</td>").Cast<Match>().Skip(1).Select(x => System.Net.WebUtility.HtmlDecode(x.Groups[1].Value)).ToArray();
 			string[] csvTasks = System.IO.File.ReadAllLines(csv).Skip(1).Select(r => r.Split(',')[0].Trim('"')).ToArray();
 			Assert.Equal(new[] { "Deploy", "Idle", "Write & review" }, htmlTasks.OrderBy(n => n));
@@ -392,13 +375,16 @@ namespace Tests
 			Task sub = new Task("Review code", null); sub.Cost = 50; sub.OverrideCalculatedCost = true;
 			Tasks(m).Single(t => t.TaskName == "Code").AddSubTask(sub);
 			Form host;
-			ReportSurfaceControl surface = Open(report, m, inWindow, new Driver().AllProjects("FormProjectSelect"), out host);
+			AnswerAllProjects<FormProjectSelect>();
+			ReportSurfaceControl surface = Open(report, m, inWindow, out host);
 			// the pane shows the rows, subtask included, and each project's grand total
 			string shown = Assert.Single(All<WebBrowserStandIn.WebBrowser>(surface.PanelReportData)).Text;
 			Assert.Contains("Review code", shown);
 			surface.RefreshReport();
 			string file = NewFile(report + ".html");
-			using (new Driver().AllProjects("FormProjectSelect").File(file)) Button(surface, "Export...").PerformClick();
+			AnswerAllProjects<FormProjectSelect>();
+			AnswerFile(file);
+			Button(surface, "Export...").PerformClick();
 			host.Close();
 			Dictionary<string, decimal[]> sheet = Regex.Split(System.IO.File.ReadAllText(file), "<table border='1px'").Skip(1).ToDictionary(
 				t => System.Net.WebUtility.HtmlDecode(Regex.Match(t, "Report, (.*?)</td>").Groups[1].Value),

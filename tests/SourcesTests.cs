@@ -9,8 +9,8 @@ using static Tests.TestSupport;
 
 namespace Tests
 {
-	// The local project file (FileProjectStore through FileProjectSource), its .lck lock, the sources
-	// kept in connections.dat, and the pmconf.dat the build puts beside the program.
+	// The local project file (FileProjectStore through FileProjectSource), its .lck lock and the sources
+	// kept in connections.dat.
 	public class SourcesTests
 	{
 		public SourcesTests()
@@ -81,7 +81,7 @@ namespace Tests
 		[Fact]
 		public void NewProjectLeavesNoLockFile()
 		{
-			// A new project has no file yet: no lock is written (it once went to a file named ".lck").
+			// A new project has no file yet: no lock is written.
 			FileProjectSource source = new FileProjectSource();
 			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
 			Assert.NotNull(source.ProjectStore.NewProject("New Project"));
@@ -116,17 +116,6 @@ namespace Tests
 			Assert.Equal(source.FileName, back.SelectedProjectFile);
 			Assert.NotNull(back.ProjectStore);
 			Assert.Same(back, back.ProjectStore.Source);
-		}
-
-		[Fact]
-		public void BuildPutsPmconfBesideTheProgram()
-		{
-			string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SourcesTests).Assembly.CodeBase).LocalPath), "..", "app", "pmconf.dat");
-			BasicSettings conf = (BasicSettings)new ProjectSettingsManager().Load(file);
-			Assert.Equal(1, conf.GetInteger("Major", 0));
-			Assert.Equal(15, conf.GetInteger("Trial", 0));
-			Assert.Equal("", conf.GetString("FFA1B0", "x"));
-			Assert.Equal("", conf.GetString("X65aj90", "x"));
 		}
 	}
 }

@@ -1,29 +1,18 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using ProjectManagerUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
 	// Help › Check for Updates: UpdateManager against the stand-in site service on a loopback port.
 	public class UpdateTests
 	{
-		static int freePort()
-		{
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-			return port;
-		}
-
 		static UpdateResults check(string latest)
 		{
-			int port = freePort();
+			int port = FreePort();
 			string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SiteServiceStandIn.Program).Assembly.CodeBase).LocalPath), "SiteServiceStandIn.exe");
 			Process site = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " " + latest) { UseShellExecute = false, RedirectStandardOutput = true });
 			try
@@ -56,7 +45,7 @@ namespace Tests
 		public void NoServiceGivesNoResult()
 		{
 			UpdateManager update = new UpdateManager();
-			update.Url = "http://127.0.0.1:" + freePort() + "/SiteService.asmx";
+			update.Url = "http://127.0.0.1:" + FreePort() + "/SiteService.asmx";
 			Assert.Null(update.CheckForUpdate());
 		}
 	}

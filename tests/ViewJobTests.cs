@@ -137,18 +137,14 @@ namespace Tests
 			{
 				picker.Manager = manager;
 				picker.SingleSelect = true;
-				EventHandler idle = null;
-				idle = delegate
+				Answer<FormTaskSelector>(f =>
 				{
-					if (!picker.Visible) return;
-					Application.Idle -= idle;
-					TreeView tree = (TreeView)picker.Controls.Find("treeViewTasks", true)[0];
+					TreeView tree = Control<TreeView>(f, "treeViewTasks");
 					// A project with an overdue task is shown in dark red.
 					Assert.Equal(System.Drawing.Color.DarkRed, tree.Nodes[0].ForeColor);
 					tree.SelectedNode = tree.Nodes.Find(wanted.Id.ToString(), true)[0];
-					((Button)picker.Controls.Find("buttonOK", true)[0]).PerformClick();
-				};
-				Application.Idle += idle;
+					Control<Button>(f, "buttonOK").PerformClick();
+				});
 				Assert.Equal(DialogResult.OK, picker.ShowDialog());
 
 				// Under Mono the tree has dropped its selection by now; the picker still knows it.

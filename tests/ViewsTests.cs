@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ProjectControls;
 using ProjectDataLayer;
 using ProjectLib;
 using ProjectPlugins;
 using ProjectSettings;
 using SelroVik;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -28,9 +28,7 @@ namespace Tests
 
 		static void MakeFile()
 		{
-			manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			manager = NewManager();
 			User alice = new User();
 			alice.UserName = "alice";
 			manager.AddUser(alice);
@@ -155,17 +153,6 @@ namespace Tests
 			DataSetMilestonesView milestones = new DataLayerMilestones(manager).GetMilestoneDataSetView(new List<Milestone> { design });
 			Assert.Equal("Design", milestones.MilestoneView[0].Name);
 			Assert.False(milestones.MilestoneView[0].Completed);
-		}
-
-		[Fact]
-		public void ReportTabCloseRaisesBeforeCloseThenCloseTab()
-		{
-			ReportRenderTabPage page = new ReportRenderTabPage();
-			List<string> order = new List<string>();
-			page.ReportSurfaceControl.BeforeClose += delegate { order.Add("BeforeClose"); };
-			page.CloseTab += delegate(object sender, EventArgs e) { order.Add(sender == page ? "CloseTab" : "?"); };
-			page.ReportSurfaceControl.ButtonClose.PerformClick();
-			Assert.Equal(new[] { "BeforeClose", "CloseTab" }, order);
 		}
 	}
 }

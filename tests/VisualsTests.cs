@@ -7,6 +7,7 @@ using ProjectAbstractVisuals;
 using ProjectLib;
 using ProjectVisuals;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -32,8 +33,7 @@ namespace Tests
 		[Fact]
 		public void ChartVisualsHandTheirRendererCountsOfOpenTasks()
 		{
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
+			ProjectManager manager = NewManager();
 			User alice = new User();
 			alice.UserName = "alice";
 			manager.AddUser(alice);
