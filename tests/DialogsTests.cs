@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ProjectLib;
 using ProjectManagerUI;
+using ProjectSettings;
 using Xunit;
 using static Tests.TestSupport;
 
@@ -284,6 +285,39 @@ namespace Tests
 
 			Assert.Equal(TimeSpan.FromMinutes(150), task.GetClockDuration());
 			Assert.True(manager.Dirty);
+		}
+
+		[Fact]
+		public void ARoleAddedInTheUsersDialogGetsThePermissionChosenForIt()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			FormUsers users = new FormUsers { Manager = manager, Mode = EditModeType.Edit };
+			Answer<FormUsers>(f =>
+			{
+				Control<TabControl>(f, "tabControlMain").SelectedTab = Control<TabPage>(f, "tabPageRoles");
+				Answer<FormRole>(r =>
+				{
+					Control<TextBox>(r, "textBoxName").Text = "Viewer";
+					Press(r, "buttonOK");
+				});
+				Control<ToolStrip>(f, "toolStripRoles").Items["buttonAddRole"].PerformClick();
+				Answer<FormAddPermission>(p =>
+				{
+					CheckedListBox definitions = Control<CheckedListBox>(p, "checkedListBoxDefinitions");
+					definitions.SetItemChecked(definitions.Items.IndexOf(manager.PermissionDefinitions.GetDefinition("edit_tasks")), true);
+					Control<ComboBox>(p, "comboBoxType").SelectedItem = PermissionType.None;
+					Press(p, "buttonOK");
+				});
+				Control<ToolStrip>(f, "toolStrip1").Items["buttonAddAppPermission"].PerformClick();
+				Press(f, "buttonOK");
+			});
+			users.ShowDialog();
+
+			Role viewer = Assert.Single(manager.GetRoleList());
+			Assert.Equal("Viewer", viewer.Name);
+			Assert.Equal(PermissionType.None, viewer.GetPermission("edit_tasks"));
+			Assert.Equal(PermissionType.Edit, viewer.GetPermission("edit_projects"));
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using ProjectControls;
 using ProjectLib;
@@ -66,24 +65,98 @@ namespace Tests
 		public void OverviewMenuOpensTheFileAttachments()
 		{
 			ProjectManager manager = NewManager();
-			// Not loaded (Load needs the main window's settings), so it is not disposed either: its
-			// Dispose closes the views that Load builds.
-			UserControlTaskTree tree = new UserControlTaskTree();
-			GC.SuppressFinalize(tree);
+			UserControlTaskTree tree = Get<UserControlTaskTree>(MainWindow(manager), "_projectTree");
 			{
-				ContextMenuStrip overview = (ContextMenuStrip)typeof(UserControlTaskTree).GetField("contextMenuStripOverview", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
+				ContextMenuStrip overview = Get<ContextMenuStrip>(tree, "contextMenuStripOverview");
 				ToolStripItem attachments = null;
 				foreach (ToolStripItem item in overview.Items)
 					if (item.Name == "attachmentsToolStripMenuItem") attachments = item;
 				Assert.NotNull(attachments);
 
-				typeof(UserControlTaskTree).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, manager);
-				typeof(UserControlTaskTree).GetField("_lastSelected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tree, "overview");
+				Set(tree, "_manager", manager);
+				Set(tree, "_lastSelected", "overview");
 				bool shown = false;
 				Answer<FormAttachments>(f => { shown = true; f.Close(); });
 				attachments.PerformClick();
 				Assert.True(shown);
 			}
+		}
+
+		// Job 16: Trash Completed Tasks, confirmed, removes the completed tasks of the current milestone
+		// only, and the file is changed.
+		[Fact]
+		public void TrashCompletedTasksRemovesTheCompletedTasksOfTheCurrentMilestone()
+		{
+			ProjectManager manager = NewManager();
+			Project project = manager.AddProject("P");
+			Milestone milestone = project.AddMilestone("M", DateTime.Today);
+			Task open = milestone.AddTask("open", manager.LoggedInUser);
+			milestone.AddTask("done", manager.LoggedInUser).SetCompleted(true, manager.LoggedInUser);
+			Milestone other = project.AddMilestone("Other", DateTime.Today);
+			other.AddTask("done elsewhere", manager.LoggedInUser).SetCompleted(true, manager.LoggedInUser);
+			manager.CurrentMilestone = milestone;
+			manager.Dirty = false;
+
+			AnswerMessageBox(DialogResult.OK);
+			Get<ToolStripMenuItem>(MainWindow(manager), "trashCompletedTasksToolStripMenuItem").PerformClick();
+
+			Assert.Equal(new List<Task> { open }, milestone.GetTaskList(null));
+			Assert.Single(other.TaskList);
+			Assert.True(manager.Dirty);
+		}
+
+		// Job 21: a task's comments (from a task summary) in FormComments: Add writes one in FormComment,
+		// by the logged-in user; Edit changes its text.
+		[Fact]
+		public void CommentsAreAddedAndEditedInTheTasksCommentsWindow()
+		{
+			ProjectManager manager = NewManager();
+			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", manager.LoggedInUser);
+			Answer<FormComments>(f =>
+			{
+				ToolStrip tools = Control<ToolStrip>(f, "toolStripComments");
+				Answer<FormComment>(c => { Control<TextBox>(c, "textBoxComment").Text = "first"; Control<Button>(c, "buttonOK").PerformClick(); });
+				tools.Items["toolStripButtonAdd"].PerformClick();
+				ListView list = Control<ListView>(f, "listViewComments");
+				list.Items[0].Selected = true;
+				Answer<FormComment>(c =>
+				{
+					Assert.Equal("first", Control<TextBox>(c, "textBoxComment").Text);
+					Control<TextBox>(c, "textBoxComment").Text = "changed";
+					Control<Button>(c, "buttonOK").PerformClick();
+				});
+				tools.Items["toolStripButtonEdit"].PerformClick();
+				Assert.Equal("changed", list.Items[0].Text);
+				f.Close();
+			});
+
+			ProjectMainForm.EditComments(manager, task, EditModeType.Edit);
+
+			Comment comment = Assert.Single(task.GetComments());
+			Assert.Equal("changed", comment.Text);
+			Assert.Same(manager.LoggedInUser, comment.CreatedBy);
+		}
+
+		// Job 14: Copy to Clipboard puts the current milestone and its tasks, by rating, as text.
+		[Fact]
+		public void CopyMilestoneToClipboardListsItsTasksByRating()
+		{
+			ProjectManager manager = NewManager();
+			DateTime due = new DateTime(2030, 1, 31);
+			Milestone milestone = manager.AddProject("P").AddMilestone("Beta", due);
+			milestone.AddTask("low", manager.LoggedInUser).Rating = -1;
+			Task high = milestone.AddTask("high", manager.LoggedInUser);
+			high.Rating = 2;
+			high.Notes = "first";
+			manager.CurrentMilestone = milestone;
+
+			Get<ToolStripMenuItem>(MainWindow(manager), "copyToClipboardToolStripMenuItem").PerformClick();
+
+			string text = Clipboard.GetText();
+			Assert.StartsWith("Milestone: Beta\nDue: " + due.ToLongDateString() + "\n", text);
+			Assert.Contains("(2) high - Due on: ", text);
+			Assert.Contains("Notes: first\n", text);
+			Assert.True(text.IndexOf("(2) high") < text.IndexOf("(-1) low"));
 		}
 	}
 }

@@ -116,5 +116,27 @@ namespace Tests
 			Assert.Same(login.User, loaded.LoggedInUser);
 			source.ProjectStore.Unlock(false);
 		}
+
+		// File › New › Project File with unsaved changes: Cancel on the save prompt keeps the open file,
+		// its changes and its lock.
+		[Fact]
+		public void FileNewKeepsTheOpenWorkWhenTheSavePromptIsCancelled()
+		{
+			FileProjectSource source = Source(TempFile("work.pmd"), Guid.NewGuid());
+			source.ProjectStore.SaveProject(NewManager());
+			ProjectManager manager = source.ProjectStore.LoadProject();
+			manager.AddProject("Unsaved");
+			ProjectMainForm main = MainWindow(manager);
+			ProjectMainForm._source = source;
+
+			AnswerMessageBox(DialogResult.Cancel);
+			Get<ToolStripMenuItem>(main, "fileToolStripMenuItem").PerformClick();
+
+			Assert.Same(manager, Get<ProjectManager>(main, "_manager"));
+			Assert.Same(source, ProjectMainForm._source);
+			Assert.True(manager.Dirty);
+			Assert.True(source.ProjectStore.HasLock());
+			source.ProjectStore.Unlock(false);
+		}
 	}
 }

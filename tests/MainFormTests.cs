@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -11,6 +12,7 @@ using ProjectManagerUI;
 using ProjectSettings;
 using ProjectSources;
 using SettingsLib;
+using TSGlobalize;
 using Xunit;
 using static Tests.TestSupport;
 
@@ -29,12 +31,12 @@ namespace Tests
 			return Path.GetFullPath(Path.Combine(tests, "..", "app"));
 		}
 
-		[Fact]
-		public void ProgramOpensAFileSavedByTheFileStoreAndClosesCleanly()
+		// The program started as a user starts it, on a saved file, in a copy of the program folder (so the
+		// settings it writes stay out of the build), once its window is up and the file loaded.
+		static Process StartProgram(out string app, out string file)
 		{
-			// A copy of the program folder, so the settings the program writes stay out of the build.
 			string dir = TempDir();
-			string app = Path.Combine(dir, "app");
+			app = Path.Combine(dir, "app");
 			Directory.CreateDirectory(app);
 			foreach (string f in Directory.GetFiles(ProgramFolder()))
 			{
@@ -43,7 +45,7 @@ namespace Tests
 				File.Copy(f, Path.Combine(app, name));
 			}
 
-			string file = Path.Combine(dir, "plan.pmd");
+			file = Path.Combine(dir, "plan.pmd");
 			ProjectManager manager = new ProjectManager();
 			Project project = manager.AddProject("Alpha");
 			Milestone milestone = project.AddMilestone("M1", DateTime.Now.Date.AddDays(7));
@@ -58,15 +60,23 @@ namespace Tests
 			start.UseShellExecute = false;
 			start.EnvironmentVariables["MONO_IOMAP"] = "all";
 			Process program = Process.Start(start);
+			// The window is up and the file loaded (the store locks it on load).
+			DateTime until = DateTime.Now.AddSeconds(120);
+			while (DateTime.Now < until && !program.HasExited && !(X11.Find(MainTitle) && File.Exists(file + ".lck")))
+				Thread.Sleep(250);
+			Thread.Sleep(2000);
+			return program;
+		}
+
+		[Fact]
+		public void ProgramOpensAFileSavedByTheFileStoreAndClosesCleanly()
+		{
+			string app, file;
+			Process program = StartProgram(out app, out file);
 			try
 			{
-				// The window is up and the file loaded (the store locks it on load).
-				DateTime until = DateTime.Now.AddSeconds(120);
-				while (DateTime.Now < until && !program.HasExited && !(X11.Find(MainTitle) && File.Exists(file + ".lck")))
-					Thread.Sleep(250);
 				Assert.False(program.HasExited, "the program ended at start");
 				Assert.True(File.Exists(file + ".lck"), "the file given on the command line was not loaded");
-				Thread.Sleep(2000);
 
 				// Closing the window (as the window manager does) runs FormClosing/FormClosed.
 				Assert.True(X11.Close(MainTitle));
@@ -173,6 +183,48 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void AFormsTextsComeFromTheDictionaryInTheLanguageOfTheSettings()
+		{
+			// As Program.Main starts: the culture of the settings' language, dictionary.xml beside the program.
+			string language = Localizer.Instance.Name;
+			Localizer.Instance.Name = new CultureInfo("de").Name;
+			Localizer.Instance.LoadDictionary(Path.Combine(ProgramFolder(), "dictionary.xml"));
+			try
+			{
+				using (FormRole form = new FormRole())
+					Assert.Equal("Abbrechen", Control<Button>(form, "buttonCancel").Text);
+			}
+			finally
+			{
+				Localizer.Instance.Name = language;
+			}
+		}
+
+		[Fact]
+		public void ToolsSettingsWritesTheChosenLanguageToTheSettingsFile()
+		{
+			string app, file;
+			Process program = StartProgram(out app, out file);
+			try
+			{
+				// Tools › Settings... is the menu's last item; in the dialog the language box follows the
+				// tabs, "de" comes before "en", and Enter is OK.
+				Assert.True(X11.Keys(MainTitle, "Alt_L+t", "Up", "Return"));
+				Assert.True(WaitFor(() => X11.Find("Settings")), "Tools › Settings did not open");
+				Assert.True(X11.Keys(MainTitle, "Tab", "Up", "Return"));
+				Assert.True(WaitFor(() => !X11.Find("Settings")), "the settings were not taken");
+				Assert.True(X11.Close(MainTitle));
+				Assert.True(program.WaitForExit(60000), "the window did not close");
+			}
+			finally
+			{
+				if (!program.HasExited) program.Kill();
+			}
+			ProjectManagerSettings settings = (ProjectManagerSettings)new ProjectSettingsManager().Load(Path.Combine(app, "settings.dat"));
+			Assert.Equal("de", settings.GetString("Language", "en"));
+		}
+
 		// The tests drive the program's window through the X server the tests run on (xvfb-run),
 		// by its title, as a window manager would.
 		static class X11
@@ -187,6 +239,9 @@ namespace Tests
 			[DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
 			[DllImport("libX11")] static extern int XFlush(IntPtr display);
 			[DllImport("libX11")] static extern IntPtr XSetErrorHandler(ErrorHandler handler);
+			[DllImport("libX11")] static extern IntPtr XStringToKeysym(string name);
+			[DllImport("libX11")] static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+			[DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XKeyEvent e);
 
 			// A window may go away while the tree is walked; Xlib's default handler would end the
 			// process on that BadWindow error, so errors are ignored.
@@ -204,6 +259,19 @@ namespace Tests
 				public IntPtr message_type;
 				public int format;
 				public IntPtr l0, l1, l2, l3, l4;
+			}
+
+			[StructLayout(LayoutKind.Sequential)]
+			struct XKeyEvent
+			{
+				public int type;
+				public IntPtr serial;
+				public int send_event;
+				public IntPtr display;
+				public IntPtr window, root, subwindow, time;
+				public int x, y, x_root, y_root;
+				public uint state, keycode;
+				public int same_screen;
 			}
 
 			static IntPtr find(IntPtr display, IntPtr window, string title)
@@ -245,6 +313,48 @@ namespace Tests
 				if (display == IntPtr.Zero) return false;
 				try { return find(display, XDefaultRootWindow(display), title) != IntPtr.Zero; }
 				finally { XCloseDisplay(display); }
+			}
+
+			// Types each key (with "Alt_L+t", t while Alt is down) into the window, as the keyboard does.
+			public static bool Keys(string title, params string[] keys)
+			{
+				IntPtr display = open();
+				if (display == IntPtr.Zero) return false;
+				try
+				{
+					IntPtr window = find(display, XDefaultRootWindow(display), title);
+					if (window == IntPtr.Zero) return false;
+					foreach (string key in keys)
+					{
+						string[] parts = key.Split('+');
+						uint state = 0;
+						for (int i = 0; i < parts.Length; i++)
+						{
+							send(display, window, 2, parts[i], state); // KeyPress
+							if (parts[i] == "Alt_L") state |= 8; // Mod1Mask
+						}
+						for (int i = parts.Length - 1; i >= 0; i--)
+							send(display, window, 3, parts[i], state); // KeyRelease
+						XFlush(display);
+						Thread.Sleep(500);
+					}
+					return true;
+				}
+				finally { XCloseDisplay(display); }
+			}
+
+			static void send(IntPtr display, IntPtr window, int type, string key, uint state)
+			{
+				XKeyEvent e = new XKeyEvent();
+				e.type = type;
+				e.display = display;
+				e.window = window;
+				e.root = XDefaultRootWindow(display);
+				e.state = state;
+				e.keycode = XKeysymToKeycode(display, XStringToKeysym(key));
+				e.same_screen = 1;
+				// KeyPressMask or KeyReleaseMask
+				XSendEvent(display, window, true, (IntPtr)(type == 2 ? 1 : 2), ref e);
 			}
 
 			// Sends WM_DELETE_WINDOW, the close request of the window's close box.

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Windows.Forms;
 using CompressionSink;
 using PMClientLib;
 using ProjectLib;
@@ -32,12 +33,15 @@ namespace Tests
 			return source;
 		}
 
-		// Waits up to fifteen seconds.
-		static bool waitFor(Func<bool> done)
+		// The server as its own process, serving the folder's files, once it listens.
+		static Process startServer(int port, string folder)
 		{
-			for (int i = 0; i < 60 && !done(); i++)
-				Thread.Sleep(250);
-			return done();
+			// CodeBase: the runner may shadow-copy the test's assemblies away from their folder.
+			string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ProjectServerStandIn.Program).Assembly.CodeBase).LocalPath), "ProjectServerStandIn.exe");
+			Process server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+			if (!WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }))
+				server.Kill();
+			return server;
 		}
 
 		[Fact]
@@ -56,17 +60,14 @@ namespace Tests
 			using (FileStream fs = File.Create(Path.Combine(folder, "shared.pmd")))
 				CompressionHelper.GetCompressedStreamCopy(ms, 0).CopyTo(fs);
 
-			// CodeBase: the runner may shadow-copy the test's assemblies away from their folder.
-			string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ProjectServerStandIn.Program).Assembly.CodeBase).LocalPath), "ProjectServerStandIn.exe");
-			Process server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+			Process server = startServer(port, folder);
 			RemoteProjectSource first = null, second = null;
 			try
 			{
-				Assert.True(waitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }));
 				first = client(port);
 				second = client(port);
 				PMSourceInformation info = null;
-				Assert.True(waitFor(() => (info = first.GetProjectFiles()).Files != null && info.Files.Count == 1));
+				Assert.True(WaitFor(() => (info = first.GetProjectFiles()).Files != null && info.Files.Count == 1));
 				Assert.Equal("shared.pmd", info.Files[0].FileName);
 				Assert.Equal(file.Id, info.Files[0].DataID);
 
@@ -90,7 +91,7 @@ namespace Tests
 				mine.ResumePostNotification();
 				first.ProjectStore.SaveProject(mine);
 
-				Assert.True(waitFor(() => theirs.GetProjectList().Count == 2 && rebuilt));
+				Assert.True(WaitFor(() => theirs.GetProjectList().Count == 2 && rebuilt));
 				Assert.Contains(theirs.GetProjectList(), p => p.ProjectName == "Beta");
 				Assert.Same(theirs, ((RemoteProjectStore)second.ProjectStore).Client.Manager);
 			}
@@ -100,6 +101,50 @@ namespace Tests
 					first.ProjectStore.CloseProject();
 				if (second != null)
 					second.ProjectStore.CloseProject();
+				server.Kill();
+				server.WaitForExit();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		// New File... in File › Open's file list, on a server's node: the file named in its dialog (with
+		// .pmd added) is made on the server and handed back to be opened from that source.
+		[Fact]
+		public void NewFileMakesTheFileOnTheServerAndHandsItBackToOpen()
+		{
+			string folder = TempDir();
+			int port = FreePort();
+			Process server = startServer(port, folder);
+			RemoteProjectSource source = null;
+			try
+			{
+				source = client(port);
+				PMSourceInformation info = null;
+				Assert.True(WaitFor(() => (info = source.GetProjectFiles()).Files != null));
+				FormSelectRemoteFile select = new FormSelectRemoteFile();
+				select.Sources.Add(info);
+				Answer<FormSelectRemoteFile>(f =>
+				{
+					TreeView files = Control<TreeView>(f, "treeViewFiles");
+					files.SelectedNode = files.Nodes[1];
+					Answer<FormNewRemoteProjectFile>(n =>
+					{
+						Control<TextBox>(n, "textBoxFileName").Text = "plan";
+						Control<TextBox>(n, "textBoxProjectName").Text = "Plan";
+						Control<Button>(n, "buttonOK").PerformClick();
+					});
+					Control<Button>(f, "buttonNew").PerformClick();
+				});
+				Assert.Equal(DialogResult.OK, select.ShowDialog());
+
+				Assert.Equal("plan.pmd", select.Selected.FileName);
+				Assert.Same(source, select.Selected.Source);
+				Assert.True(File.Exists(Path.Combine(folder, "plan.pmd")));
+			}
+			finally
+			{
+				if (source != null)
+					source.ProjectStore.CloseProject();
 				server.Kill();
 				server.WaitForExit();
 				Directory.Delete(folder, true);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ProjectControls;
 using ProjectLib;
@@ -18,16 +16,12 @@ namespace Tests
 		[Fact]
 		public void TheCloseButtonOfAReportTabRemovesTheTabAndSelectsTheFirstPage()
 		{
-			// Only the two fields page_CloseTab uses are set; the window itself is not built.
-			ProjectMainForm main = (ProjectMainForm)FormatterServices.GetUninitializedObject(typeof(ProjectMainForm));
-			GC.SuppressFinalize(main);
-			TabControl tabs = new TabControl();
-			tabs.Dock = DockStyle.Fill;
-			for (int i = 0; i < 3; i++) tabs.TabPages.Add(new TabPage("page " + i));
+			ProjectMainForm main = MainWindow(NewManager());
+			TabControl tabs = Get<TabControl>(main, "tabControl1");
+			// As the window opens a report in a tab.
 			ReportRenderTabPage page = new ReportRenderTabPage();
-			typeof(ProjectMainForm).GetField("tabControl1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, tabs);
-			typeof(ProjectMainForm).GetField("_reportControls", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new List<ReportSurfaceControl> { page.ReportSurfaceControl });
-			page.CloseTab += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "page_CloseTab");
+			page.CloseTab += Handler(main, "page_CloseTab");
+			Get<List<ReportSurfaceControl>>(main, "_reportControls").Add(page.ReportSurfaceControl);
 			tabs.TabPages.Add(page);
 			tabs.SelectedTab = page;
 			using (Form host = new Form())
@@ -39,7 +33,7 @@ namespace Tests
 				page.ReportSurfaceControl.ButtonClose.Focus();
 				Application.DoEvents();
 				page.ReportSurfaceControl.ButtonClose.PerformClick();
-				Assert.Equal(3, tabs.TabPages.Count);
+				Assert.Equal(2, tabs.TabPages.Count);
 				Assert.Equal(0, tabs.SelectedIndex);
 			}
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using ProjectLib;
 using ProjectSettings;
 using ProjectSources;
@@ -116,6 +117,38 @@ namespace Tests
 			Assert.Equal(source.FileName, back.SelectedProjectFile);
 			Assert.NotNull(back.ProjectStore);
 			Assert.Same(back, back.ProjectStore.Source);
+		}
+
+		// Tools › Configure Sources: a project server source added through the dialog (as the window opens
+		// it on its connection settings) is in the list as its own dialog set it, and is kept in
+		// connections.dat.
+		[Fact]
+		public void ConfigureSourcesAddsAProjectServerSourceThatConnectionsFileKeeps()
+		{
+			ProjectConnectionSettings settings = new ProjectConnectionSettings();
+			FormProjectSourceConfigure form = new FormProjectSourceConfigure { Sources = settings.Sources };
+			Answer<FormProjectSourceConfigure>(f =>
+			{
+				Answer<FormRemoteProjectSourceConfigure>(r =>
+				{
+					Control<TextBox>(r, "textBoxName").Text = "Office";
+					Control<TextBox>(r, "textBoxAddress").Text = "127.0.0.1";
+					Control<NumericUpDown>(r, "numericUpDownPort").Value = 9123;
+					Control<Button>(r, "buttonOK").PerformClick();
+				});
+				foreach (ToolStripItem item in ((ToolStripDropDownItem)Control<ToolStrip>(f, "toolStripMain").Items["buttonAddSource"]).DropDownItems)
+					if ((Type)item.Tag == typeof(RemoteProjectSource)) item.PerformClick();
+				Control<Button>(f, "buttonOK").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, form.ShowDialog());
+			Assert.Same(settings.Sources[0], Assert.Single(form.NewSources));
+
+			string file = TempFile("connections.dat");
+			Assert.True(new ProjectSettingsManager().Save(settings, file));
+			RemoteProjectSource kept = (RemoteProjectSource)Assert.Single(((ProjectConnectionSettings)new ProjectSettingsManager().Load(file)).Sources);
+			Assert.Equal("Office", kept.SourceName);
+			Assert.Equal("127.0.0.1", kept.Address);
+			Assert.Equal(9123, kept.Port);
 		}
 	}
 }

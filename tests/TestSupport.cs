@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
+using ProjectControls;
 using ProjectLib;
+using ProjectManagerUI;
+using ProjectPlugins;
+using ProjectSettings;
 
 namespace Tests
 {
@@ -57,9 +64,64 @@ namespace Tests
 			return port;
 		}
 
+		// Waits up to fifteen seconds.
+		public static bool WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 60 && !done(); i++)
+				System.Threading.Thread.Sleep(250);
+			return done();
+		}
+
 		public static T Control<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		// The main window without its constructor, which reads the settings files, plug-ins and project
+		// file beside the running program (here the test runner): the designer's controls, the overview
+		// tree, the milestone and task views as Load makes them, no report open, and the given file.
+		public static ProjectMainForm MainWindow(ProjectManager manager)
+		{
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			ProjectMainForm main = (ProjectMainForm)FormatterServices.GetUninitializedObject(typeof(ProjectMainForm));
+			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+			Call(main, "InitializeComponent");
+			Set(main, "_manager", manager);
+			Set(main, "_reportControls", new List<ReportSurfaceControl>());
+			UserControlTaskTree tree = new UserControlTaskTree();
+			// Not loaded, so not disposed: its Dispose closes the views that its Load makes.
+			GC.SuppressFinalize(tree);
+			Set(main, "_projectTree", tree);
+			ProjectMilestoneView milestones = new ProjectMilestoneView { Surface = Get<Panel>(main, "panelMilestoneView"), Subscriber = main };
+			milestones.Render(null, null);
+			Set(main, "_milestoneView", milestones);
+			ProjectTaskView tasks = new ProjectTaskView();
+			((ProjectTaskBase)tasks).Surface = Get<Panel>(main, "panelTaskListing");
+			((ProjectTaskBase)tasks).Subscriber = main;
+			((ProjectTaskBase)tasks).Render(null, new List<ITaskExporter>());
+			Set(main, "_taskView", tasks);
+			return main;
+		}
+
+		// Reach the fields and handlers of a part as the window's own code does.
+		public static T Get<T>(object target, string field)
+		{
+			return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+		}
+
+		public static void Set(object target, string field, object value)
+		{
+			target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+		}
+
+		public static object Call(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+		}
+
+		public static EventHandler Handler(object target, string method)
+		{
+			return (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), target, method);
 		}
 
 		// Answers the next dialog of type T that shows (of the named type, for the framework's own dialogs).

@@ -104,8 +104,7 @@ namespace Tests
 			form.Show();
 			try
 			{
-				ToolStripStatusLabel count = (ToolStripStatusLabel)typeof(FormTaskSearch)
-					.GetField("toolStripStatusLabelCount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				ToolStripStatusLabel count = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelCount");
 				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
 				Assert.Equal("Found: 2", count.Text);
@@ -187,14 +186,75 @@ namespace Tests
 
 				// The "popup" link opens the floating copy, once.
 				LinkLabel popup = (LinkLabel)summary.Controls.Find("linkLabelFloat", true)[0];
-				typeof(UserControlTaskSummary).GetMethod("linkLabelFloat_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(summary, new object[] { popup, null });
+				Call(summary, "linkLabelFloat_LinkClicked", popup, null);
 				Assert.Single(UserControlTaskSummary.Floats);
 				FormTaskSummaryFloat floating = UserControlTaskSummary.Floats[0];
 				Assert.True(floating.Visible);
 				floating.Close();
 				Assert.Empty(UserControlTaskSummary.Floats);
 			}
+		}
+
+		// View › Monitor shows the one monitor window, which logs the change posts of the file the window
+		// loaded; closing it only hides it, with its log.
+		[Fact]
+		public void TheMonitorLogsThePostsOfTheOpenFileAndKeepsItsLogWhenClosed()
+		{
+			ProjectManager manager = NewManager();
+			manager.Name = "Plan";
+			// As the window does when a file is loaded.
+			FormMonitor.Instance.Manager = manager;
+			Get<ToolStripMenuItem>(MainWindow(manager), "monitorToolStripMenuItem").PerformClick();
+			FormMonitor monitor = FormMonitor.Instance;
+			Assert.True(monitor.Visible);
+
+			manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today);
+			TextBox log = Control<TextBox>(monitor, "textBoxLog");
+			Assert.Contains("Project file: Plan", log.Text);
+			Assert.Contains("Post Record/Add", log.Text);
+
+			monitor.Close();
+			Assert.False(monitor.Visible);
+			Assert.Same(monitor, FormMonitor.Instance);
+			Assert.Contains("Post Record/Add", log.Text);
+		}
+
+		// Go to Task, Milestone and Project in the overview tree's menus: the window leaves the overview
+		// for the project's milestone or summary page, with the item current.
+		[Fact]
+		public void GoToFromTheTreeShowsTheProjectPageWithTheItemCurrent()
+		{
+			ProjectManager manager = NewManager();
+			Project apollo = manager.AddProject("Apollo");
+			Milestone m1 = apollo.AddMilestone("M1", DateTime.Today);
+			Milestone m2 = apollo.AddMilestone("M2", DateTime.Today);
+			Task sub = new Task("S1", manager.DefaultUser);
+			m1.AddTask("T1", manager.DefaultUser).AddSubTask(sub);
+			Project gemini = manager.AddProject("Gemini");
+			ProjectMainForm main = MainWindow(manager);
+			// As loading the file fills the project list and the constructor joins the tree.
+			Call(main, "refreshProjectList");
+			UserControlTaskTree tree = Get<UserControlTaskTree>(main, "_projectTree");
+			tree.TaskGoToClicked += Handler(main, "_projectTree_TaskGoToClicked");
+			tree.MilestoneGoToClicked += Handler(main, "_projectTree_MilestoneGoToClicked");
+			tree.ProjectGoToClicked += Handler(main, "_projectTree_ProjectGoToClicked");
+			TabControl pages = Get<TabControl>(main, "tabControl1");
+
+			Set(tree, "_lastSelected", sub);
+			Get<ToolStripMenuItem>(tree, "goToTaskToolStripMenuItem").PerformClick();
+			Assert.Same(apollo, Get<ToolStripComboBox>(main, "toolStripComboBoxProjects").SelectedItem);
+			Assert.Same(m1, manager.CurrentMilestone);
+			Assert.Same(sub, manager.CurrentTask);
+			Assert.Same(Get<TabPage>(main, "tabPageMilestone"), pages.SelectedTab);
+
+			Set(tree, "_lastSelected", m2);
+			Get<ToolStripMenuItem>(tree, "goToMilestoneToolStripMenuItem").PerformClick();
+			Assert.Same(m2, manager.CurrentMilestone);
+
+			Set(tree, "_lastSelected", gemini);
+			Get<ToolStripMenuItem>(tree, "goToProjectToolStripMenuItem").PerformClick();
+			Assert.Same(gemini, manager.CurrentProject);
+			Assert.Same(Get<TabPage>(main, "tabPageProjectSummary"), pages.SelectedTab);
 		}
 	}
 }
