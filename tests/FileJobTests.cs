@@ -67,10 +67,7 @@ namespace Tests
 		[Fact]
 		public void FilePropertiesAreChangesToSave()
 		{
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.Dirty = false;
 
 			FormProjectData form = new FormProjectData { Manager = manager, Mode = EditModeType.Edit };
@@ -93,10 +90,7 @@ namespace Tests
 		public void AUserOfASavedFileLogsInThroughFormLogin()
 		{
 			string file = TempFile("secure.pmd");
-			ProjectManager.Instance = null;
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.AddUser(new User { UserName = "alice", Password = "pw1" });
 			manager.SecurityEnabled = true;
 			FileProjectSource source = Source(file, Guid.NewGuid());
@@ -120,6 +114,28 @@ namespace Tests
 			Assert.Equal(DialogResult.OK, login.ShowDialog());
 			Assert.Equal("alice", login.User.UserName);
 			Assert.Same(login.User, loaded.LoggedInUser);
+			source.ProjectStore.Unlock(false);
+		}
+
+		// File › New › Project File with unsaved changes: Cancel on the save prompt keeps the open file,
+		// its changes and its lock.
+		[Fact]
+		public void FileNewKeepsTheOpenWorkWhenTheSavePromptIsCancelled()
+		{
+			FileProjectSource source = Source(TempFile("work.pmd"), Guid.NewGuid());
+			source.ProjectStore.SaveProject(NewManager());
+			ProjectManager manager = source.ProjectStore.LoadProject();
+			manager.AddProject("Unsaved");
+			ProjectMainForm main = MainWindow(manager);
+			ProjectMainForm._source = source;
+
+			AnswerMessageBox(DialogResult.Cancel);
+			Get<ToolStripMenuItem>(main, "fileToolStripMenuItem").PerformClick();
+
+			Assert.Same(manager, Get<ProjectManager>(main, "_manager"));
+			Assert.Same(source, ProjectMainForm._source);
+			Assert.True(manager.Dirty);
+			Assert.True(source.ProjectStore.HasLock());
 			source.ProjectStore.Unlock(false);
 		}
 	}

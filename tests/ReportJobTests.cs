@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using ProjectControls;
 using ProjectLib;
 using ProjectManagerUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -18,16 +16,12 @@ namespace Tests
 		[Fact]
 		public void TheCloseButtonOfAReportTabRemovesTheTabAndSelectsTheFirstPage()
 		{
-			// Only the two fields page_CloseTab uses are set; the window itself is not built.
-			ProjectMainForm main = (ProjectMainForm)FormatterServices.GetUninitializedObject(typeof(ProjectMainForm));
-			GC.SuppressFinalize(main);
-			TabControl tabs = new TabControl();
-			tabs.Dock = DockStyle.Fill;
-			for (int i = 0; i < 3; i++) tabs.TabPages.Add(new TabPage("page " + i));
+			ProjectMainForm main = MainWindow(NewManager());
+			TabControl tabs = Get<TabControl>(main, "tabControl1");
+			// As the window opens a report in a tab.
 			ReportRenderTabPage page = new ReportRenderTabPage();
-			typeof(ProjectMainForm).GetField("tabControl1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, tabs);
-			typeof(ProjectMainForm).GetField("_reportControls", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new List<ReportSurfaceControl> { page.ReportSurfaceControl });
-			page.CloseTab += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "page_CloseTab");
+			page.CloseTab += Handler(main, "page_CloseTab");
+			Get<List<ReportSurfaceControl>>(main, "_reportControls").Add(page.ReportSurfaceControl);
 			tabs.TabPages.Add(page);
 			tabs.SelectedTab = page;
 			using (Form host = new Form())
@@ -39,7 +33,7 @@ namespace Tests
 				page.ReportSurfaceControl.ButtonClose.Focus();
 				Application.DoEvents();
 				page.ReportSurfaceControl.ButtonClose.PerformClick();
-				Assert.Equal(3, tabs.TabPages.Count);
+				Assert.Equal(2, tabs.TabPages.Count);
 				Assert.Equal(0, tabs.SelectedIndex);
 			}
 		}
@@ -47,42 +41,29 @@ namespace Tests
 		[Fact]
 		public void PrintingACostReportWithoutABrowserEngineOnlyShowsAMessage()
 		{
-			ProjectManager manager = new ProjectManager();
-			ProjectManager.Instance = manager;
-			manager.MakeDefaultLoggedIn();
+			ProjectManager manager = NewManager();
 			manager.AddProject("Alpha").AddMilestone("M1", DateTime.Today).AddTask("T1", manager.DefaultUser).Cost = 5;
 			IProjectReport report = (IProjectReport)Activator.CreateInstance(typeof(ProjectBasicReports.TaskReportOptionsForm).Assembly.GetType("ProjectBasicReports.ProjectActualTaskCostReport"));
 			ReportRenderForm window = new ReportRenderForm();
 			window.ReportSurfaceControl.Report = report;
-			List<string> answered = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			// answers the dialogs from inside their own message loops: all projects, then the message
-			timer.Tick += delegate
+			// all projects, then the message
+			Answer<FormProjectSelect>(f =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToArray())
-				{
-					answered.Add(f.GetType().Name);
-					if (f is FormProjectSelect)
-					{
-						ListBox projects = (ListBox)f.Controls.Find("listBoxProjects", true)[0];
-						projects.SetSelected(0, true);
-					}
-					f.DialogResult = DialogResult.OK;
-				}
-			};
-			timer.Start();
+				Control<ListBox>(f, "listBoxProjects").SetSelected(0, true);
+				f.DialogResult = DialogResult.OK;
+			});
+			bool told = false;
+			Answer<Form>(f => { told = true; f.DialogResult = DialogResult.OK; }, "MessageBoxForm");
 			try
 			{
 				Assert.True(report.Report(manager, window.ReportSurfaceControl, null));
 				window.Show();
 				Assert.True(report.PrintEnabled);
 				Assert.False(report.Print(manager));
-				Assert.Equal(new[] { "FormProjectSelect", "MessageBoxForm" }, answered.Distinct());
+				Assert.True(told);
 			}
 			finally
 			{
-				timer.Stop();
 				window.Close();
 			}
 		}

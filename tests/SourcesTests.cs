@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using ProjectLib;
 using ProjectSettings;
 using ProjectSources;
@@ -9,8 +10,8 @@ using static Tests.TestSupport;
 
 namespace Tests
 {
-	// The local project file (FileProjectStore through FileProjectSource), its .lck lock, the sources
-	// kept in connections.dat, and the pmconf.dat the build puts beside the program.
+	// The local project file (FileProjectStore through FileProjectSource), its .lck lock and the sources
+	// kept in connections.dat.
 	public class SourcesTests
 	{
 		public SourcesTests()
@@ -81,7 +82,7 @@ namespace Tests
 		[Fact]
 		public void NewProjectLeavesNoLockFile()
 		{
-			// A new project has no file yet: no lock is written (it once went to a file named ".lck").
+			// A new project has no file yet: no lock is written.
 			FileProjectSource source = new FileProjectSource();
 			source.ProjectStore.ProjectManagerLoaded += delegate(IProjectStore store, ProjectManager manager, ref bool success) { success = true; };
 			Assert.NotNull(source.ProjectStore.NewProject("New Project"));
@@ -118,15 +119,36 @@ namespace Tests
 			Assert.Same(back, back.ProjectStore.Source);
 		}
 
+		// Tools › Configure Sources: a project server source added through the dialog (as the window opens
+		// it on its connection settings) is in the list as its own dialog set it, and is kept in
+		// connections.dat.
 		[Fact]
-		public void BuildPutsPmconfBesideTheProgram()
+		public void ConfigureSourcesAddsAProjectServerSourceThatConnectionsFileKeeps()
 		{
-			string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SourcesTests).Assembly.CodeBase).LocalPath), "..", "app", "pmconf.dat");
-			BasicSettings conf = (BasicSettings)new ProjectSettingsManager().Load(file);
-			Assert.Equal(1, conf.GetInteger("Major", 0));
-			Assert.Equal(15, conf.GetInteger("Trial", 0));
-			Assert.Equal("", conf.GetString("FFA1B0", "x"));
-			Assert.Equal("", conf.GetString("X65aj90", "x"));
+			ProjectConnectionSettings settings = new ProjectConnectionSettings();
+			FormProjectSourceConfigure form = new FormProjectSourceConfigure { Sources = settings.Sources };
+			Answer<FormProjectSourceConfigure>(f =>
+			{
+				Answer<FormRemoteProjectSourceConfigure>(r =>
+				{
+					Control<TextBox>(r, "textBoxName").Text = "Office";
+					Control<TextBox>(r, "textBoxAddress").Text = "127.0.0.1";
+					Control<NumericUpDown>(r, "numericUpDownPort").Value = 9123;
+					Control<Button>(r, "buttonOK").PerformClick();
+				});
+				foreach (ToolStripItem item in ((ToolStripDropDownItem)Control<ToolStrip>(f, "toolStripMain").Items["buttonAddSource"]).DropDownItems)
+					if ((Type)item.Tag == typeof(RemoteProjectSource)) item.PerformClick();
+				Control<Button>(f, "buttonOK").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, form.ShowDialog());
+			Assert.Same(settings.Sources[0], Assert.Single(form.NewSources));
+
+			string file = TempFile("connections.dat");
+			Assert.True(new ProjectSettingsManager().Save(settings, file));
+			RemoteProjectSource kept = (RemoteProjectSource)Assert.Single(((ProjectConnectionSettings)new ProjectSettingsManager().Load(file)).Sources);
+			Assert.Equal("Office", kept.SourceName);
+			Assert.Equal("127.0.0.1", kept.Address);
+			Assert.Equal(9123, kept.Port);
 		}
 	}
 }

@@ -105,8 +105,7 @@ namespace Tests
 			form.Show();
 			try
 			{
-				ToolStripStatusLabel count = (ToolStripStatusLabel)typeof(FormTaskSearch)
-					.GetField("toolStripStatusLabelCount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				ToolStripStatusLabel count = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelCount");
 				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
 				Assert.Equal("Found: 2", count.Text);
@@ -138,18 +137,14 @@ namespace Tests
 			{
 				picker.Manager = manager;
 				picker.SingleSelect = true;
-				EventHandler idle = null;
-				idle = delegate
+				Answer<FormTaskSelector>(f =>
 				{
-					if (!picker.Visible) return;
-					Application.Idle -= idle;
-					TreeView tree = (TreeView)picker.Controls.Find("treeViewTasks", true)[0];
+					TreeView tree = Control<TreeView>(f, "treeViewTasks");
 					// A project with an overdue task is shown in dark red.
 					Assert.Equal(System.Drawing.Color.DarkRed, tree.Nodes[0].ForeColor);
 					tree.SelectedNode = tree.Nodes.Find(wanted.Id.ToString(), true)[0];
-					((Button)picker.Controls.Find("buttonOK", true)[0]).PerformClick();
-				};
-				Application.Idle += idle;
+					Control<Button>(f, "buttonOK").PerformClick();
+				});
 				Assert.Equal(DialogResult.OK, picker.ShowDialog());
 
 				// Under Mono the tree has dropped its selection by now; the picker still knows it.
@@ -192,8 +187,7 @@ namespace Tests
 
 				// The "popup" link opens the floating copy, once.
 				LinkLabel popup = (LinkLabel)summary.Controls.Find("linkLabelFloat", true)[0];
-				typeof(UserControlTaskSummary).GetMethod("linkLabelFloat_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(summary, new object[] { popup, null });
+				Call(summary, "linkLabelFloat_LinkClicked", popup, null);
 				Assert.Single(UserControlTaskSummary.Floats);
 				FormTaskSummaryFloat floating = UserControlTaskSummary.Floats[0];
 				Assert.True(floating.Visible);
@@ -202,39 +196,10 @@ namespace Tests
 			}
 		}
 
-		// The main window as its InitializeComponent builds it, with the milestone and task views its Load
-		// places and the manager it loads, joined to the manager's current-selection events as the load
-		// joins them. Its constructor, which reads the settings files beside the program, is left out.
-		static ProjectMainForm MainWindow(ProjectManager manager)
-		{
-			ProjectMainForm main = (ProjectMainForm)FormatterServices.GetUninitializedObject(typeof(ProjectMainForm));
-			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
-			Type type = typeof(ProjectMainForm);
-			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-			type.GetMethod("InitializeComponent", flags).Invoke(main, null);
-			ProjectMilestoneView milestones = new ProjectMilestoneView();
-			milestones.Surface = (Panel)type.GetField("panelMilestoneView", flags).GetValue(main);
-			milestones.Subscriber = main;
-			milestones.Render(null, null);
-			ProjectTaskView tasks = new ProjectTaskView();
-			((ProjectTaskBase)tasks).Surface = (Panel)type.GetField("panelTaskListing", flags).GetValue(main);
-			((ProjectTaskBase)tasks).Subscriber = main;
-			((ProjectTaskBase)tasks).Render(null, null);
-			type.GetField("_milestoneView", flags).SetValue(main, milestones);
-			type.GetField("_taskView", flags).SetValue(main, tasks);
-			type.GetField("_summaries", flags).SetValue(main, new List<UserControlVisualDisplay>());
-			type.GetField("_projectPlugins", flags).SetValue(main, new List<IProjectPlugin>());
-			type.GetField("_manager", flags).SetValue(main, manager);
-			manager.CurrentProjectChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "manager_CurrentProjectChanged");
-			manager.CurrentMilestoneChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "_manager_CurrentMilestoneChanged");
-			return main;
-		}
-
 		[Fact]
 		public void TheMilestonePageTaskGridFollowsTheCurrentMilestoneAfterAProjectSwitchOrItsDeletion()
 		{
 			ProjectManager manager = NewManager();
-			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
 			Project alpha = manager.AddProject("Alpha");
 			Milestone m1 = alpha.AddMilestone("M1", DateTime.Today);
 			m1.AddTask("T1", manager.DefaultUser);
@@ -242,6 +207,9 @@ namespace Tests
 			beta.AddMilestone("B1", DateTime.Today).AddTask("B1 task", manager.DefaultUser);
 			using (ProjectMainForm main = MainWindow(manager))
 			{
+				// As loading the file joins the window to the manager's current selection.
+				manager.CurrentProjectChanged += Handler(main, "manager_CurrentProjectChanged");
+				manager.CurrentMilestoneChanged += Handler(main, "_manager_CurrentMilestoneChanged");
 				DataGridView grid = Control<DataGridView>(main, "gridTasks");
 				// A milestone clicked on the page becomes current and its tasks are listed.
 				TaskSummaryMessage click = new TaskSummaryMessage();
@@ -269,9 +237,7 @@ namespace Tests
 		public void TheMainWindowsTaskSummaryListsTheCurrentProjectAndEditsTheTaskDoubleClicked()
 		{
 			ProjectManager manager = NewManager();
-			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
 			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
-			ProjectMainForm.TaskExportPlugins = new List<ITaskExporter>();
 			Project alpha = manager.AddProject("Alpha");
 			Milestone milestone = alpha.AddMilestone("M1", DateTime.Today);
 			milestone.AddTask("T1", manager.DefaultUser);
@@ -279,6 +245,7 @@ namespace Tests
 			manager.AddProject("Beta").AddMilestone("B1", DateTime.Today).AddTask("other", manager.DefaultUser);
 			using (ProjectMainForm main = MainWindow(manager))
 			{
+				manager.CurrentProjectChanged += Handler(main, "manager_CurrentProjectChanged");
 				manager.CurrentProject = alpha;
 				UserControlTaskSummary summary = Control<UserControlTaskSummary>(main, "taskSummaryView");
 				ListView list = Control<ListView>(summary, "listViewTasks");
@@ -288,11 +255,73 @@ namespace Tests
 				Assert.NotEqual(IntPtr.Zero, list.Handle);
 				list.SelectedItems.Clear();
 				list.Items.Find(wanted.Id.ToString(), false)[0].Selected = true;
-				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+				Call(list, "OnDoubleClick", EventArgs.Empty);
 				FormTask editor = ProjectMainForm.TaskFormList.Find(form => form.Task == wanted);
 				Assert.NotNull(editor);
 				editor.Close();
 			}
+		}
+
+		// View › Monitor shows the one monitor window, which logs the change posts of the file the window
+		// loaded; closing it only hides it, with its log.
+		[Fact]
+		public void TheMonitorLogsThePostsOfTheOpenFileAndKeepsItsLogWhenClosed()
+		{
+			ProjectManager manager = NewManager();
+			manager.Name = "Plan";
+			// As the window does when a file is loaded.
+			FormMonitor.Instance.Manager = manager;
+			Get<ToolStripMenuItem>(MainWindow(manager), "monitorToolStripMenuItem").PerformClick();
+			FormMonitor monitor = FormMonitor.Instance;
+			Assert.True(monitor.Visible);
+
+			manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today);
+			TextBox log = Control<TextBox>(monitor, "textBoxLog");
+			Assert.Contains("Project file: Plan", log.Text);
+			Assert.Contains("Post Record/Add", log.Text);
+
+			monitor.Close();
+			Assert.False(monitor.Visible);
+			Assert.Same(monitor, FormMonitor.Instance);
+			Assert.Contains("Post Record/Add", log.Text);
+		}
+
+		// Go to Task, Milestone and Project in the overview tree's menus: the window leaves the overview
+		// for the project's milestone or summary page, with the item current.
+		[Fact]
+		public void GoToFromTheTreeShowsTheProjectPageWithTheItemCurrent()
+		{
+			ProjectManager manager = NewManager();
+			Project apollo = manager.AddProject("Apollo");
+			Milestone m1 = apollo.AddMilestone("M1", DateTime.Today);
+			Milestone m2 = apollo.AddMilestone("M2", DateTime.Today);
+			Task sub = new Task("S1", manager.DefaultUser);
+			m1.AddTask("T1", manager.DefaultUser).AddSubTask(sub);
+			Project gemini = manager.AddProject("Gemini");
+			ProjectMainForm main = MainWindow(manager);
+			// As loading the file fills the project list and the constructor joins the tree.
+			Call(main, "refreshProjectList");
+			UserControlTaskTree tree = Get<UserControlTaskTree>(main, "_projectTree");
+			tree.TaskGoToClicked += Handler(main, "_projectTree_TaskGoToClicked");
+			tree.MilestoneGoToClicked += Handler(main, "_projectTree_MilestoneGoToClicked");
+			tree.ProjectGoToClicked += Handler(main, "_projectTree_ProjectGoToClicked");
+			TabControl pages = Get<TabControl>(main, "tabControl1");
+
+			Set(tree, "_lastSelected", sub);
+			Get<ToolStripMenuItem>(tree, "goToTaskToolStripMenuItem").PerformClick();
+			Assert.Same(apollo, Get<ToolStripComboBox>(main, "toolStripComboBoxProjects").SelectedItem);
+			Assert.Same(m1, manager.CurrentMilestone);
+			Assert.Same(sub, manager.CurrentTask);
+			Assert.Same(Get<TabPage>(main, "tabPageMilestone"), pages.SelectedTab);
+
+			Set(tree, "_lastSelected", m2);
+			Get<ToolStripMenuItem>(tree, "goToMilestoneToolStripMenuItem").PerformClick();
+			Assert.Same(m2, manager.CurrentMilestone);
+
+			Set(tree, "_lastSelected", gemini);
+			Get<ToolStripMenuItem>(tree, "goToProjectToolStripMenuItem").PerformClick();
+			Assert.Same(gemini, manager.CurrentProject);
+			Assert.Same(Get<TabPage>(main, "tabPageProjectSummary"), pages.SelectedTab);
 		}
 	}
 }
