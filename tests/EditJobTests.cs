@@ -118,5 +118,24 @@ namespace Tests
 				Assert.True(shown);
 			}
 		}
+
+		// Job 15: a single digit typed into the task editor's Rating box is kept on OK (Mono's NumericUpDown
+		// left it out of Value), and a typed estimate is kept with Use Manual checked.
+		[Fact]
+		public void TypedRatingAndEstimateAreKeptOnOk()
+		{
+			ProjectManager manager = NewManager();
+			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", manager.LoggedInUser);
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.EditTask(manager, null, task, EditModeType.Edit, null, false);
+			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			Control<NumericUpDown>(editor, "numericUpDownRating").Text = "7";
+			Control<NumericUpDown>(editor, "numericManDays").Text = "3";
+			Control<Button>(editor, "buttonOK").PerformClick();
+
+			Assert.Equal(7, task.Rating);
+			Assert.Equal(TimeSpan.FromDays(3), task.ManualEstimate);
+			Assert.True(task.UseManualEstimate);
+		}
 	}
 }

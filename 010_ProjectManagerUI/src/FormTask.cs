@@ -854,6 +854,14 @@ namespace ProjectManagerUI {
 		}
 
 		private void buttonOK_Click(object sender, EventArgs e) {
+			// Mono's NumericUpDown can leave a single typed change out of Value (its edit flag is not
+			// set after an unchanged refresh of its text). Setting each box's text anew makes it parse
+			// what was typed before FormClosed reads the values.
+			foreach (NumericUpDown n in new NumericUpDown[] { numericUpDownRating, numericPercentComplete, numericRecurrenceDays, numericManDays, numericManHours, numericManMinutes, numericTaskCost }) {
+				string typed = n.Text;
+				n.Text = "";
+				n.Text = typed;
+			}
 			DialogResult = DialogResult.OK;
 			Close();
 		}
