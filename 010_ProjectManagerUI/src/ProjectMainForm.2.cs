@@ -50,6 +50,10 @@ namespace ProjectManagerUI
 
         private void ProjectMainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The tray icon goes with the window (left visible, its finalizer fails at exit).
+            notifyIconMain.Visible = false;
+            notifyIconMain.Dispose();
+
             // With no project loaded there is nothing to unlock or export, so settings, plug-in
             // shutdown and temp cleanup are all skipped.
             if (null == _manager)
