@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using ProjectLib;
 using ProjectSettings;
 using ProjectSources;
@@ -127,6 +128,40 @@ namespace Tests
 			Assert.Equal(15, conf.GetInteger("Trial", 0));
 			Assert.Equal("", conf.GetString("FFA1B0", "x"));
 			Assert.Equal("", conf.GetString("X65aj90", "x"));
+		}
+
+		[Fact]
+		public void TheFirstSaveOfANewFileLocksIt()
+		{
+			string file = TempFile("new.pmd");
+			FileProjectSource mine = Source(file);
+			ProjectManager manager = mine.ProjectStore.NewProject("New Project");
+			// The first Save asks for the name in the framework's file dialog.
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name != "DialogForm" || !open.Visible)
+						continue;
+					Application.Idle -= idle;
+					foreach (Control c in open.Controls)
+						if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = file;
+					open.BeginInvoke((MethodInvoker)delegate { ((Form)open).AcceptButton.PerformClick(); });
+					return;
+				}
+			};
+			Application.Idle += idle;
+			mine.ProjectStore.SaveProject(manager);
+			Assert.True(mine.ProjectStore.HasLock());
+
+			// A second program opening it gets no lock, and this one's next save goes through.
+			FileProjectSource other = Source(file);
+			other.ProjectStore.SessionID = Guid.NewGuid();
+			Assert.NotNull(other.ProjectStore.LoadProject());
+			Assert.False(other.ProjectStore.HasLock());
+			mine.ProjectStore.SaveProject(manager);
+			Assert.True(mine.ProjectStore.Unlock(false));
 		}
 	}
 }

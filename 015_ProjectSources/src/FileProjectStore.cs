@@ -247,6 +247,8 @@ namespace ProjectSources
                         if (sfd.ShowDialog() == DialogResult.Cancel)
                             return manager;
                         tmpSource.FileName = sfd.FileName;
+                        // Lock() skips a nameless file, so a new file is locked once it has its name.
+                        _info = Lock();
                     }
 
                     IFormatter formatter = new BinaryFormatter();
