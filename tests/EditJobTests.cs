@@ -118,5 +118,28 @@ namespace Tests
 				Assert.True(shown);
 			}
 		}
+
+		// Job 15: a day typed into Due that falls before Start is held at Start (Mono's picker set it
+		// unchecked, which ended the program), and the task keeps Due = Start.
+		[Fact]
+		public void DueTypedBeforeStartIsHeldAtStart()
+		{
+			ProjectManager manager = NewManager();
+			Task task = manager.AddProject("P").AddMilestone("M", new DateTime(2027, 1, 31)).AddTask("T", manager.LoggedInUser);
+			task.Start = task.Due = new DateTime(2027, 1, 15);
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.EditTask(manager, null, task, EditModeType.Edit, null, false);
+			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			DateTimePicker due = Control<DateTimePicker>(editor, "dateTimePickerDue");
+			Application.DoEvents();
+			// The day part clicked, then "05" typed, as the window hands them on.
+			foreach (int[] input in new[] { new[] { 0x201, 1, (10 << 16) | 28 }, new[] { 0x202, 0, (10 << 16) | 28 }, new[] { 0x102, '0', 0 }, new[] { 0x102, '5', 0 } })
+			{
+				Message m = Message.Create(due.Handle, input[0], (IntPtr)input[1], (IntPtr)input[2]);
+				due.WindowTarget.OnMessage(ref m);
+			}
+			Control<Button>(editor, "buttonOK").PerformClick();
+			Assert.Equal(new DateTime(2027, 1, 15), task.Due);
+		}
 	}
 }

@@ -28,6 +28,19 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
+		// The bounds are kept here while Mono's picker keeps its own at the widest, as it sets a typed,
+		// stepped or picked date unchecked (an ArgumentOutOfRangeException that ends the program).
+		private DateTime _minDate = MinimumDateTime, _maxDate = MaximumDateTime;
+
+		public new DateTime MinDate { get { return _minDate; } set { _minDate = value; DateTime = Value; } }
+		public new DateTime MaxDate { get { return _maxDate; } set { _maxDate = value; DateTime = Value; } }
+
+		protected override void OnValueChanged(EventArgs e)
+		{
+			if (Value < _minDate || Value > _maxDate) DateTime = Value;
+			else base.OnValueChanged(e);
+		}
+
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
