@@ -120,5 +120,23 @@ namespace Tests
 			}
 			Assert.Same(copiedBob, target.AuthenticateUser(new User { UserName = "bob", Password = "pw" }));
 		}
+
+		[Fact]
+		public void MergeMapsASameNamedUserToTheTargetsUser()
+		{
+			// Two files made apart, each with its own "bob" (other Ids).
+			ProjectManager target = NewManager();
+			User bob = new User { UserName = "bob" };
+			target.AddUser(bob);
+			ProjectManager source = NewManager();
+			User theirBob = new User { UserName = "Bob" };
+			source.AddUser(theirBob);
+			source.AddProject("Theirs").AddMilestone("M", DateTime.Today).AddTask("Paint", theirBob).AssignedUser = theirBob;
+
+			new ProjectMergeManager().Merge(SaveAndLoad(source), target);
+
+			Assert.Same(bob, Assert.Single(target.Users).Value);
+			Assert.Same(bob, target.GetEntireTaskList()[0].AssignedUser);
+		}
 	}
 }

@@ -58,7 +58,8 @@ namespace ProjectLib
 		}
 
 		/// <summary>
-		/// The target's user of the same Id; the source's default user becomes the target's.
+		/// The target's user of the same Id, else of the same name (case ignored, as ProjectCopyManager
+		/// matches); the source's default user becomes the target's.
 		/// </summary>
 		private User mapUser(User user)
 		{
@@ -67,6 +68,8 @@ namespace ProjectLib
 			if (user == _source.DefaultUser || user.Id == _source.DefaultUser.Id)
 				return _target.DefaultUser;
 			User found = _target.GetUserByID(user.Id);
+			if (null == found)
+				found = _target.GetUserList().Find(delegate(User u) { return string.Equals(u.UserName, user.UserName, StringComparison.OrdinalIgnoreCase); });
 			return (null != found) ? found : user;
 		}
 
@@ -211,7 +214,8 @@ namespace ProjectLib
 		{
 			foreach (User user in _source.GetUserList())
 			{
-				if (!_target.Users.ContainsKey(user.Id))
+				// A user whose name the target already has maps to that user and is not added.
+				if (mapUser(user) == user)
 				{
 					adopt(user);
 					user.SuspendVersionUpdate();
@@ -219,7 +223,7 @@ namespace ProjectLib
 					user.ResumeVersionUpdate();
 					_target.AddUser(user);
 				}
-				else
+				else if (_target.Users.ContainsKey(user.Id))
 				{
 					User mine = _target.Users[user.Id];
 					if (isNewer(user, mine))
