@@ -328,9 +328,12 @@ namespace ProjectManagerUI
         private void notifyIconMain_DoubleClick(object sender, EventArgs e)
         {
             // Show comes before setting WindowState, because a hidden window has to be visible
-            // again before its state can be restored.
+            // again before its state can be restored. Show brings it back minimized, so Resize
+            // rests meanwhile: it would hide the window again, its strips then blank and dead.
+            Resize -= ProjectMainForm_Resize;
             Show();
             WindowState = _currentState;
+            Resize += ProjectMainForm_Resize;
             Activate();
             this.BringToFront();
         }
