@@ -150,5 +150,39 @@ namespace Tests
 			Assert.Equal("127.0.0.1", kept.Address);
 			Assert.Equal(9123, kept.Port);
 		}
+
+		[Fact]
+		public void TheFirstSaveOfANewFileLocksIt()
+		{
+			string file = TempFile("new.pmd");
+			FileProjectSource mine = Source(file);
+			ProjectManager manager = mine.ProjectStore.NewProject("New Project");
+			// The first Save asks for the name in the framework's file dialog.
+			EventHandler idle = null;
+			idle = delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name != "DialogForm" || !open.Visible)
+						continue;
+					Application.Idle -= idle;
+					foreach (Control c in open.Controls)
+						if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = file;
+					open.BeginInvoke((MethodInvoker)delegate { ((Form)open).AcceptButton.PerformClick(); });
+					return;
+				}
+			};
+			Application.Idle += idle;
+			mine.ProjectStore.SaveProject(manager);
+			Assert.True(mine.ProjectStore.HasLock());
+
+			// A second program opening it gets no lock, and this one's next save goes through.
+			FileProjectSource other = Source(file);
+			other.ProjectStore.SessionID = Guid.NewGuid();
+			Assert.NotNull(other.ProjectStore.LoadProject());
+			Assert.False(other.ProjectStore.HasLock());
+			mine.ProjectStore.SaveProject(manager);
+			Assert.True(mine.ProjectStore.Unlock(false));
+		}
 	}
 }
