@@ -158,21 +158,12 @@ namespace Tests
 			FileProjectSource mine = Source(file);
 			ProjectManager manager = mine.ProjectStore.NewProject("New Project");
 			// The first Save asks for the name in the framework's file dialog.
-			EventHandler idle = null;
-			idle = delegate
+			Answer<Form>(f =>
 			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.GetType().Name != "DialogForm" || !open.Visible)
-						continue;
-					Application.Idle -= idle;
-					foreach (Control c in open.Controls)
-						if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = file;
-					open.BeginInvoke((MethodInvoker)delegate { ((Form)open).AcceptButton.PerformClick(); });
-					return;
-				}
-			};
-			Application.Idle += idle;
+				foreach (Control c in f.Controls)
+					if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = file;
+				f.BeginInvoke((MethodInvoker)delegate { f.AcceptButton.PerformClick(); });
+			}, "DialogForm");
 			mine.ProjectStore.SaveProject(manager);
 			Assert.True(mine.ProjectStore.HasLock());
 
