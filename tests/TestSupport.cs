@@ -79,8 +79,8 @@ namespace Tests
 		}
 
 		// The main window without its constructor, which reads the settings files, plug-ins and project
-		// file beside the running program (here the test runner): the designer's controls, the overview
-		// tree, the milestone and task views as Load makes them, no report open, and the given file.
+		// file beside the running program (here the test runner): the designer's controls, the summary tabs
+		// and the overview tree, the milestone and task views as Load makes them, no report open, and the given file.
 		public static ProjectMainForm MainWindow(ProjectManager manager)
 		{
 			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
@@ -92,6 +92,11 @@ namespace Tests
 			Set(main, "_summaries", new List<UserControlVisualDisplay>());
 			Set(main, "_projectPlugins", new List<IProjectPlugin>());
 			ProjectMainForm.TaskExportPlugins = new List<ITaskExporter>();
+			// The designer leaves the summary tab control empty at SelectedIndex 0, which Mono can't paint.
+			ProjectMainForm.VisualRenderers = new Dictionary<string, Type>();
+			ProjectMainForm.ProjectVisualPlugins = new Dictionary<string, Type>();
+			Set(main, "_summarySettings", new ProjectSummarySettings());
+			Call(main, "loadProjectSummaries");
 			UserControlTaskTree tree = new UserControlTaskTree();
 			// Not loaded, so not disposed: its Dispose closes the views that its Load makes.
 			GC.SuppressFinalize(tree);
