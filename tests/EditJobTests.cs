@@ -159,6 +159,14 @@ namespace Tests
 			Assert.True(text.IndexOf("(2) high") < text.IndexOf("(-1) low"));
 		}
 
+		// The task editor as the main window opens it for a task.
+		static FormTask Editor(ProjectManager manager, Task task)
+		{
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.EditTask(manager, null, task, EditModeType.Edit, null, false);
+			return ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+		}
+
 		// Job 15: a single digit typed into the task editor's Rating box is kept on OK (Mono's NumericUpDown
 		// left it out of Value), and a typed estimate is kept with Use Manual checked.
 		[Fact]
@@ -166,9 +174,7 @@ namespace Tests
 		{
 			ProjectManager manager = NewManager();
 			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", manager.LoggedInUser);
-			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
-			ProjectMainForm.EditTask(manager, null, task, EditModeType.Edit, null, false);
-			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			FormTask editor = Editor(manager, task);
 			Control<NumericUpDown>(editor, "numericUpDownRating").Text = "7";
 			Control<NumericUpDown>(editor, "numericManDays").Text = "3";
 			Control<Button>(editor, "buttonOK").PerformClick();
@@ -186,9 +192,7 @@ namespace Tests
 			ProjectManager manager = NewManager();
 			Task task = manager.AddProject("P").AddMilestone("M", new DateTime(2027, 1, 31)).AddTask("T", manager.LoggedInUser);
 			task.Start = task.Due = new DateTime(2027, 1, 15);
-			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
-			ProjectMainForm.EditTask(manager, null, task, EditModeType.Edit, null, false);
-			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			FormTask editor = Editor(manager, task);
 			DateTimePicker due = Control<DateTimePicker>(editor, "dateTimePickerDue");
 			Application.DoEvents();
 			// The day part clicked, then "05" typed, as the window hands them on.
