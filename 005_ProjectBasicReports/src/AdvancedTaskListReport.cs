@@ -94,18 +94,16 @@ namespace ProjectBasicReports
             bool ret = false;
             TaskReportOptionsForm form = new TaskReportOptionsForm();
             form.Manager = manager;
-            // Cast without a null check: the surface must be a ReportSurfaceControl, or the next
-            // line throws.
+            // Cast without a null check: the surface must be a ReportSurfaceControl, or its use
+            // below throws.
             _rsurface = surface as ReportSurfaceControl;
-            // Handlers are added on every call, so running the report twice on one surface
-            // attaches them twice.
-            _rsurface.ButtonClose.Click += new EventHandler(ButtonClose_Click);
-            _rsurface.BeforeClose += new EventHandler(_rsurface_BeforeClose);
             _manager = manager;
-            // The view is built and opened only once per report instance; later runs only refresh
-            // its data.
+            // The view is built and opened only once per report instance, with the surface's
+            // handlers; later runs only refresh its data.
             if (null == _view)
             {
+                _rsurface.ButtonClose.Click += new EventHandler(ButtonClose_Click);
+                _rsurface.BeforeClose += new EventHandler(_rsurface_BeforeClose);
                 // Cleared only here, so a later run keeps the view's grid on the surface.
                 _rsurface.PanelReportData.Controls.Clear();
                 _rsurface.ExportCSV += new EventHandler(_rsurface_ExportCSV);
@@ -310,7 +308,7 @@ namespace ProjectBasicReports
             // With no results nothing is copied and no message is shown.
             if (null != _results && _results.Count > 0)
             {
-                List<IReportable> reportables = new List<IReportable>();
+                List<IReportable> reportables = _results.ConvertAll<IReportable>(delegate(Task t) { return t; });
 
                 ProjectHelper ph = new ProjectHelper(_manager);
                 ph.CopyReportablesToClipboard(reportables);
