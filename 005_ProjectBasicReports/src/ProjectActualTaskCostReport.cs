@@ -76,7 +76,10 @@ namespace ProjectBasicReports
         {
             FormProjectSelect fs = new FormProjectSelect();
             fs.Manager = _manager;
-            if (fs.ShowDialog() == DialogResult.Cancel ||
+            DialogResult result = fs.ShowDialog();
+            // The chosen projects stay readable once the form is disposed.
+            fs.Dispose();
+            if (result == DialogResult.Cancel ||
                 fs.SelectedProjects.Count == 0)
                 return null;
 
@@ -245,8 +248,9 @@ namespace ProjectBasicReports
         {
             bool ret = true;
             _rsurface = surface as ReportSurfaceControl;
-            // Clears the surface before a browser control is added, so each run shows only one
-            // browser.
+            // Clears the surface, disposing the previous run's browser, before a browser control is
+            // added, so each run shows only one browser.
+            if (null != _browser) _browser.Dispose();
             _rsurface.PanelReportData.Controls.Clear();
             _manager = manager;
 

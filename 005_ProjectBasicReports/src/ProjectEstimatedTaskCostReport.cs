@@ -68,8 +68,10 @@ namespace ProjectBasicReports
             dialog.Manager = _manager;
 
             // Cancelling or confirming with no projects gives null, which Report and Export both
-            // treat as "do nothing".
-            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel || dialog.SelectedProjects.Count == 0)
+            // treat as "do nothing". The chosen projects stay readable once the form is disposed.
+            DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
+            if (result == System.Windows.Forms.DialogResult.Cancel || dialog.SelectedProjects.Count == 0)
                 return null;
 
             StringBuilder sb = new StringBuilder();
@@ -210,6 +212,8 @@ namespace ProjectBasicReports
             bool ret = true;
             _rsurface = surface as ReportSurfaceControl;
 
+            // The previous run's browser is disposed as it leaves the surface.
+            if (null != _browser) _browser.Dispose();
             _rsurface.PanelReportData.Controls.Clear();
 
             // The manager must be set before getReportHTML runs, because the picker dialog and the
