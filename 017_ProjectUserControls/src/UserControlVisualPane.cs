@@ -129,6 +129,8 @@ namespace ProjectUserControls
 
     private void loadComboBox(string selectedIndex)
     {
+      // Visuals of an earlier load are released, as Dispose releases them, before they are dropped.
+      foreach (IProjectVisual old in this.comboBoxSelection.Items) old.Clean();
       this.comboBoxSelection.Items.Clear();
       SortedList<string, IProjectVisual> sortedList = new SortedList<string, IProjectVisual>();
 
@@ -170,6 +172,8 @@ namespace ProjectUserControls
               this.comboBoxSelection.Items.Add(v);
             }
           }
+          // Dispose releases only the listed visuals, so the others are released here.
+          if (!this.comboBoxSelection.Items.Contains(v)) v.Clean();
         }
       }
 

@@ -124,12 +124,12 @@ namespace ProjectVisuals
         }
 
         /// <summary>
-        /// Clean up (no controls created that need to be destroyed)
+        /// Clean up: disposes the visual's control
         /// </summary>
         public void Clean()
         {
-            // Only drops the reference. The control is neither disposed nor removed from the
-            // surface.
+            // Disposing also takes the control off the surface; rendering after this call fails.
+            if (null != _visualControl) _visualControl.Dispose();
             _visualControl = null;
         }
 

@@ -84,7 +84,8 @@ namespace ProjectVisuals
 
 	    public void Clean()
 	    {
-	        // The control is not recreated, so rendering or refreshing after this call fails.
+	        // The control is disposed and not recreated, so rendering or refreshing after this call fails.
+	        if (null != _visualControl) _visualControl.Dispose();
 	        _visualControl = null;
 	    }
 
