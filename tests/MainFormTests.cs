@@ -32,8 +32,9 @@ namespace Tests
 		}
 
 		// The program started as a user starts it, on a saved file, in a copy of the program folder (so the
-		// settings it writes stay out of the build), once its window is up and the file loaded.
-		static Process StartProgram(out string app, out string file)
+		// settings it writes stay out of the build, and prepare may add files to it), once its window is up
+		// and the file loaded.
+		static Process StartProgram(out string app, out string file, Action<string> prepare = null)
 		{
 			string dir = TempDir();
 			app = Path.Combine(dir, "app");
@@ -44,6 +45,7 @@ namespace Tests
 				if (name.EndsWith(".dat") && name != "pmconf.dat") continue;
 				File.Copy(f, Path.Combine(app, name));
 			}
+			if (null != prepare) prepare(app);
 
 			file = Path.Combine(dir, "plan.pmd");
 			ProjectManager manager = new ProjectManager();
@@ -223,6 +225,73 @@ namespace Tests
 			}
 			ProjectManagerSettings settings = (ProjectManagerSettings)new ProjectSettingsManager().Load(Path.Combine(app, "settings.dat"));
 			Assert.Equal("de", settings.GetString("Language", "en"));
+		}
+
+		// A DLL beside the program that is no assembly (a native library) is passed over by the plug-in scan.
+		[Fact]
+		public void ANativeLibraryBesideTheProgramIsPassedOverAtStart()
+		{
+			string app, file;
+			Process program = StartProgram(out app, out file, dir => File.WriteAllText(Path.Combine(dir, "native.dll"), "not an assembly"));
+			try
+			{
+				Assert.False(program.HasExited, "the program ended at start");
+				Assert.True(X11.Close(MainTitle));
+				Assert.True(program.WaitForExit(60000), "the window did not close");
+			}
+			finally
+			{
+				if (!program.HasExited) program.Kill();
+			}
+		}
+
+		// An auto-exporter found beside the program (this assembly) whose export fails, as with an export
+		// folder that can't be reached.
+		public class FailingAutoExporter : IAutoExporter
+		{
+			public string Id { get { return "failing"; } }
+			public string Name { get { return "Failing"; } }
+			public bool Enabled { get; set; }
+			public bool LoggedInUserOnly { get; set; }
+			public string DefaultPath { set { } }
+			public bool HasConfiguration { get { return false; } }
+			public void Configure(ProjectManager manager) { }
+			public void AutoExport(ProjectManager manager) { throw new IOException("The export folder can't be reached."); }
+		}
+
+		// The close goes on past a failing auto-exporter: the window closes and the open file is kept as the
+		// last source.
+		[Fact]
+		public void AFailingAutoExporterLeavesTheCloseToFinish()
+		{
+			string app, file;
+			Process program = StartProgram(out app, out file, dir => File.Copy(typeof(FailingAutoExporter).Assembly.Location, Path.Combine(dir, "Tests.dll")));
+			try
+			{
+				Assert.True(X11.Close(MainTitle));
+				Assert.True(program.WaitForExit(60000), "the window did not close");
+			}
+			finally
+			{
+				if (!program.HasExited) program.Kill();
+			}
+			ProjectConnectionSettings connections = (ProjectConnectionSettings)new ProjectSettingsManager().Load(Path.Combine(app, "connections.dat"));
+			Assert.Equal(file, (connections.LastSource as FileProjectSource)?.FileName);
+		}
+
+		// Minimized with Minimize Hides off, the window keeps the state it had before, which the tray's
+		// double-click restores.
+		[Fact]
+		public void MinimizingKeepsTheStateThatTheTrayRestores()
+		{
+			ProjectMainForm main = MainWindow(NewManager());
+			ProjectManagerSettings.Settings.SetBoolean("HideWhenMinimized", false);
+			foreach (FormWindowState state in new[] { FormWindowState.Maximized, FormWindowState.Minimized })
+			{
+				main.WindowState = state;
+				Call(main, "ProjectMainForm_Resize", main, EventArgs.Empty);
+			}
+			Assert.Equal(FormWindowState.Maximized, Get<FormWindowState>(main, "_currentState"));
 		}
 
 		// The tests drive the program's window through the X server the tests run on (xvfb-run),

@@ -83,9 +83,15 @@ namespace ProjectManagerUI
             // here leaves the store already unlocked.
             _source.ProjectStore.Unlock(false);
 
-            // Runs after the unlock and before plug-ins and views are closed; an exception here
-            // ends the handler before any of the settings files are written.
-            executeAutoExporters();
+            // Runs after the unlock and before plug-ins and views are closed; an exporter that
+            // fails here is passed over, so the settings files are still written.
+            try
+            {
+                executeAutoExporters();
+            }
+            catch
+            {
+            }
 
             foreach (UserControlVisualDisplay ctrl in _summaries)
             {
@@ -314,10 +320,18 @@ namespace ProjectManagerUI
                 // Keeps the UI responsive during a long scan.
                 Application.DoEvents();
 
-                // A DLL that fails to load or whose types can't be listed throws here, outside any
-                // try block, and ends the whole plug-in scan.
-                Assembly pluginAssembly = Assembly.LoadFrom(path);
-                Type[] assemblyeTypes = pluginAssembly.GetTypes();
+                // A DLL that fails to load or whose types can't be listed (a native library, say)
+                // is passed over, and the scan goes on with the next file.
+                Type[] assemblyeTypes;
+                try
+                {
+                    Assembly pluginAssembly = Assembly.LoadFrom(path);
+                    assemblyeTypes = pluginAssembly.GetTypes();
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
 
                 foreach (Type type in assemblyeTypes)
                 {
@@ -616,8 +630,8 @@ namespace ProjectManagerUI
                         break;
                 }
                
-                // The control is tracked before Report runs, so a report that returns false stays
-                // in the list with no page or window to remove it.
+                // The control is tracked before Report runs; a report that returns false is taken
+                // off the list again, and its page or window, never shown, is disposed.
                 _reportControls.Add(control);
                 // The page or window is shown only when the report says it produced output.
                 if (report.Report(_manager, control, this))
@@ -636,6 +650,12 @@ namespace ProjectManagerUI
                                 form.Show();
                             break;
                     }
+                }
+                else
+                {
+                    _reportControls.Remove(control);
+                    if (null != page) page.Dispose();
+                    if (null != form) form.Dispose();
                 }
             }
         }
