@@ -714,7 +714,7 @@ namespace ProjectManagerUI
 					if (MessageBox.Show(string.Format(text, result.FileVersion, result.CurrentVersion), Localizer.Instance.Translate("Version Check"), MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
 						string website = ProjectManagerSettings.Settings.GetString("Website", "http://www.vendor.example/");
-						string url = "http://www.vendor.example/downloads.html";
+						string url = website + "downloads.html";
 
 						startBrowser(url);
 					}
@@ -934,7 +934,7 @@ namespace ProjectManagerUI
 				}
 				else if (d.ContainsText())
 				{
-					if (_editMode == EditModeType.Edit && _manager.LoggedInUser.Role.GetPermission("edit_notes") == PermissionType.Edit)
+					if (_editMode == EditModeType.Edit && null != _manager.CurrentProject && _manager.LoggedInUser.Role.GetPermission("edit_notes") == PermissionType.Edit)
 					{
 						string text = d.GetText();
 						Note note = _manager.CurrentProject.AddNote(Localizer.Instance.Translate("Drag-Drop Note"), text);

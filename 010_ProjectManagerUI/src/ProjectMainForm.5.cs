@@ -317,11 +317,12 @@ namespace ProjectManagerUI
 
         private void ProjectMainForm_Resize(object sender, EventArgs e)
         {
-            // Only hides when the user has turned on HideWhenMinimized. Otherwise the state is
-            // recorded, which includes Minimized when that setting is off.
+            // Only hides when the user has turned on HideWhenMinimized. Otherwise a normal or
+            // maximized state is recorded; Minimized is not, so a restore returns to the state
+            // the window had before.
             if (FormWindowState.Minimized == WindowState && ProjectManagerSettings.Settings.GetBoolean("HideWhenMinimized", false))
                 Hide();
-            else
+            else if (FormWindowState.Minimized != WindowState)
                 _currentState = WindowState;
         }
 
