@@ -52,5 +52,26 @@ namespace Tests
 			Assert.Equal("50 days", activity.Rows[0][0]);
 			Assert.Equal(DateTime.Today.ToShortDateString(), activity.Columns[1].ColumnName);
 		}
+
+		[Fact]
+		public void ColumnChartsKeepAColumnForEachSameNamedUserAndTag()
+		{
+			ProjectManager manager = NewManager();
+			Milestone milestone = manager.AddProject("Apollo").AddMilestone("M1", DateTime.Today);
+			foreach (string name in new[] { "bob", "bob", "Unassigned" })
+			{
+				User user = new User();
+				user.UserName = name;
+				manager.AddUser(user);
+				Task task = milestone.AddTask("open", user);
+				task.AssignedUser = user;
+				task.AddLabel(manager.AddLabel(name == "bob" ? "x" : "Count"));
+			}
+			milestone.AddTask("nobody's", manager.GetUserList()[0]);
+
+			Assert.Equal(manager.GetUserList().Count + 2, RenderChart("ProjectAbstractVisuals.HoursByUserColumnChartVisual", manager).Columns.Count);
+			Assert.Equal(5, RenderChart("ProjectAbstractVisuals.IncompleteByUserColumnChartVisual", manager).Columns.Count);
+			Assert.Equal(4, RenderChart("ProjectAbstractVisuals.TaskCountByTagColumnChartVisual", manager).Columns.Count);
+		}
 	}
 }

@@ -121,11 +121,13 @@ namespace ProjectAbstractVisuals
                 if (null != user) 
                 {
                     // Column names must be unique within the table, including "Hours" and
-                    // "Unassigned", because adding a repeated name throws. Users with zero hours
-                    // still get a column.
-                    column = new DataColumn(user.UserName, typeof(double));
+                    // "Unassigned", so a name already taken gets a trailing space and both columns
+                    // stay. Users with zero hours still get a column.
+                    string name = user.UserName;
+                    while (table.Columns.Contains(name) || name == "Unassigned") name += " ";
+                    column = new DataColumn(name, typeof(double));
                     table.Columns.Add(column);
-                    row[user.UserName] = kvp.Value;
+                    row[column] = kvp.Value;
                 }
             }
 

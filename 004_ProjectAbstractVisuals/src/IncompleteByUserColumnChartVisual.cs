@@ -119,11 +119,13 @@ namespace ProjectAbstractVisuals
                 User user = this._manager.GetUserByID(pair.Key);
                 if (null != user)
                 {
-                    // Columns are named by UserName. Two users sharing a name make Columns.Add
-                    // throw, because DataTable column names must be unique.
-                    dataColumn = new DataColumn(user.UserName, typeof(int));
+                    // Columns are named by UserName. DataTable column names must be unique, so a
+                    // name already taken (or "Unassigned") gets a trailing space and both columns stay.
+                    string name = user.UserName;
+                    while (dataTable.Columns.Contains(name) || name == "Unassigned") name += " ";
+                    dataColumn = new DataColumn(name, typeof(int));
                     dataTable.Columns.Add(dataColumn);
-                    dataRow[user.UserName] = pair.Value;
+                    dataRow[dataColumn] = pair.Value;
                 }
             }
 

@@ -114,12 +114,14 @@ namespace ProjectAbstractVisuals
             foreach (KeyValuePair<Label, int> pair in realTags)
             {
                 // A label with null or empty text gets no column. Column names must be unique in a
-                // DataTable, so two labels with the same text make Columns.Add throw.
+                // DataTable, so a text already taken gets a trailing space and both columns stay.
                 if (!string.IsNullOrEmpty(pair.Key.ToString()))
                 {
-                    dataColumn = new DataColumn(pair.Key.ToString(), typeof(int));
+                    string name = pair.Key.ToString();
+                    while (dataTable.Columns.Contains(name)) name += " ";
+                    dataColumn = new DataColumn(name, typeof(int));
                     dataTable.Columns.Add(dataColumn);
-                    dataRow[pair.Key.ToString()] = pair.Value;
+                    dataRow[dataColumn] = pair.Value;
                 }
             }
 
