@@ -131,10 +131,12 @@ namespace ProjectExports
                         dataItems = item.ReportData();
                         foreach (ReportData i in dataItems)
                         {
+                            // Quotes inside the quoted field are doubled, so the field holds them.
+                            string field = (i.Data ?? "").Replace("\"", "\"\"");
                             if (i == dataItems[dataItems.Count - 1])
-                                resultString.AppendFormat("\"{0}\"", i.Data);
+                                resultString.AppendFormat("\"{0}\"", field);
                             else
-                                resultString.AppendFormat("\"{0}\",", i.Data);
+                                resultString.AppendFormat("\"{0}\",", field);
                         }
                         resultString.AppendFormat("\n");
                     }

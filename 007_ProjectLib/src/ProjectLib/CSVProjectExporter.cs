@@ -95,15 +95,14 @@ namespace ProjectLib
 								}
 
                                 // Double quotes become single quotes so the quoted field stays
-                                // intact; other fields such as project and milestone names are
-                                // quoted without this.
+                                // intact; in the other text fields they are doubled (csvField).
                                 string taskName = t.TaskName.Replace("\"", "'");
                                 string taskNote = t.Notes.Replace("\"", "'");
 								// Every field is quoted so commas and line breaks inside names or
 								// notes stay within one cell for readers that follow CSV quoting.
 								resultString.AppendLine(string.Format("\"{0}\",\"{8}\",\"{1}\",\"{2}\",\"{3}\",\"{11}\",\"{12}\",\"{9}\",\"{4}\",\"{5}\",\"{6}\",\"{7}\",\"{10}\"",
-									p.ProjectName,mile.Name,mile.Tag, taskName,t.Due.ToShortDateString(),t.Completed.ToString(),
-									completedOn,t.Rating.ToString(), owner, assigned, t.GetLabelString(), t.Key, taskNote));
+									csvField(p.ProjectName),csvField(mile.Name),csvField(mile.Tag), taskName,t.Due.ToShortDateString(),t.Completed.ToString(),
+									completedOn,t.Rating.ToString(), csvField(owner), csvField(assigned), csvField(t.GetLabelString()), csvField(t.Key), taskNote));
                             }
                         }
 
@@ -115,6 +114,12 @@ namespace ProjectLib
             }
             
             return resultString.ToString();
+        }
+
+        // A double quote inside a quoted field is written twice, as CSV readers expect.
+        private static string csvField(object value)
+        {
+            return Convert.ToString(value).Replace("\"", "\"\"");
         }
 
         public object Export()
