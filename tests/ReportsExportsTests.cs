@@ -133,6 +133,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CsvReportExportDoublesQuotesWithinAField()
+		{
+			ProjectManager m = Model();
+			Task task = Tasks(m).First(t => t.TaskName == "Idle");
+			task.TaskName = "Say \"hi\"";
+			string file = NewFile("report.csv");
+			ProjectExports.CSVReportExporter exporter = new ProjectExports.CSVReportExporter();
+			exporter.DefaultPath = Dir;
+			AnswerFile(file);
+			exporter.Export(m, null, new List<IReportable> { task });
+			Assert.StartsWith("\"Say \"\"hi\"\"\",\"", System.IO.File.ReadAllText(file).Split('\n')[1]);
+		}
+
+		[Fact]
 		public void HtmlAndTextExportsHoldEveryOpenTask()
 		{
 			string html = Export(new HTMLProjectExporter(), Model(), "export.html");
@@ -185,6 +199,20 @@ namespace Tests
 			Assert.Equal("Ops", saved.GetProjectList().Single().ProjectName);
 			Assert.Equal(2, Tasks(saved).Count);
 			Assert.Equal(2, saved.GetUserList().Count);
+		}
+
+		[Fact]
+		public void ProjectExportToAFileLockedByAnotherUserFails()
+		{
+			string file = NewFile("locked.pmd");
+			System.IO.File.WriteAllText(file + ".lck", "");
+			IProjectExporter exporter = new ProjectExporter();
+			exporter.DefaultPath = Dir;
+			exporter.ProjectManager = Model();
+			AnswerAllProjects<FormProjectSelect>();
+			AnswerFile(file, false);
+			Assert.ThrowsAny<Exception>(() => exporter.Export());
+			Assert.False(System.IO.File.Exists(file));
 		}
 
 		// item_Import_Click: DefaultPath, Import(manager)

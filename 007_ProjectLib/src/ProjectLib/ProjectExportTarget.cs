@@ -25,12 +25,8 @@ namespace ProjectLib
         private string getAttachmentFile(string fileName)
         {
             // figure out what the attachment file is based on fileName of file loading/saving 
-            FileInfo fi = new FileInfo(fileName);
-            string ext = fi.Extension;
-
-            // Replace changes every occurrence of the extension text in the path, not just the
-            // end; for C:\a.pmd\x.pmd both parts become .pmz.
-            fileName = fileName.Replace(ext, ".pmz");
+            // Only the ending changes: C:\a.pmd\x.pmd becomes C:\a.pmd\x.pmz.
+            fileName = Path.ChangeExtension(fileName, ".pmz");
             return fileName;
         }
 
@@ -97,28 +93,22 @@ namespace ProjectLib
                     store.Source = source;
                     manager.FileName = _fileName;
 
-                    try
+                    // A save or copy error goes on to the caller.
+                    store.SaveProject(manager);
+                    // Unlock is called straight after saving so the new file is not left
+                    // locked.
+                    store.Unlock(null, true);
+
+                    // copy attachment file if it exists...
+                    string attachments = getAttachmentFile(m.FileName);
+
+                    if (File.Exists(attachments))
                     {
-                        store.SaveProject(manager);
-                        // Unlock is called straight after saving so the new file is not left
-                        // locked.
-                        store.Unlock(null, true);
+                        // get filename
+                        string newAttachments = getAttachmentFile(_fileName);
 
-                        // copy attachment file if it exists...
-                        string attachments = getAttachmentFile(m.FileName);
-
-                        if (File.Exists(attachments))
-                        {
-                            // get filename
-                            string newAttachments = getAttachmentFile(_fileName);
-
-                            // File.Copy fails if the destination attachment file already exists;
-                            // that error is swallowed below together with any save error.
-                            File.Copy(attachments, newAttachments);
-                        }
-                    }
-                    catch               // ignore file save errors...
-                    {
+                        // The chosen export file may be replaced, and its attachment file with it.
+                        File.Copy(attachments, newAttachments, true);
                     }
                 }
             }

@@ -125,11 +125,9 @@ namespace ProjectLib
                 eo.Manager = manager;
                 eo.Projects = projects;
 
-                // Uses the field, not the target parameter, so callers must set Target first as
-                // Export() does.
-                if (null != _target)
+                if (null != target)
                 {
-                    _target.ReceiveExport(eo);
+                    target.ReceiveExport(eo);
                 }
             }
             // Always returns null, so callers cannot tell a saved export from a cancelled one.
