@@ -263,9 +263,7 @@ namespace ProjectLib
                             string strNote = note.Description.Replace("&", "&amp;");
                             strNote = strNote.Replace("<", "&lt;");
                             strNote = strNote.Replace(">", "&gt;");
-                            // The description text is wrapped in single quotes inside the element,
-                            // so readers get the quotes as part of the value.
-                            buf.AppendFormat("<description>'{0}'</description>\n", strNote);
+                            buf.AppendFormat("<description>{0}</description>\n", strNote);
                             buf.AppendLine("</projectnote>");
                         }
 
