@@ -202,7 +202,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ProjectExportToAFileLockedByAnotherUserFails()
+		public void ProjectExportToAFileLockedByAnotherUserSaysItFailed()
 		{
 			string file = NewFile("locked.pmd");
 			System.IO.File.WriteAllText(file + ".lck", "");
@@ -211,7 +211,10 @@ namespace Tests
 			exporter.ProjectManager = Model();
 			AnswerAllProjects<FormProjectSelect>();
 			AnswerFile(file, false);
-			Assert.ThrowsAny<Exception>(() => exporter.Export());
+			bool told = false;
+			Answer<Form>(box => { told = true; box.DialogResult = DialogResult.OK; }, "MessageBoxForm");
+			exporter.Export();
+			Assert.True(told);
 			Assert.False(System.IO.File.Exists(file));
 		}
 

@@ -93,22 +93,28 @@ namespace ProjectLib
                     store.Source = source;
                     manager.FileName = _fileName;
 
-                    // A save or copy error goes on to the caller.
-                    store.SaveProject(manager);
-                    // Unlock is called straight after saving so the new file is not left
-                    // locked.
-                    store.Unlock(null, true);
-
-                    // copy attachment file if it exists...
-                    string attachments = getAttachmentFile(m.FileName);
-
-                    if (File.Exists(attachments))
+                    try
                     {
-                        // get filename
-                        string newAttachments = getAttachmentFile(_fileName);
+                        store.SaveProject(manager);
+                        // Unlock is called straight after saving so the new file is not left
+                        // locked.
+                        store.Unlock(null, true);
 
-                        // The chosen export file may be replaced, and its attachment file with it.
-                        File.Copy(attachments, newAttachments, true);
+                        // copy attachment file if it exists...
+                        string attachments = getAttachmentFile(m.FileName);
+
+                        if (File.Exists(attachments))
+                        {
+                            // get filename
+                            string newAttachments = getAttachmentFile(_fileName);
+
+                            // The chosen export file may be replaced, and its attachment file with it.
+                            File.Copy(attachments, newAttachments, true);
+                        }
+                    }
+                    catch (Exception ex)    // a save or copy error is shown, not dropped
+                    {
+                        System.Windows.Forms.MessageBox.Show("Could not export the project file. Error : " + ex.Message);
                     }
                 }
             }
