@@ -25,12 +25,8 @@ namespace ProjectLib
         private string getAttachmentFile(string fileName)
         {
             // figure out what the attachment file is based on fileName of file loading/saving 
-            FileInfo fi = new FileInfo(fileName);
-            string ext = fi.Extension;
-
-            // Replace changes every occurrence of the extension text in the path, not just the
-            // end; for C:\a.pmd\x.pmd both parts become .pmz.
-            fileName = fileName.Replace(ext, ".pmz");
+            // Only the ending changes: C:\a.pmd\x.pmd becomes C:\a.pmd\x.pmz.
+            fileName = Path.ChangeExtension(fileName, ".pmz");
             return fileName;
         }
 
@@ -112,13 +108,13 @@ namespace ProjectLib
                             // get filename
                             string newAttachments = getAttachmentFile(_fileName);
 
-                            // File.Copy fails if the destination attachment file already exists;
-                            // that error is swallowed below together with any save error.
-                            File.Copy(attachments, newAttachments);
+                            // The chosen export file may be replaced, and its attachment file with it.
+                            File.Copy(attachments, newAttachments, true);
                         }
                     }
-                    catch               // ignore file save errors...
+                    catch (Exception ex)    // a save or copy error is shown, not dropped
                     {
+                        System.Windows.Forms.MessageBox.Show("Could not export the project file. Error : " + ex.Message);
                     }
                 }
             }
