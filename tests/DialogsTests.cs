@@ -319,5 +319,28 @@ namespace Tests
 			Assert.Equal(PermissionType.None, viewer.GetPermission("edit_tasks"));
 			Assert.Equal(PermissionType.Edit, viewer.GetPermission("edit_projects"));
 		}
+
+		// Change Permissions with no role selected (none in the list yet) does nothing; once a role is
+		// added and selected, it opens as before.
+		[Fact]
+		public void ChangePermissionsWithNoRoleSelectedDoesNothing()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			using (FormUsers users = new FormUsers { Manager = manager, Mode = EditModeType.Edit })
+			{
+				users.Show();
+				Control<TabControl>(users, "tabControlMain").SelectedTab = Control<TabPage>(users, "tabPageRoles");
+				bool asked = false;
+				Answer<FormAddPermission>(p => { asked = true; Press(p, "buttonOK"); });
+				ToolStripItem change = Control<ToolStrip>(users, "toolStrip1").Items["buttonAddAppPermission"];
+				change.PerformClick();
+				Assert.False(asked);
+				Answer<FormRole>(r => { Control<TextBox>(r, "textBoxName").Text = "Viewer"; Press(r, "buttonOK"); });
+				Control<ToolStrip>(users, "toolStripRoles").Items["buttonAddRole"].PerformClick();
+				change.PerformClick();
+				Assert.True(asked);
+			}
+		}
 	}
 }

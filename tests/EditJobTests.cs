@@ -167,6 +167,37 @@ namespace Tests
 			return ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
 		}
 
+		// Job 15: a user who may only read tasks gets the editor's subtask and linked-task lists read-only
+		// too, though the editor was opened for editing.
+		[Fact]
+		public void AReadOnlyUsersTaskEditorListsAreReadOnly()
+		{
+			ProjectManager manager = NewManager();
+			Task parent = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("Parent", manager.LoggedInUser);
+			manager.LoggedInUser.Role.ChangePermission("", manager.PermissionDefinitions.GetDefinition("edit_tasks"), PermissionType.Read);
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			ProjectMainForm.AddTask(manager, null, null, EditModeType.Edit, parent, parent.SubTasks, null, false);
+			FormTask editor = ProjectMainForm.TaskFormList[ProjectMainForm.TaskFormList.Count - 1];
+			Assert.Equal(EditModeType.ReadOnly, Get<ProjectPlugins.ProjectTaskView>(editor, "_taskView").Mode);
+			Assert.Equal(EditModeType.ReadOnly, Get<ProjectPlugins.ProjectTaskView>(editor, "_linkedTaskView").Mode);
+			editor.Close();
+		}
+
+		// Job 15: a new subtask started from a milestone has no parent task; its editor opens for it as for
+		// a task of that milestone.
+		[Fact]
+		public void ANewSubtaskOfAMilestoneOpensWithNoParent()
+		{
+			ProjectManager manager = NewManager();
+			Milestone milestone = manager.AddProject("P").AddMilestone("M", DateTime.Today);
+			if (null == ProjectMainForm.TaskFormList) ProjectMainForm.TaskFormList = new List<FormTask>();
+			FormTask editor = new FormTask { ProjectManager = manager, Lister = milestone, SubTask = true, Mode = EditModeType.Edit };
+			editor.Show();
+			Assert.Equal("None", Control<TextBox>(editor, "textBoxParentTask").Text);
+			Assert.Equal("M", Control<TextBox>(editor, "textBoxMilestone").Text);
+			editor.Close();
+		}
+
 		// Job 15: a single digit typed into the task editor's Rating box is kept on OK (Mono's NumericUpDown
 		// left it out of Value), and a typed estimate is kept with Use Manual checked.
 		[Fact]

@@ -109,6 +109,11 @@ namespace Tests
 				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
 				Assert.Equal("Found: 2", count.Text);
+				// Spaces alone are no words to look for, so they match no task.
+				form.Controls.Find("textBoxSearchText", true)[0].Text = "  ";
+				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
+				Assert.Equal("Found: 0", count.Text);
+				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 
 				((CheckBox)form.Controls.Find("checkBoxHideCompleted", true)[0]).Checked = true;
 				Assert.Equal("Found: 1", count.Text);
@@ -194,6 +199,37 @@ namespace Tests
 				floating.Close();
 				Assert.Empty(UserControlTaskSummary.Floats);
 			}
+		}
+
+		// A task summary's Export Selected menu follows the exports permission as the main window's Export
+		// menu does: only a user who may edit exports gets it.
+		[Fact]
+		public void ATaskSummaryOffersExportOnlyToUsersWhoMayExport()
+		{
+			ProjectManager manager = NewManager();
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			ProjectMainForm.TaskExportPlugins = new List<ITaskExporter> { new ProjectExports.GridTaskExcelExporter() };
+			foreach (PermissionType type in new[] { PermissionType.Edit, PermissionType.Read })
+			{
+				manager.LoggedInUser.Role.ChangePermission("", manager.PermissionDefinitions.GetDefinition("exports"), type);
+				using (Form host = new Form())
+				{
+					UserControlTaskSummary summary = new UserControlTaskSummary { Manager = manager };
+					host.Controls.Add(summary);
+					host.Show();
+					Assert.Equal(type == PermissionType.Edit, Get<ToolStripMenuItem>(summary, "exportSelectedToolStripMenuItem").Available);
+				}
+			}
+		}
+
+		// The overview tree of a window closed before it was ever shown is disposed without its views.
+		[Fact]
+		public void AnOverviewTreeNeverShownIsDisposed()
+		{
+			if (null == ProjectManagerSettings.Settings) ProjectManagerSettings.Settings = new ProjectManagerSettings();
+			UserControlTaskTree tree = new UserControlTaskTree();
+			tree.Dispose();
+			Assert.True(tree.IsDisposed);
 		}
 
 		[Fact]

@@ -249,7 +249,7 @@ namespace ProjectManagerUI
                 ProjectManagerSettings.Settings.SetBoolean("AutomaticTaskAssignment", checkBoxAssignUser.Checked);
 
                 // Language
-                ProjectManagerSettings.Settings.SetString("Language", (comboBoxLanguage.SelectedItem as CultureInfo).Name);
+                if (null != comboBoxLanguage.SelectedItem) ProjectManagerSettings.Settings.SetString("Language", (comboBoxLanguage.SelectedItem as CultureInfo).Name);
 
                 ProjectManagerSettings.Settings.SetString("DefaultFolderPath", textBoxDefaultFolder.Text);
 

@@ -249,9 +249,9 @@ namespace ProjectManagerUI {
 				comboBoxCompletedBy.Enabled = false;
 			}
 
-			// Missing edit permission overrides whatever Mode the caller set. This runs before the
-			// read-only block and before the child lists receive _mode.
-			if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit) _mode = EditModeType.ReadOnly;
+			// Missing edit permission overrides whatever Mode the caller set, here and in the subtask
+			// and linked-task views. This runs before the read-only block and the other child lists.
+			if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit) Mode = EditModeType.ReadOnly;
 
 			if (_mode == EditModeType.ReadOnly) {
 				buttonOK.Visible = false;
@@ -384,7 +384,7 @@ namespace ProjectManagerUI {
 			if ( null != milestone)
 				textBoxMilestoneDate.Text = milestone.Due.ToShortDateString();
 			else {
-				if ( _subTask) {
+				if ( _subTask && _lister is Task) {
 					Task t = _lister as Task;
 
 					milestone = helper.GetTaskMilestone(t);
@@ -406,7 +406,8 @@ namespace ProjectManagerUI {
 				if (null == milestone) milestone = _manager.CurrentMilestone;
 			}
 
-			if (_task.IsSubTask() || _subTask) {
+			// A subtask started from a milestone has no parent task, so it shows as a task.
+			if (_task.IsSubTask() || _subTask && _lister is Task) {
 
 				// A new subtask has no name yet, and its ParentTask may not be linked until it is
 				// added, so the parent name comes from the lister.

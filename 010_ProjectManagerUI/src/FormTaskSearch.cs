@@ -249,9 +249,9 @@ namespace ProjectManagerUI
 				// name or the notes, in any order.
 				string[] split = _searchString.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
-				// Stays true unless a word is missing. The whole text is never empty here, so the
-				// loop always sees at least one word.
-				bool found = true;
+				// Stays true unless a word is missing. Text of spaces alone has no words and matches
+				// nothing.
+				bool found = split.Length > 0;
 				foreach (string s in split)
 				{
 					if (concatFirst.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) == -1)

@@ -487,12 +487,12 @@ namespace ProjectManagerUI
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (treeViewTasks.SelectedNode.Tag is Task)
+            if (treeViewTasks.SelectedNode.Tag is Task || (_milestoneSelect && treeViewTasks.SelectedNode.Tag is Milestone))
             {
-                Task selectedTask = treeViewTasks.SelectedNode.Tag as Task;
-                // The same task is never added twice.
-                if(!listBoxSelections.Items.Contains(selectedTask))
-                    listBoxSelections.Items.Add(selectedTask);
+                object selectedItem = treeViewTasks.SelectedNode.Tag;
+                // The same task or milestone is never added twice.
+                if(!listBoxSelections.Items.Contains(selectedItem))
+                    listBoxSelections.Items.Add(selectedItem);
             }
             validate();
         }

@@ -317,6 +317,7 @@ namespace ProjectManagerUI
 				_selectedRole = _manager.AddRole( f.Role );
 				refreshRoles();
 			}
+			f.Dispose();
 
 		} // buttonAddRole_Click
 
@@ -356,6 +357,10 @@ namespace ProjectManagerUI
 		/// <param name="e"></param>
 		private void buttonAddAppPermission_Click( object sender, EventArgs e )
 		{
+			// With no role selected (none listed, or the selection cleared) there is nothing to change.
+			if ( _selectedRole == null )
+				return;
+
 			FormAddPermission f = new FormAddPermission();
 			f.Manager = _manager;
 
@@ -382,6 +387,7 @@ namespace ProjectManagerUI
 
 				refreshRoles();
 			}
+			f.Dispose();
 
 		} // buttonAddAppPermission_Click
 
@@ -451,6 +457,7 @@ namespace ProjectManagerUI
 				_manager.AddUser( f.User );
 				refreshUserList();  // unselects current user?
 			}
+			f.Dispose();
 
 		} // buttonAddUser_Click
 
@@ -483,6 +490,7 @@ namespace ProjectManagerUI
 			}
 
 			_userForm = null;
+			f.Dispose();
 
 		} // buttonEditUser_Click
 
@@ -518,6 +526,10 @@ namespace ProjectManagerUI
 		/// <param name="e"></param>
 		private void buttonEditRole_Click( object sender, EventArgs e )
 		{
+			// With no role selected, FormRole would make a new role that is never added.
+			if ( _selectedRole == null )
+				return;
+
 			FormRole f = new FormRole();
 			f.Role = _selectedRole;
 			f.Manager = _manager;
@@ -527,6 +539,7 @@ namespace ProjectManagerUI
 			{
 				refreshRoles();
 			}
+			f.Dispose();
 
 		} // buttonEditRole_Click
 

@@ -375,7 +375,7 @@ namespace ProjectManagerUI
 							exporter.Export( _manager, list, null);
 						}
 					}
-					catch { }
+					catch (Exception ex) { MessageBox.Show( ex.Message, Localizer.Instance.Translate( "Export")); }
 				}
 			}
 		}
@@ -386,7 +386,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		private void UserControlTaskSummary_Load(object sender, EventArgs e)
 		{
-			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") == PermissionType.None)
+			if (_manager == null || _manager.LoggedInUser.Role.GetPermission( "exports") != PermissionType.Edit)
 			{
 				exportSelectedToolStripMenuItem.Visible = false;
 				toolStripSeparator4.Visible = false;

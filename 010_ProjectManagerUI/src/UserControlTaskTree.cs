@@ -401,6 +401,7 @@ namespace ProjectManagerUI
 		public void RefreshData( bool resetLastSelected )
 		{
             if ( null == _manager) return;
+            if (resetLastSelected) _lastSelected = null;
 
             Stopwatch stopWatch = new Stopwatch();
             try
@@ -1078,9 +1079,12 @@ namespace ProjectManagerUI
 		protected override void Dispose(bool disposing)
         {
             // The milestone and task views are closed first, so their overview layouts are written
-            // out before the child controls are disposed.
-            _milestoneView.Close("ProjectMilestoneViewOverview");
-            _taskView.Close("ProjectTaskViewOverview");
+            // out before the child controls are disposed. A control never loaded has no views.
+            if (null != _milestoneView)
+            {
+                _milestoneView.Close("ProjectMilestoneViewOverview");
+                _taskView.Close("ProjectTaskViewOverview");
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
