@@ -100,5 +100,31 @@ namespace Tests
 			Assert.Equal(90, loaded.ColumnWidthTags);
 			Assert.Equal(0, loaded.ColumnWidthName);
 		}
+
+		class Unsaved { }
+
+		[Fact]
+		public void ASaveThatFailsKeepsTheSavedFile()
+		{
+			string file = TempFile("settings.dat");
+			ProjectSettingsManager man = new ProjectSettingsManager();
+			ProjectManagerSettings settings = new ProjectManagerSettings();
+			settings.SetString("Language", "de");
+			man.Save(settings, file);
+			settings.SetObject("Unsaved", new Unsaved());
+			Assert.ThrowsAny<Exception>(() => man.Save(settings, file));
+			Assert.Equal("de", ((ProjectManagerSettings)man.Load(file)).GetString("Language", "en"));
+		}
+
+		[Fact]
+		public void AFileHoldingAnOutsideTypeIsRefused()
+		{
+			string file = TempFile("settings.dat");
+			ProjectSettingsManager man = new ProjectSettingsManager();
+			ProjectManagerSettings settings = new ProjectManagerSettings();
+			settings.SetObject("File", new FileInfo(file));
+			man.Save(settings, file);
+			Assert.Null(man.Load(file));
+		}
 	}
 }

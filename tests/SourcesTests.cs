@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ProjectLib;
 using ProjectSettings;
@@ -174,6 +176,44 @@ namespace Tests
 			Assert.False(other.ProjectStore.HasLock());
 			mine.ProjectStore.SaveProject(manager);
 			Assert.True(mine.ProjectStore.Unlock(false));
+		}
+
+		class UnsavedAttachment : LinkAttachment { }
+
+		[Fact]
+		public void ASaveThatFailsKeepsTheSavedProjectFile()
+		{
+			string file = TempFile("kept.pmd");
+			ProjectManager manager = new ProjectManager();
+			manager.Name = "Kept";
+			Source(file).ProjectStore.SaveProject(manager);
+			manager.AddAttachment(new UnsavedAttachment());
+			Assert.ThrowsAny<SerializationException>(() => Source(file).ProjectStore.SaveProject(manager));
+			Assert.Equal("Kept", Source(file).ProjectStore.LoadProject().Name);
+		}
+
+		[Fact]
+		public void AProjectFileHoldingAnOutsideTypeIsRefused()
+		{
+			string file = TempFile("outside.pmd");
+			using (FileStream fs = File.Create(file))
+				new BinaryFormatter().Serialize(fs, new FileInfo(file));
+			Assert.ThrowsAny<SerializationException>(() => Source(file).ProjectStore.LoadProject());
+		}
+
+		[Fact]
+		public void AFileThatIsNoAssemblyIsSkippedWhenStoresAndSourcesAreFound()
+		{
+			string dir = TempDir();
+			File.WriteAllText(Path.Combine(dir, "native.dll"), "not an assembly");
+			File.Copy(typeof(FileProjectStore).Assembly.Location, Path.Combine(dir, "ProjectSources.dll"));
+			ProjectStoreFactory factory = new ProjectStoreFactory();
+			factory.Load(dir);
+			Assert.NotNull(factory.GetProjectStore(typeof(FileProjectStore).FullName));
+			string current = Directory.GetCurrentDirectory();
+			Directory.SetCurrentDirectory(dir);
+			try { Assert.Contains(new ProjectSourceHelper().SourceTypes.Keys, t => t.FullName == typeof(FileProjectSource).FullName); }
+			finally { Directory.SetCurrentDirectory(current); }
 		}
 	}
 }

@@ -44,8 +44,18 @@ namespace ProjectLib
 			_stores.Clear();
 			foreach (string file in files)
 			{
-				Assembly assembly = Assembly.LoadFrom(file);
-				Type[] types = assembly.GetTypes();
+				// A file that cannot be loaded, or whose types cannot all load, is skipped.
+				Assembly assembly;
+				Type[] types;
+				try
+				{
+					assembly = Assembly.LoadFrom(file);
+					types = assembly.GetTypes();
+				}
+				catch
+				{
+					continue;
+				}
 
 				foreach (Type type in types)
 				{

@@ -6,6 +6,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ProjectLib;
 using PMClientLib;
 using CompressionSink;
+using SettingsLib;
 
 namespace ProjectSources
 {
@@ -88,6 +89,7 @@ namespace ProjectSources
             if (File.Exists(filename))
             {
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new KnownTypeBinder();
                 BinaryReader br;
                 string lf = filename;
 
@@ -264,13 +266,15 @@ namespace ProjectSources
                         }
                     }
 
+                    // Serialized and compressed before the file is opened, so a failure leaves the saved
+                    // file as it was.
+                    System.IO.MemoryStream ms = new System.IO.MemoryStream();
+                    formatter.Serialize(ms, manager);
+
+                    ms = (System.IO.MemoryStream)CompressionHelper.GetCompressedStreamCopy(ms, CompressionType);
                     Stream s = File.Open(tmpSource.FileName, FileMode.Create, FileAccess.Write);
                     try
                     {
-                        System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                        formatter.Serialize(ms, manager);
-
-                        ms = (System.IO.MemoryStream)CompressionHelper.GetCompressedStreamCopy(ms, CompressionType);
                         s.Write(ms.ToArray(), 0, (int)ms.Length);
                     }
                     finally
@@ -330,6 +334,7 @@ namespace ProjectSources
             if (File.Exists(tmpSource.FileName))
             {
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new KnownTypeBinder();
 
                 BinaryReader br;
                 FileInfo fi = new FileInfo(tmpSource.FileName);

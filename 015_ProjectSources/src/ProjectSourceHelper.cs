@@ -48,11 +48,18 @@ namespace ProjectSources
             //loop through the files
             foreach (string fname in files)
             {
-                //load the assembly
-                Assembly a = Assembly.LoadFrom(fname);
+                Assembly a;
+                Type[] types;
+                try
+                {
+                    //load the assembly
+                    a = Assembly.LoadFrom(fname);
 
-                //get the types in the assembly
-                Type[] types = a.GetTypes();
+                    //get the types in the assembly
+                    types = a.GetTypes();
+                }
+                //a file that cannot be loaded, or whose types cannot all load, is skipped
+                catch { continue; }
 
                 //loop through the types
                 foreach (Type t in types)

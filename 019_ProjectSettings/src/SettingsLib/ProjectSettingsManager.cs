@@ -12,9 +12,12 @@ namespace SettingsLib {
 			bool result = false;
 			if (settings != null) {
 				IFormatter formatter = new BinaryFormatter();
+				// Serialized before the file is opened, so a failure leaves the saved file as it was.
+				MemoryStream ms = new MemoryStream();
+				formatter.Serialize(ms, settings);
 				FileStream fs = File.Open(fileName, FileMode.Create, FileAccess.Write);
 				 try {
-					formatter.Serialize(fs, settings);
+					ms.WriteTo(fs);
 				}
 				finally {
 					fs.Close();
@@ -30,6 +33,7 @@ namespace SettingsLib {
 			try {
 				if (File.Exists(fileName)) {
 					IFormatter formatter = new BinaryFormatter();
+					formatter.Binder = new KnownTypeBinder();
 					BinaryReader reader;
 					FileInfo fInfo = new FileInfo(fileName);
 					if (fInfo.IsReadOnly)
