@@ -444,5 +444,13 @@ namespace Tests
 			XDocument doc = XDocument.Parse(Export(new RSSProjectExporter(), Model(), "export-rss-date.xml"));
 			Assert.All(doc.Descendants("item"), i => Assert.InRange(DateTime.ParseExact(i.Element("pubDate").Value, "r", System.Globalization.CultureInfo.InvariantCulture), before, DateTime.UtcNow));
 		}
+
+		[Fact]
+		public void AFileExportThatCannotBeWrittenFails()
+		{
+			FileExportTarget target = new FileExportTarget();
+			target.FileName = Path.Combine(TempDir(), "missing", "report.txt");
+			Assert.ThrowsAny<IOException>(() => target.ReceiveExport("report"));
+		}
 	}
 }

@@ -50,13 +50,14 @@ namespace ProjectLib
         /******************************/
         public object ReceiveExport(object export)
         {
+            TextWriter writer = null;
             try
             {
                 // Anything other than a string becomes null here, and writing null writes nothing.
                 string result = export as string;
 
                 // Create a writer
-                TextWriter writer = File.CreateText(_fileName);
+                writer = File.CreateText(_fileName);
 
                 // Write the string.
                 writer.Write(result);
@@ -65,11 +66,14 @@ namespace ProjectLib
                 writer.Flush();
                 writer.Close();
             }
-            catch
+            finally
             {
+                // A failed write still closes the file, and the error goes on to the caller.
+                if (null != writer)
+                    writer.Close();
             }
 
-            // The export is handed back unchanged, whether or not the file was written.
+            // The export is handed back unchanged once the file is written.
             return export;
         }
         #endregion
