@@ -507,6 +507,23 @@ namespace Tests
 			Assert.False(bulk.BulkChange(typeof(Task), new List<Task>()));
 		}
 
+		[Fact]
+		public void AttachmentFileChangesOnlyTheEnding()
+		{
+			Assert.Equal(System.IO.Path.Combine("x.pmd", "plan.pmz"), ProjectHelper.GetAttachmentFile(System.IO.Path.Combine("x.pmd", "plan.pmd")));
+			Assert.Equal("plan.pmz", ProjectHelper.GetAttachmentFile("plan"));
+		}
+
+		[Fact]
+		public void HoverSummaryOfATaskWithoutCreator()
+		{
+			// No one logged in: the task has no creator.
+			ProjectManager manager = new ProjectManager();
+			ProjectManager.Instance = manager;
+			Task task = manager.AddProject("P").AddMilestone("M", DateTime.Today).AddTask("T", null);
+			Assert.Contains("Created By:  on", new ProjectHelper(manager).GetTaskSummaryString(task));
+		}
+
 		#endregion
 	}
 }

@@ -88,12 +88,9 @@ namespace ProjectLib
 		/// <returns>attachement file name.</returns>
 		public static string GetAttachmentFile(string fileName)
 		{
-			FileInfo fi = new FileInfo(fileName);
-			string extension = fi.Extension;
-			// Replace swaps every occurrence of the extension text, not just the ending, e.g.
-			// "a.doc.doc" becomes "a.pmz.pmz"; a name without an extension gives Replace an empty
-			// string, which throws.
-			fileName = fileName.Replace(extension, ".pmz");
+			// Only the ending changes: "a.doc.doc" becomes "a.doc.pmz", and a name without an
+			// extension gets ".pmz" added.
+			fileName = Path.ChangeExtension(fileName, ".pmz");
 			return fileName;
 		}
 		
@@ -394,8 +391,8 @@ namespace ProjectLib
 					sb.AppendFormat("Completed By: {0} on {1}\n", "Unknown", task.CompletedOn.Date.ToShortDateString());
 			}
 			sb.AppendLine();
-			sb.AppendFormat("Last Updated By: {0} on {1}\n", task.LastUpdatedBy.ToString(), task.LastModified.ToShortDateString());
-			sb.AppendFormat("Created By: {0} on {1}\n", task.CreatedBy.ToString(), task.CreatedOn.ToShortDateString());
+			sb.AppendFormat("Last Updated By: {0} on {1}\n", task.LastUpdatedBy, task.LastModified.ToShortDateString());
+			sb.AppendFormat("Created By: {0} on {1}\n", task.CreatedBy, task.CreatedOn.ToShortDateString());
 			sb.AppendFormat("Version: {0} - Changed: {1}\n", task.Version, task.Dirty.ToString());
 			if (task.SubTasks.Count > 0)
 			{

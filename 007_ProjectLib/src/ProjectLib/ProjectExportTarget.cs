@@ -25,12 +25,8 @@ namespace ProjectLib
         private string getAttachmentFile(string fileName)
         {
             // figure out what the attachment file is based on fileName of file loading/saving 
-            FileInfo fi = new FileInfo(fileName);
-            string ext = fi.Extension;
-
-            // Replace changes every occurrence of the extension text in the path, not just the
-            // end; for C:\a.pmd\x.pmd both parts become .pmz.
-            fileName = fileName.Replace(ext, ".pmz");
+            // Only the ending changes: C:\a.pmd\x.pmd becomes C:\a.pmd\x.pmz.
+            fileName = Path.ChangeExtension(fileName, ".pmz");
             return fileName;
         }
 
