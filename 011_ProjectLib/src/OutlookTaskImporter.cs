@@ -50,6 +50,7 @@ namespace ProjectLib
 
         public bool Import(ProjectManager manager)
         {
+            bool suspended = false;
             try
             {
                 Microsoft.Office.Interop.Outlook.Application outlook = new ApplicationClass();
@@ -71,6 +72,7 @@ namespace ProjectLib
                 // resolver dialog has closed, so the manager posts one batch of changes at the
                 // end.
                 manager.SuspendPostNotification();
+                suspended = true;
                 foreach (TaskItem taskItem in taskFolder.Items)
                 {
                     UserProperty up = taskItem.UserProperties["PMNETDBID"];
@@ -135,6 +137,9 @@ namespace ProjectLib
             }
             catch
             {
+                // A failure after the suspension resumes it, so the changes made so far are posted.
+                if (suspended)
+                    manager.ResumePostNotification(true);
                 System.Windows.Forms.MessageBox.Show(
                     "Could not import Tasks from Outlook.  Possibly wrong Outlook Version or Outlook not installed.");
                 return false;
