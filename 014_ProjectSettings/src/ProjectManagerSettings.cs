@@ -559,7 +559,7 @@ namespace ProjectSettings
 				// shorten left first
 				if (pos > 0) l -= (dirs[ --pos ].Length - 1);
 				if (l <= maxLength) break;
-				if (k < lastPath) l -= (dirs[ ++k ].Length - 1);
+				if (k < lastPath) l -= (dirs[ k++ ].Length - 1);
 				// Once no folder is left on either side the loop stops, so the result can still be
 				// longer than maxLength.
 				if (pos == 0 && k == lastPath) break; // if all the way left & all the way right break out.

@@ -315,6 +315,7 @@ namespace ProjectSources
                 store.Client.UseCompression = _useCompression;
                 store.Client.Initialize();
             }
+            rpc.Dispose();
             return bOk;
         }
 

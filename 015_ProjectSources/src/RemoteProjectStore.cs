@@ -261,6 +261,7 @@ namespace ProjectSources
                 if (!success)
                     manager = null;
             }
+            newProject.Dispose();
 
             return manager;
         }
