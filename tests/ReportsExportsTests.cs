@@ -450,7 +450,8 @@ namespace Tests
 		{
 			FileExportTarget target = new FileExportTarget();
 			target.FileName = Path.Combine(TempDir(), "missing", "report.txt");
-			Assert.ThrowsAny<IOException>(() => target.ReceiveExport("report"));
+			AnswerMessageBox(DialogResult.OK);
+			Assert.Null(target.ReceiveExport("report"));
 		}
 	}
 }

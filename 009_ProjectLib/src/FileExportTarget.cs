@@ -66,9 +66,15 @@ namespace ProjectLib
                 writer.Flush();
                 writer.Close();
             }
+            catch
+            {
+                // Shown here, as Open shows its failure; null tells the caller the file was not written.
+                MessageBox.Show(Localizer.Instance.Translate("The file could not be written:") + "\n" + _fileName);
+                return null;
+            }
             finally
             {
-                // A failed write still closes the file, and the error goes on to the caller.
+                // A failed write still closes the file.
                 if (null != writer)
                     writer.Close();
             }
