@@ -50,13 +50,14 @@ namespace ProjectLib
         /******************************/
         public object ReceiveExport(object export)
         {
+            TextWriter writer = null;
             try
             {
                 // Anything other than a string becomes null here, and writing null writes nothing.
                 string result = export as string;
 
                 // Create a writer
-                TextWriter writer = File.CreateText(_fileName);
+                writer = File.CreateText(_fileName);
 
                 // Write the string.
                 writer.Write(result);
@@ -67,9 +68,18 @@ namespace ProjectLib
             }
             catch
             {
+                // Shown here, as Open shows its failure; null tells the caller the file was not written.
+                MessageBox.Show(Localizer.Instance.Translate("The file could not be written:") + "\n" + _fileName);
+                return null;
+            }
+            finally
+            {
+                // A failed write still closes the file.
+                if (null != writer)
+                    writer.Close();
             }
 
-            // The export is handed back unchanged, whether or not the file was written.
+            // The export is handed back unchanged once the file is written.
             return export;
         }
         #endregion
