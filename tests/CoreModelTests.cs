@@ -507,6 +507,24 @@ namespace Tests
 			Assert.False(bulk.BulkChange(typeof(Task), new List<Task>()));
 		}
 
+		class Once : SelroVik.ISubscriber
+		{
+			public SelroVik.Subscription Hub; public int Signals;
+			public void Signal(object sender, Type type, object data) { Signals++; Hub.Unsubscribe(this); }
+		}
+
+		// A report's subscriber that unsubscribes itself when signalled; the others are still signalled.
+		[Fact]
+		public void ASubscriberMayUnsubscribeWhenSignalled()
+		{
+			SelroVik.Subscription hub = new SelroVik.Subscription();
+			Once first = new Once { Hub = hub }, second = new Once { Hub = hub };
+			hub.Subscribe(first);
+			hub.Subscribe(second);
+			hub.NotifySubscribers(typeof(BulkChangeManager), null);
+			Assert.Equal(1, second.Signals);
+		}
+
 		#endregion
 	}
 }

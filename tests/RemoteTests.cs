@@ -150,5 +150,54 @@ namespace Tests
 				Directory.Delete(folder, true);
 			}
 		}
+
+		// The client's change thread: a new file followed at once by a save still makes the file, and a
+		// change the server can't store (its folder is gone) is tried again after a pause, so it stops.
+		[Fact]
+		public void TheChangeThreadKeepsANewFileAndPausesAfterAFailedPost()
+		{
+			string folder = TempDir();
+			int port = FreePort();
+			Process server = startServer(port, folder);
+			try
+			{
+				PMClient pm = ((RemoteProjectStore)client(port).ProjectStore).Client;
+				pm.SendNewProjectFile(NewManager(), "plan.pmd");
+				pm.SendChangeMessage();
+				pm.StartChangeThread();
+				Assert.True(WaitFor(() => File.Exists(Path.Combine(folder, "plan.pmd"))));
+
+				Directory.Delete(folder, true);
+				pm.SendChangeMessage();
+				Thread stop = new Thread(pm.StopChangeThread);
+				stop.Start();
+				Assert.True(stop.Join(5000));
+			}
+			finally
+			{
+				server.Kill();
+				server.WaitForExit();
+				if (Directory.Exists(folder))
+					Directory.Delete(folder, true);
+			}
+		}
+
+		// Closing with the server gone: Stop starts no reconnect, and a reconnect under way when the
+		// client stops doesn't report the connection restored.
+		[Fact]
+		public void AStoppedClientStaysStopped()
+		{
+			PMClient pm = ((RemoteProjectStore)client(FreePort()).ProjectStore).Client;
+			pm.ClientID = Guid.NewGuid();
+			bool lost = false, restored = false;
+			pm.ConnectionLost += delegate { lost = true; };
+			pm.ConnectionRestored += delegate { restored = true; };
+			pm.Stop();
+			Assert.False(lost);
+			pm.GetFileList();
+			Assert.True(lost);
+			pm.Stop();
+			Assert.False(restored);
+		}
 	}
 }

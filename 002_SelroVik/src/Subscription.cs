@@ -23,9 +23,8 @@ namespace SelroVik {
 
     public void NotifySubscribers(Type type, object data) {
       if (_subscribers != null && _subscribers.Count > 0) {
-        // Subscribe or Unsubscribe called from inside Signal alters the list mid-loop, and List
-        // enumeration then throws.
-        foreach(ISubscriber subscriber in _subscribers) {
+        // A copy is signalled, so a subscriber may Subscribe or Unsubscribe from inside Signal.
+        foreach(ISubscriber subscriber in _subscribers.ToArray()) {
           if (subscriber != null) subscriber.Signal(this, type, data);
         }
       }

@@ -294,16 +294,22 @@ namespace PMClientLib
                 t._connected = true;
             }
 
-            // reconnect
-            if (t._rtstopped == false)
-                reConnnect(t);
+            // reconnect, unless the client is stopping
+            if (t._rtstopped == true)
+                return;
 
-            // resubscribe
+            reConnnect(t);
+
+            // resubscribe; only then is the connection restored
+            bool restored = false;
+
             try
             {
                 t._remoter.Subscribe(t._clientID,t. _dataID, t._securityKey);
 
                 t._remoter.Login(t._clientID,t. _dataID, t._user, t._securityKey);
+
+                restored = true;
             }
             catch (Exception e)
             {
@@ -312,7 +318,7 @@ namespace PMClientLib
 
             t._reconnectThread = null;
 
-            if (t.ConnectionRestored != null)
+            if (restored && t.ConnectionRestored != null)
                 t.ConnectionRestored(t, new EventArgs());
 
             // restart the change thread if we need to
@@ -331,7 +337,8 @@ namespace PMClientLib
 
             while (t._ctstopped == false)
             {
-                t._mre.WaitOne();
+                // a change the server did not take is posted again after the poll time
+                t._mre.WaitOne(t._sleepTime);
 
                 t._mre.Reset();
 
@@ -342,7 +349,8 @@ namespace PMClientLib
                         PMMessage m;
                         if (t._changeQueue.Count > 1)
                         {
-                            while (t._changeQueue.Count > 1)
+                            // the latest change replaces the ones before it, but not a new file's message
+                            while (t._changeQueue.Count > 1 && t._changeQueue.Peek().MessageType != MessageType.NewFile)
                                 m = t._changeQueue.Dequeue();                            
                         }
                         m = t._changeQueue.Dequeue();                          
@@ -353,8 +361,10 @@ namespace PMClientLib
                         }
                         catch
                         {
-                            if (t._changeQueue.Count == 0)
+                            if (t._changeQueue.Count == 0 || m.MessageType == MessageType.NewFile)
                                 t._changeQueue.Enqueue(m);
+
+                            break;
                         }
                     }
                 }
@@ -556,11 +566,8 @@ namespace PMClientLib
             }
             catch (Exception e)
             {
+                // the client stays stopped; its next use finds out whether the server is there
                 System.Diagnostics.Trace.WriteLine("Could not unsubscribe : " + e.Message);
-
-                _connected = false;
-
-                startReconnectThread();
             }
 
             return retval;
@@ -623,12 +630,16 @@ namespace PMClientLib
 
             _manager.Dirty = false;
 
-            if (!_connected)
+            lock (_changeQueue)
             {
-                _changeQueue.Clear();
-            }
+                // while not connected only the latest change waits, besides a new file's message
+                if (!_connected && !Array.Exists(_changeQueue.ToArray(), q => q.MessageType == MessageType.NewFile))
+                {
+                    _changeQueue.Clear();
+                }
 
-            _changeQueue.Enqueue(pm);
+                _changeQueue.Enqueue(pm);
+            }
 
             _mre.Set();
         }
@@ -649,7 +660,8 @@ namespace PMClientLib
 
             _manager = manager;
 
-            _changeQueue.Enqueue(pm);
+            lock (_changeQueue)
+                _changeQueue.Enqueue(pm);
             
             _mre.Set();
         }
