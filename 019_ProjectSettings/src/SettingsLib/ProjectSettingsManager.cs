@@ -41,7 +41,8 @@ namespace SettingsLib {
 						reader = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
 					} else
 					{
-						reader = new BinaryReader(new FileStream(fileName, FileMode.Open));
+						// Read access is enough, so a file the user may only read still loads.
+						reader = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read));
 					}
 					try {
 					  try {
