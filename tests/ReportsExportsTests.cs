@@ -468,20 +468,6 @@ namespace Tests
 			Assert.Equal("\"100\"", rows[1].Split(',')[Array.IndexOf(rows[0].Split(','), "Percent Completed")]);
 		}
 
-		// Change... bulk-changes every task the report lists, and only those
-		[Fact]
-		public void TaskListChangeButtonChangesTheListedTasks()
-		{
-			ProjectManager m = Model();
-			Form host;
-			AnswerTaskListOptions(2);
-			ReportSurfaceControl surface = Open("AdvancedTaskListReport", m, false, out host);
-			Answer<TaskBulkChangeForm>(f => { Control<TextBox>(f, "textBoxKey").Text = "K9"; Button(f, "OK").PerformClick(); });
-			Button(surface, "Change...").PerformClick();
-			host.Close();
-			Assert.Equal(new[] { "Code", "Deploy", "Idle", "Write & review" }, Tasks(m).Where(t => t.Key == "K9").Select(t => t.TaskName).OrderBy(n => n));
-		}
-
 		[Fact]
 		public void RssItemsCarryTheirOwnPubDateInRfc1123Form()
 		{

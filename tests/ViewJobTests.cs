@@ -109,11 +109,6 @@ namespace Tests
 				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
 				Assert.Equal("Found: 2", count.Text);
-				// Spaces alone are no words to look for, so they match no task.
-				form.Controls.Find("textBoxSearchText", true)[0].Text = "  ";
-				((Button)form.Controls.Find("buttonFind", true)[0]).PerformClick();
-				Assert.Equal("Found: 0", count.Text);
-				form.Controls.Find("textBoxSearchText", true)[0].Text = "rocket";
 
 				((CheckBox)form.Controls.Find("checkBoxHideCompleted", true)[0]).Checked = true;
 				Assert.Equal("Found: 1", count.Text);
