@@ -25,9 +25,7 @@ namespace ProjectLib
         private string getAttachmentFile(string fileName)
         {
             // figure out what the attachment file is based on fileName of file loading/saving 
-            // Only the ending changes: C:\a.pmd\x.pmd becomes C:\a.pmd\x.pmz.
-            fileName = Path.ChangeExtension(fileName, ".pmz");
-            return fileName;
+            return ProjectHelper.GetAttachmentFile(fileName);
         }
 
         /// <summary>
