@@ -75,17 +75,17 @@ namespace ProjectManagerUI
 						System.Diagnostics.FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo( a.Location);
 						// Ordinal string order is only a fallback. When both versions parse,
 						// numeric comparison is used, so "1.10" ranks above "1.9".
-						int fileVersionToLatest = serverVersion.CompareTo( fvi.FileVersion);
+						int latestToFileVersion = serverVersion.CompareTo( fvi.FileVersion);
 						Version serverParsed, fileParsed;
 						if (Version.TryParse( serverVersion, out serverParsed) && Version.TryParse( fvi.FileVersion, out fileParsed))
-							fileVersionToLatest = serverParsed.CompareTo( fileParsed);
+							latestToFileVersion = serverParsed.CompareTo( fileParsed);
 
 						ResultType result = ResultType.CurrentVersion;
-						if (fileVersionToLatest < 0)
+						if (latestToFileVersion < 0)
 						{
 							result = ResultType.NewerVersion;
 						}
-						else if (fileVersionToLatest > 0)
+						else if (latestToFileVersion > 0)
 						{
 							result = ResultType.OlderVersion;
 						}
