@@ -61,7 +61,7 @@ namespace ProjectManagerUI
 
 			SiteService svc = new SiteService();
 			svc.Url = this._url;
-			DataSet ds = svc.GetLatestVersion( (int)ProjectMainForm.Product, (int)ProjectMainForm.Major);
+			DataSet ds = svc.GetLatestVersion( ProjectMainForm.Product, ProjectMainForm.Major);
 			if (ds.Tables.Count > 0)
 			{
 				DataTable dt = ds.Tables[0];
