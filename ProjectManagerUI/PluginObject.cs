@@ -43,10 +43,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		public int CompareTo(object obj)
 		{
-			string str1 = _name;
-			string str2 = (obj as PluginObject).Name;
-
-			return str1.CompareTo(str2);
+			return _name.CompareTo((obj as PluginObject).Name);
 		}
 	}
 }

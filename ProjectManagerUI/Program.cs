@@ -13,8 +13,7 @@ namespace ProjectManagerUI
 		[STAThread]
 		static void Main()
 		{
-			string exepath = Application.ExecutablePath;
-			System.IO.FileInfo fi = new System.IO.FileInfo(exepath);
+			System.IO.FileInfo fi = new System.IO.FileInfo(Application.ExecutablePath);
 			SettingsLib.ProjectSettingsManager man = new SettingsLib.ProjectSettingsManager();
 			ProjectSettings.ProjectManagerSettings.Settings = (ProjectSettings.ProjectManagerSettings)man.Load(fi.DirectoryName+"\\settings.dat");
 			// A null result from Load falls back to default settings, so later GetString calls
