@@ -243,18 +243,18 @@ namespace ProjectManagerUI
 				//
 				// search for each word separately
 				//
-				string concatFirst = task.TaskName + " " + task.Notes;
+				string nameAndNotes = task.TaskName + " " + task.Notes;
 				// Spaces are the only separator, and runs of spaces yield no empty words. For
 				// example, "fix  login bug" gives three words, and every one must occur in the
 				// name or the notes, in any order.
-				string[] split = _searchString.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+				string[] words = _searchString.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
 				// Stays true unless a word is missing. Text of spaces alone has no words and matches
 				// nothing.
-				bool found = split.Length > 0;
-				foreach (string s in split)
+				bool found = words.Length > 0;
+				foreach (string word in words)
 				{
-					if (concatFirst.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) == -1)
+					if (nameAndNotes.IndexOf(word, StringComparison.CurrentCultureIgnoreCase) == -1)
 					{
 						found = false;
 					}
