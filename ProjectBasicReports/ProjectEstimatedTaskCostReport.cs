@@ -90,7 +90,7 @@ namespace ProjectBasicReports
 
                 // Milestones are listed in due order, so the report reads in the order the
                 // milestones fall due.
-                List<Milestone> milestones = proj.GetMilestoneList(new GenericMilestoneComparerDue() as IComparer<Milestone>);
+                List<Milestone> milestones = proj.GetMilestoneList(new GenericMilestoneComparerDue());
                 foreach (Milestone m in milestones)
                 {
                     // Archived milestones add no rows and nothing to the project's grand total.
@@ -123,7 +123,7 @@ namespace ProjectBasicReports
 
                     // Tasks are gathered from the milestone in rating order and each task adds its
                     // time; only top-level tasks add their cost, which holds their subtasks'.
-                    List<Task> tasks = m.GetEntireTaskList(new GenericTaskComparerRating() as IComparer<Task>);
+                    List<Task> tasks = m.GetEntireTaskList(new GenericTaskComparerRating());
                     foreach (Task task in tasks)
                     {
                         subtotal += task.GetEstimatedTime();
