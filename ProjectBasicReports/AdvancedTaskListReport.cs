@@ -380,8 +380,7 @@ namespace ProjectBasicReports
 
         public bool Print(ProjectManager manager)
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         /// <summary>

@@ -246,7 +246,6 @@ namespace ProjectBasicReports
         /// </summary>
         public bool Report(ProjectManager manager, UserControl surface, ISubscriber subscriber)
         {
-            bool ret = true;
             _rsurface = surface as ReportSurfaceControl;
             // Clears the surface, disposing the previous run's browser, before a browser control is
             // added, so each run shows only one browser.
@@ -270,7 +269,7 @@ namespace ProjectBasicReports
             _rsurface.Report = this;
 
 
-            return ret;
+            return true;
         }
 
         #endregion

@@ -209,7 +209,6 @@ namespace ProjectBasicReports
         /// </summary>
         public bool Report(ProjectManager manager, System.Windows.Forms.UserControl surface, ISubscriber subscriber)
         {
-            bool ret = true;
             _rsurface = surface as ReportSurfaceControl;
 
             // The previous run's browser is disposed as it leaves the surface.
@@ -240,7 +239,7 @@ namespace ProjectBasicReports
             // example to print or export.
             _rsurface.Report = this;
 
-            return ret;
+            return true;
         }
 
         public bool Refresh()
