@@ -756,12 +756,12 @@ namespace ProjectBasicReports
         private void refreshLabels()
         {
             listBoxLabels.Items.Clear();
-            List<ProjectLib.Label> Labels = _manager.GetLabelList();
+            List<ProjectLib.Label> labels = _manager.GetLabelList();
             // Tags are listed by name, so GetSelectedLabels returns them in that order too.
-            Labels.Sort(new GenericLabelNameComparer());
-            foreach (ProjectLib.Label Label in Labels)
+            labels.Sort(new GenericLabelNameComparer());
+            foreach (ProjectLib.Label label in labels)
             {
-                listBoxLabels.Items.Add(Label);
+                listBoxLabels.Items.Add(label);
             }
         }
 
@@ -800,10 +800,10 @@ namespace ProjectBasicReports
 
         public LabelList GetSelectedLabels()
         {
-            LabelList Labels = new LabelList();
-            foreach (ProjectLib.Label Label in this.listBoxLabels.SelectedItems)
-                Labels.Add(Label);
-            return Labels;
+            LabelList labels = new LabelList();
+            foreach (ProjectLib.Label label in this.listBoxLabels.SelectedItems)
+                labels.Add(label);
+            return labels;
         }
 
         #endregion
