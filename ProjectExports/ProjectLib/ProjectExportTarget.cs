@@ -45,41 +45,41 @@ namespace ProjectLib
                 {
                     Project[] projects = expObject.Projects;
 
-                    ProjectManager m = expObject.Manager;
+                    ProjectManager sourceManager = expObject.Manager;
 
                     // create a ProjectManager instance that contains only the selected projects...
                     ProjectManager manager = new ProjectManager(projects);
                     // Security settings are copied so the new file asks for the same login as the
                     // source.
-                    manager.SecurityEnabled = m.SecurityEnabled;
-                    manager.RequiresLogin = m.RequiresLogin;
+                    manager.SecurityEnabled = sourceManager.SecurityEnabled;
+                    manager.RequiresLogin = sourceManager.RequiresLogin;
 
                     // Copy Roles
                     manager.Roles.Clear();
                     // Role, user and label objects are shared with the source manager, not
                     // duplicated.
-                    foreach (KeyValuePair<Guid, Role> role in m.Roles)
+                    foreach (KeyValuePair<Guid, Role> role in sourceManager.Roles)
                     {
                         manager.Roles.Add(role.Key, role.Value);
                     }
 
                     // Copy Users
                     manager.Users.Clear();
-                    foreach (KeyValuePair<Guid, User> user in m.Users)
+                    foreach (KeyValuePair<Guid, User> user in sourceManager.Users)
                     {
                         manager.Users.Add(user.Key, user.Value);
                     }
 
                     // Copy Labels
                     manager.Labels.Clear();
-                    foreach (KeyValuePair<Guid, Label> label in m.Labels)
+                    foreach (KeyValuePair<Guid, Label> label in sourceManager.Labels)
                     {
                         manager.Labels.Add(label.Key, label.Value);
                     }
 
                     // Copy Complexities
                     manager.Complexities.Clear();
-                    foreach (ComplexityUnit unit in m.Complexities)
+                    foreach (ComplexityUnit unit in sourceManager.Complexities)
                     {
                         manager.Complexities.Add(unit);
                     }
@@ -99,7 +99,7 @@ namespace ProjectLib
                         store.Unlock(null, true);
 
                         // copy attachment file if it exists...
-                        string attachments = getAttachmentFile(m.FileName);
+                        string attachments = getAttachmentFile(sourceManager.FileName);
 
                         if (File.Exists(attachments))
                         {
