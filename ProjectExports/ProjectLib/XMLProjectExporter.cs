@@ -236,11 +236,11 @@ namespace ProjectLib
                                 buf.AppendLine("<comments>");
                                 foreach (Comment comment in task.GetComments())
                                 {
-                                    string output2 = comment.Text.Replace("&", "&amp;");
-                                    output2 = output2.Replace("<", "&lt;");
-                                    output2 = output2.Replace(">", "&gt;");
+                                    string commentText = comment.Text.Replace("&", "&amp;");
+                                    commentText = commentText.Replace("<", "&lt;");
+                                    commentText = commentText.Replace(">", "&gt;");
                                     buf.AppendFormat("<comment id='{0}'>\n", comment.Id.ToString());
-                                    buf.AppendFormat("<text>{0}</text>\n", output2);
+                                    buf.AppendFormat("<text>{0}</text>\n", commentText);
                                     if (comment.CreatedBy != null)
                                         buf.AppendFormat("<createdby id='{1}'>{0}</createdby>\n", SecurityElement.Escape(comment.CreatedBy.ToString()), comment.CreatedBy.Id.ToString());
                                     buf.AppendFormat("<createdon>{0}</createdon>\n", comment.CreatedOn.ToString("u"));
