@@ -75,27 +75,27 @@ namespace ProjectLib
                 suspended = true;
                 foreach (TaskItem taskItem in taskFolder.Items)
                 {
-                    UserProperty up = taskItem.UserProperties["PMNETDBID"];
-                    UserProperty up2 = taskItem.UserProperties["PMNETID"];
+                    UserProperty dbIdProperty = taskItem.UserProperties["PMNETDBID"];
+                    UserProperty idProperty = taskItem.UserProperties["PMNETID"];
                     // Filter out objects that are marked as being ignored
-                    UserProperty up3 = taskItem.UserProperties["PMNETIGNORE"];
-                    if (null != up3)
+                    UserProperty ignoreProperty = taskItem.UserProperties["PMNETIGNORE"];
+                    if (null != ignoreProperty)
                     {
-                        string strIgnore = up3.Value as string;
+                        string strIgnore = ignoreProperty.Value as string;
                         if (strIgnore == "true")
                             continue;
                     }
                     // A task linked to a different database is skipped entirely. A task without
                     // this property is not filtered here and can still match by PMNETID.
-                    if (null != up)
+                    if (null != dbIdProperty)
                     {
-                        string strDbID = up.Value as string;
+                        string strDbID = dbIdProperty.Value as string;
                         if (strDbID != manager.Id.ToString())
                             continue;
                     }
-                    if (null != up2)
+                    if (null != idProperty)
                     {
-                        string strTaskID = up2.Value as string;
+                        string strTaskID = idProperty.Value as string;
                         // FindIndex takes a predicate with no extra argument, so the wanted ID is
                         // passed through this field; each pass of the loop sets it before
                         // searching.
