@@ -65,8 +65,7 @@ namespace ProjectLib
                     int index = tasks.FindIndex(findTaskPredicate);
                     if (index != -1)
                     {
-                        Task tsk = tasks[index];
-                        tWillExport.Add(tsk);
+                        tWillExport.Add(tasks[index]);
                     }
                 }
             }
