@@ -41,7 +41,6 @@ namespace ProjectLib
         Outlook._Application appOutlook = new Outlook.ApplicationClass();
         Outlook.MAPIFolder fldTasks = appOutlook.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderTasks);
 
-        List<Outlook.TaskItem> items = new List<Outlook.TaskItem>();
         List<ProjectQueries.TaskQueryParameter> listParams = new List<ProjectQueries.TaskQueryParameter>();
         IProjectQuery<Task, ProjectQueries.TaskQueryParameter> query1 = new ProjectQueries.TaskByProjectQuery();
         ProjectQueries.TaskQueryParameter pAll = new ProjectQueries.TaskQueryParameter();
