@@ -42,7 +42,7 @@ namespace ProjectLib
         Outlook.MAPIFolder fldTasks = appOutlook.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderTasks);
 
         List<ProjectQueries.TaskQueryParameter> listParams = new List<ProjectQueries.TaskQueryParameter>();
-        IProjectQuery<Task, ProjectQueries.TaskQueryParameter> query1 = new ProjectQueries.TaskByProjectQuery();
+        IProjectQuery<Task, ProjectQueries.TaskQueryParameter> query = new ProjectQueries.TaskByProjectQuery();
         ProjectQueries.TaskQueryParameter pAll = new ProjectQueries.TaskQueryParameter();
         
         // Without a current project, no projects are added to the query parameter.
@@ -52,7 +52,7 @@ namespace ProjectLib
         }
 
         listParams.Add(pAll);
-        List<Task> tasks = query1.Query(manager, listParams);
+        List<Task> tasks = query.Query(manager, listParams);
         foreach (Outlook.TaskItem item in fldTasks.Items)
              {
                 Outlook.UserProperty prop = item.UserProperties["PMNETID"];
