@@ -131,8 +131,8 @@ namespace ProjectLib
                         else
                             oTask.ReminderSet = true;
 
-                        Outlook.UserProperty oOptionalUserProp = oTask.UserProperties.Add("PMNETID", Outlook.OlUserPropertyType.olText, null, null);
-                        oOptionalUserProp.Value = task.Id.ToString();
+                        Outlook.UserProperty idProp = oTask.UserProperties.Add("PMNETID", Outlook.OlUserPropertyType.olText, null, null);
+                        idProp.Value = task.Id.ToString();
 
                         Outlook.UserProperty dbProp = oTask.UserProperties.Add("PMNETDBID", Outlook.OlUserPropertyType.olText, null, null);
                         dbProp.Value = _manager.Id.ToString();
