@@ -346,8 +346,8 @@ namespace ProjectLib
 					UserProperty prop = task.UserProperties["PMNETIGNORE"];
 					if (null != prop)
 					{
-						string key = prop.Value as string;
-						if (key == "true")
+						string ignore = prop.Value as string;
+						if (ignore == "true")
 							continue;
 					}
 					ListViewItem item = listViewTasks.Items.Add(task.Subject);
