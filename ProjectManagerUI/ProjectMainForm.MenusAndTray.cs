@@ -288,16 +288,16 @@ namespace ProjectManagerUI
             {
                 // The low four bits of an SC_* command in wParam are used internally by Windows,
                 // so the value must be masked with 0xFFF0 before comparing.
-                if (((int)m.WParam & (int)0xFFF0) == SC_MINIMIZE)
+                if (((int)m.WParam & 0xFFF0) == SC_MINIMIZE)
                 {
                     // Recorded before the minimize takes effect, so this is still the pre-minimize
                     // state that a later restore returns to.
                     _currentState = WindowState;
                 }
-                else if (((int)m.WParam & (int)0xFFF0) == SC_MAXIMIZE)
+                else if (((int)m.WParam & 0xFFF0) == SC_MAXIMIZE)
                 {
                 }
-                else if (((int)m.WParam & (int)0xFFF0) == SC_RESTORE)
+                else if (((int)m.WParam & 0xFFF0) == SC_RESTORE)
                 {
                 }
             }

@@ -102,7 +102,7 @@ namespace ProjectManagerUI
             foreach (IProjectPlugin p in _projectPlugins)
                 p.Close(p.Name);
 
-            ((ProjectTaskBase)_taskView).Close("MainTaskList");
+            _taskView.Close("MainTaskList");
             // Each view persists its layout under its own key; the keys must match those used when
             // the views are opened.
             _milestoneView.Close("MainMilestoneView");

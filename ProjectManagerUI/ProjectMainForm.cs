@@ -628,15 +628,15 @@ namespace ProjectManagerUI
         {
             _milestoneView = new ProjectMilestoneView();
             _milestoneView.Surface = panelMilestoneView;
-            _milestoneView.Subscriber = (ISubscriber)this;
+            _milestoneView.Subscriber = this;
             _milestoneView.Render(null, null);
             _milestoneView.Open("MainMilestoneView");
            
             _taskView = new ProjectTaskView();
-            ((ProjectTaskBase)_taskView).Surface = panelTaskListing;
-            ((ProjectTaskBase)_taskView).Subscriber = (ISubscriber)this;
-            ((ProjectTaskBase)_taskView).Render(null, TaskExportPlugins);
-            ((ProjectTaskBase)_taskView).Open("MainTaskList");
+            _taskView.Surface = panelTaskListing;
+            _taskView.Subscriber = this;
+            _taskView.Render(null, TaskExportPlugins);
+            _taskView.Open("MainTaskList");
 
             _projectTree.LoadSizes();
      
