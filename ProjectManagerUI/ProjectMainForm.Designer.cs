@@ -403,7 +403,7 @@ namespace ProjectManagerUI
             // 
             this.globalClockOutToolStripMenuItem.Name = "globalClockOutToolStripMenuItem";
             this.globalClockOutToolStripMenuItem.Text = "Global Clock Out";
-            this.globalClockOutToolStripMenuItem.Click += new System.EventHandler(this.globalClockOutToolStripMenuItem_Click_1);
+            this.globalClockOutToolStripMenuItem.Click += new System.EventHandler(this.globalClockOutToolStripMenuItem_Click);
             // 
             // toolStripSeparator39
             // 
@@ -585,7 +585,7 @@ namespace ProjectManagerUI
             this.toolStripButtonProjectClockInOut.Image = global::ProjectManagerUI.Properties.Resources.clockIn;
             this.toolStripButtonProjectClockInOut.Name = "toolStripButtonProjectClockInOut";
             this.toolStripButtonProjectClockInOut.Text = "Clock In";
-            this.toolStripButtonProjectClockInOut.Click += new System.EventHandler(this.globalClockOutToolStripMenuItem_Click);
+            this.toolStripButtonProjectClockInOut.Click += new System.EventHandler(this.toolStripButtonProjectClockInOut_Click);
             // 
             // toolStripSeparator38
             // 

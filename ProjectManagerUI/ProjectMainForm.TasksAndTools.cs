@@ -952,7 +952,7 @@ namespace ProjectManagerUI
 			e.Effect = DragDropEffects.Copy;
 		}
 
-		private void globalClockOutToolStripMenuItem_Click_1(object sender, EventArgs e)
+		private void globalClockOutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			globalClockOutOperation();
 		}
@@ -981,7 +981,7 @@ namespace ProjectManagerUI
 				RefreshReports();
 			}
 		}
-		private void globalClockOutToolStripMenuItem_Click(object sender, EventArgs e)
+		private void toolStripButtonProjectClockInOut_Click(object sender, EventArgs e)
 		{
 			if (null != _manager)
 			{
