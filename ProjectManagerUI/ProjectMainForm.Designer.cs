@@ -806,8 +806,8 @@ namespace ProjectManagerUI
             // 
             // backgroundWorkerVersionCheck
             // 
-            this.backgroundWorkerVersionCheck.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorkerVersionCheck.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.backgroundWorkerVersionCheck.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerVersionCheck_DoWork);
+            this.backgroundWorkerVersionCheck.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerVersionCheck_RunWorkerCompleted);
             // 
             // ProjectMainForm
             // 

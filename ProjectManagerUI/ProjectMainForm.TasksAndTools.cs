@@ -662,7 +662,7 @@ namespace ProjectManagerUI
 		/// The argument is true when the check comes from the menu, so every outcome is reported.
 		/// Any exception becomes a null result, and the completed handler then shows nothing.
 		/// </summary>
-		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		private void backgroundWorkerVersionCheck_DoWork(object sender, DoWorkEventArgs e)
 		{
 			UpdateManager update = new UpdateManager();
 			// The setting SiteURL points the check at another site service; it defaults to the site's address.
@@ -685,7 +685,7 @@ namespace ProjectManagerUI
 		/// A newer version always prompts. The pre-release and up-to-date messages appear only when
 		/// NotifyAllTypes is set.
 		/// </summary>
-		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		private void backgroundWorkerVersionCheck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (e.Result != null)
 			{
