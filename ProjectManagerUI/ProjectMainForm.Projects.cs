@@ -689,24 +689,24 @@ namespace ProjectManagerUI
             FileProjectStore Store = new FileProjectStore();
             // The new file has no name yet. It starts in the configured default folder, or in an
             // empty path if none is set.
-            FileProjectSource Source = new FileProjectSource
+            FileProjectSource fileSource = new FileProjectSource
             {
                 FileName = string.Empty,
                 FilePath = ProjectManagerSettings.Settings.GetString("DefaultFolderPath", "")
             };
 
-            Store.Source = Source;
+            Store.Source = fileSource;
             
             //Hook Up Events
-            Source.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
-            Source.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
-            Source.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
-            Source.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
-            Source.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
-            Source.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
+            fileSource.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
+            fileSource.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
+            fileSource.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
+            fileSource.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
+            fileSource.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
+            fileSource.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
 
             //Setup New Source
-            _source = Source;
+            _source = fileSource;
             // NewProject is expected to return null on failure. In that case the current manager
             // stays in place, while _source already points to the new store.
             ProjectManager Manager = _source.ProjectStore.NewProject(TSGlobalize.Localizer.Instance.Translate("New Project"));
@@ -765,21 +765,21 @@ namespace ProjectManagerUI
             FileInfo Info = new FileInfo(fileName);
 
             FileProjectStore Store = new FileProjectStore();
-            FileProjectSource Source = new FileProjectSource
+            FileProjectSource fileSource = new FileProjectSource
             {
                 FileName = fileName,
                 FilePath = Info.DirectoryName
             };
 
-            Store.Source = Source;
+            Store.Source = fileSource;
             
             //Hook Up Events
-            Source.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
-            Source.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
-            Source.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
-            Source.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
-            Source.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
-            Source.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
+            fileSource.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
+            fileSource.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
+            fileSource.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
+            fileSource.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
+            fileSource.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
+            fileSource.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
 
             // The file information carries only the name. The directory comes from the source's
             // FilePath.
@@ -789,7 +789,7 @@ namespace ProjectManagerUI
             };
 
             //Setup New Source
-            _source = Source;
+            _source = fileSource;
             _source.SelectProjectFile(Info2);
         }
 
@@ -868,24 +868,24 @@ namespace ProjectManagerUI
                                 FileInfo Info = new FileInfo(Select.Selected.FileName);
 
                                 FileProjectStore Store = new FileProjectStore();
-                                FileProjectSource Source = new FileProjectSource
+                                FileProjectSource fileSource = new FileProjectSource
                                 {
                                     FileName = Select.Selected.FileName,
                                     FilePath = Info.DirectoryName
                                 };
 
-                                Store.Source = Source;
+                                Store.Source = fileSource;
 
                                 //Hook Up Events
-                                Source.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
-                                Source.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
-                                Source.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
-                                Source.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
-                                Source.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
-                                Source.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
+                                fileSource.ProjectStore.ProjectManagerLoading += new ProjectDataEvent(_projectStore_ProjectManagerLoading);
+                                fileSource.ProjectStore.ProjectManagerLoaded += new ProjectLoadedEvent(_projectStore_ProjectManagerLoaded);
+                                fileSource.ProjectStore.ProjectManagerSaved += new ProjectDataEvent(_projectStore_ProjectManagerSaved);
+                                fileSource.ProjectStore.ProjectManagerSaving += new ProjectDataEvent(_projectStore_ProjectManagerSaving);
+                                fileSource.ProjectStore.ProjectStoreConnectionLost += new EventHandler(ProjectStore_ProjectStoreConnectionLost);
+                                fileSource.ProjectStore.ProjectStoreConnectionRestored += new EventHandler(ProjectStore_ProjectStoreConnectionRestored);
 
                                 //Setup New Source
-                                _source = Source;
+                                _source = fileSource;
                                 _source.SelectProjectFile(Select.Selected);
                             }
                         }
