@@ -783,14 +783,14 @@ namespace ProjectManagerUI
 
             // The file information carries only the name. The directory comes from the source's
             // FilePath.
-            PMFileInformation Info2 = new PMFileInformation
+            PMFileInformation fileInformation = new PMFileInformation
             {
                 FileName = fileName
             };
 
             //Setup New Source
             _source = fileSource;
-            _source.SelectProjectFile(Info2);
+            _source.SelectProjectFile(fileInformation);
         }
 
         private void openProjectFileOperation()
