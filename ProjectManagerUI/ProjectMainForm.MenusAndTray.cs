@@ -400,8 +400,7 @@ namespace ProjectManagerUI
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // A Cancel from the save prompt skips the reload and keeps the unsaved changes.
-            DialogResult retVal = saveWithCheck();
-            if (DialogResult.Cancel != retVal)
+            if (DialogResult.Cancel != saveWithCheck())
                 loadProjectManager();
         }
 

@@ -76,8 +76,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		public static Task CloneTask(ITaskLister lister, object collection, Task task, TaskDataChangedDelegate dataChanged)
 		{
-			Task originalTask = task;
-			Task newTask = originalTask.Clone() as Task;
+			Task newTask = task.Clone() as Task;
 			newTask.TaskName = newTask.TaskName + " - Copy";
 
 			if (lister is Milestone)
@@ -772,18 +771,12 @@ namespace ProjectManagerUI
 
 		private static void goToHomePage()
 		{
-			string homeURL = ProjectSettingsGlobals.HomeURL;
-			string sURL = homeURL;
-
-			startBrowser(sURL);
+			startBrowser(ProjectSettingsGlobals.HomeURL);
 		}
 
 		private void supportAndForumToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string supportURL = ProjectSettingsGlobals.SupportURL;
-			string sURL = supportURL;
-
-			startBrowser(sURL);
+			startBrowser(ProjectSettingsGlobals.SupportURL);
 		}
 
 		/// <summary>
@@ -855,8 +848,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		private void makeVisible(ListViewItem item, ListView list)
 		{
-			int itemCount = item.Index;
-			list.EnsureVisible(itemCount);
+			list.EnsureVisible(item.Index);
 			try
 			{
 				list.TopItem = item;

@@ -615,12 +615,10 @@ namespace ProjectManagerUI
         public static void EnsureFormVisible(Form form)
         {
             Screen screen = Screen.FromControl(form);
-            Rectangle formBounds = new Rectangle(form.Location, form.Size);
 
             if (form.Location.X < screen.WorkingArea.Left || form.Location.X > screen.WorkingArea.Right)
             {
-                Point pt = new Point(screen.WorkingArea.X, screen.WorkingArea.Y);
-                form.Location = pt;
+                form.Location = new Point(screen.WorkingArea.X, screen.WorkingArea.Y);
             }
         }
 
