@@ -322,18 +322,18 @@ namespace ProjectManagerUI
 
                 // A DLL that fails to load or whose types can't be listed (a native library, say)
                 // is passed over, and the scan goes on with the next file.
-                Type[] assemblyeTypes;
+                Type[] assemblyTypes;
                 try
                 {
                     Assembly pluginAssembly = Assembly.LoadFrom(path);
-                    assemblyeTypes = pluginAssembly.GetTypes();
+                    assemblyTypes = pluginAssembly.GetTypes();
                 }
                 catch (Exception)
                 {
                     continue;
                 }
 
-                foreach (Type type in assemblyeTypes)
+                foreach (Type type in assemblyTypes)
                 {
                     // Each type is sorted into the first interface that matches in this order, so
                     // a type that implements several is registered only once.
