@@ -570,12 +570,12 @@ namespace ProjectManagerUI
             if (sender is ToolStripItem)
             {
                 ToolStripItem item = sender as ToolStripItem;
-                IProjectReport prog = item.Tag as IProjectReport;
+                IProjectReport menuReport = item.Tag as IProjectReport;
                 
                 // A new report instance is made on each click so open reports don't share state;
                 // the menu's instance is used only as a template for the type.
                 IProjectReport report =
-                    (IProjectReport)Activator.CreateInstance(prog.GetType());
+                    (IProjectReport)Activator.CreateInstance(menuReport.GetType());
                 
                 report.Subscribe(this);
                 report.Exporters = TaskExportPlugins;
