@@ -703,40 +703,40 @@ namespace ProjectManagerUI
             }
             else if (data is TaskSummaryMessage)
             {
-                TaskSummaryMessage tosm = data as TaskSummaryMessage;
+                TaskSummaryMessage message = data as TaskSummaryMessage;
 
-                if (null != tosm)
+                if (null != message)
                 {
-                    if (tosm.MessageType == TaskSummaryMessageType.EditTask)
+                    if (message.MessageType == TaskSummaryMessageType.EditTask)
                     {
-                        EditTask(_manager, AttachmentPlugins, tosm.Task, _editMode,
+                        EditTask(_manager, AttachmentPlugins, message.Task, _editMode,
                             null, _hideCompletedTasks);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.NewTask)
+                    else if (message.MessageType == TaskSummaryMessageType.NewTask)
                     {
                         // The Lister is either a Milestone or a Task; anything else makes the cast
                         // return null and throws.
                         object tlist;
-                        if (tosm.Lister is Milestone)
+                        if (message.Lister is Milestone)
                         {
-                            tlist = (tosm.Lister as Milestone).TaskList;
+                            tlist = (message.Lister as Milestone).TaskList;
                         }
                         else
                         {
-                            tlist = (tosm.Lister as Task).SubTasks;
+                            tlist = (message.Lister as Task).SubTasks;
                         }
 
                         AddTask(_manager,
                             AttachmentPlugins,
                             null,
                             _editMode,
-                            tosm.Lister,
+                            message.Lister,
                             tlist
                             , null, false);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.DeleteTask)
+                    else if (message.MessageType == TaskSummaryMessageType.DeleteTask)
                     {
-                        Task task = tosm.Task;
+                        Task task = message.Task;
 
                         // A top-level task is removed from its milestone's list; a subtask only
                         // from its direct parent.
@@ -753,23 +753,23 @@ namespace ProjectManagerUI
                             DeleteTask(_manager, task.ParentTask, task, task.ParentTask.SubTasks, null);
                         }
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.IncreaseRating)
+                    else if (message.MessageType == TaskSummaryMessageType.IncreaseRating)
                     {
-                        IncreaseRating(_manager, tosm.Task);
+                        IncreaseRating(_manager, message.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.DecreaseRating)
+                    else if (message.MessageType == TaskSummaryMessageType.DecreaseRating)
                     {
-                        DecreaseRating(_manager, tosm.Task);
+                        DecreaseRating(_manager, message.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.TagTask)
+                    else if (message.MessageType == TaskSummaryMessageType.TagTask)
                     {
-                        AddLabelToTask(_manager, tosm.Task);
+                        AddLabelToTask(_manager, message.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.Clock)
+                    else if (message.MessageType == TaskSummaryMessageType.Clock)
                     {
-                        ClockInOut(_manager, tosm.Task);
+                        ClockInOut(_manager, message.Task);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskComments)
+                    else if (message.MessageType == TaskSummaryMessageType.EditTaskComments)
                     {
                         // An editable session is dropped to read-only for users whose role has no
                         // task edit permission; a session that is already read-only stays so.
@@ -782,9 +782,9 @@ namespace ProjectManagerUI
                                 etm = EditModeType.ReadOnly;
                         }
 
-                        EditComments(_manager, tosm.Task, etm);
+                        EditComments(_manager, message.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskAttachments)
+                    else if (message.MessageType == TaskSummaryMessageType.EditTaskAttachments)
                     {
                         EditModeType etm = _editMode;
 
@@ -795,9 +795,9 @@ namespace ProjectManagerUI
                                 etm = EditModeType.ReadOnly;
                         }
 
-                        EditAttachments(_manager, tosm.Task, etm);
+                        EditAttachments(_manager, message.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditTaskAssignments)
+                    else if (message.MessageType == TaskSummaryMessageType.EditTaskAssignments)
                     {
                         EditModeType etm = _editMode;
 
@@ -808,9 +808,9 @@ namespace ProjectManagerUI
                                 etm = EditModeType.ReadOnly;
                         }
 
-                        EditAssignments(_manager, tosm.Task, etm);
+                        EditAssignments(_manager, message.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.ClearTaskAssignments)
+                    else if (message.MessageType == TaskSummaryMessageType.ClearTaskAssignments)
                     {
                         EditModeType etm = _editMode;
 
@@ -821,9 +821,9 @@ namespace ProjectManagerUI
                                 etm = EditModeType.ReadOnly;
                         }
 
-                        ClearAssignments(_manager, tosm.Task, etm);
+                        ClearAssignments(_manager, message.Task, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.EditMilestone)
                     {
                         EditModeType etm = _editMode;
 
@@ -836,22 +836,22 @@ namespace ProjectManagerUI
                                 etm = EditModeType.ReadOnly;
                         }
 
-                        EditMilestone(_manager, tosm.Milestone, etm);
+                        EditMilestone(_manager, message.Milestone, etm);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.TagMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.TagMilestone)
                     {
-                        AddLabelToLabeled(_manager, tosm.Milestone);
+                        AddLabelToLabeled(_manager, message.Milestone);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.AddMilestone)
                     {
                         ProjectHelper ph = new ProjectHelper(_manager);
                         Project p = null;
 
                         // When no project is given, the one owning the milestone is used.
-                        if (null == tosm.Project)
-                            p = ph.GetMilestoneProject(tosm.Milestone);
+                        if (null == message.Project)
+                            p = ph.GetMilestoneProject(message.Milestone);
                         else
-                            p = tosm.Project;
+                            p = message.Project;
 
                         // The new milestone's finish date defaults to the project's finish date,
                         // or to today if no project is found.
@@ -865,48 +865,48 @@ namespace ProjectManagerUI
                             null,
                             _editMode, finish);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.DeleteMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.DeleteMilestone)
                     {
                         ProjectHelper ph = new ProjectHelper(_manager);
-                        Project p = ph.GetMilestoneProject(tosm.Milestone);
-                        DeleteMilestone(_manager, p, tosm.Milestone);
+                        Project p = ph.GetMilestoneProject(message.Milestone);
+                        DeleteMilestone(_manager, p, message.Milestone);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.SetCurrentMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.SetCurrentMilestone)
                     {
-                        _manager.CurrentMilestone = tosm.Milestone;
+                        _manager.CurrentMilestone = message.Milestone;
                         refreshTaskList();
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.CloneMilestone)
+                    else if (message.MessageType == TaskSummaryMessageType.CloneMilestone)
                     {
                         ProjectHelper ph = new ProjectHelper(_manager);
-                        Project p = ph.GetMilestoneProject(tosm.Milestone);
+                        Project p = ph.GetMilestoneProject(message.Milestone);
 
-                        CloneMilestone(p, tosm.Milestone);
+                        CloneMilestone(p, message.Milestone);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.TagNote)
+                    else if (message.MessageType == TaskSummaryMessageType.TagNote)
                     {
-                        AddLabelToLabeled(_manager, tosm.Note);
+                        AddLabelToLabeled(_manager, message.Note);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.AddProject)
+                    else if (message.MessageType == TaskSummaryMessageType.AddProject)
                     {
                         AddProject(_manager,
                             AttachmentPlugins);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.EditProject)
+                    else if (message.MessageType == TaskSummaryMessageType.EditProject)
                     {
                         EditProject(_manager,
                             AttachmentPlugins,
-                            tosm.Project,
+                            message.Project,
                             _editMode);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.DeleteProject)
+                    else if (message.MessageType == TaskSummaryMessageType.DeleteProject)
                     {
                         DeleteProject(_manager,
-                            tosm.Project);
+                            message.Project);
                     }
-                    else if (tosm.MessageType == TaskSummaryMessageType.TagProject)
+                    else if (message.MessageType == TaskSummaryMessageType.TagProject)
                     {
-                        AddLabelToLabeled(_manager, tosm.Project);
+                        AddLabelToLabeled(_manager, message.Project);
                     }
                 }
             }
