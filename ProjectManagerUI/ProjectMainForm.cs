@@ -615,12 +615,10 @@ namespace ProjectManagerUI
         public static void EnsureFormVisible(Form form)
         {
             Screen screen = Screen.FromControl(form);
-            Rectangle formBounds = new Rectangle(form.Location, form.Size);
 
             if (form.Location.X < screen.WorkingArea.Left || form.Location.X > screen.WorkingArea.Right)
             {
-                Point pt = new Point(screen.WorkingArea.X, screen.WorkingArea.Y);
-                form.Location = pt;
+                form.Location = new Point(screen.WorkingArea.X, screen.WorkingArea.Y);
             }
         }
 
@@ -628,15 +626,15 @@ namespace ProjectManagerUI
         {
             _milestoneView = new ProjectMilestoneView();
             _milestoneView.Surface = panelMilestoneView;
-            _milestoneView.Subscriber = (ISubscriber)this;
+            _milestoneView.Subscriber = this;
             _milestoneView.Render(null, null);
             _milestoneView.Open("MainMilestoneView");
            
             _taskView = new ProjectTaskView();
-            ((ProjectTaskBase)_taskView).Surface = panelTaskListing;
-            ((ProjectTaskBase)_taskView).Subscriber = (ISubscriber)this;
-            ((ProjectTaskBase)_taskView).Render(null, TaskExportPlugins);
-            ((ProjectTaskBase)_taskView).Open("MainTaskList");
+            _taskView.Surface = panelTaskListing;
+            _taskView.Subscriber = this;
+            _taskView.Render(null, TaskExportPlugins);
+            _taskView.Open("MainTaskList");
 
             _projectTree.LoadSizes();
      

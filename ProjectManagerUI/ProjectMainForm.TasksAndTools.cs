@@ -76,8 +76,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		public static Task CloneTask(ITaskLister lister, object collection, Task task, TaskDataChangedDelegate dataChanged)
 		{
-			Task originalTask = task;
-			Task newTask = originalTask.Clone() as Task;
+			Task newTask = task.Clone() as Task;
 			newTask.TaskName = newTask.TaskName + " - Copy";
 
 			if (lister is Milestone)
@@ -662,7 +661,7 @@ namespace ProjectManagerUI
 		/// The argument is true when the check comes from the menu, so every outcome is reported.
 		/// Any exception becomes a null result, and the completed handler then shows nothing.
 		/// </summary>
-		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		private void backgroundWorkerVersionCheck_DoWork(object sender, DoWorkEventArgs e)
 		{
 			UpdateManager update = new UpdateManager();
 			// The setting SiteURL points the check at another site service; it defaults to the site's address.
@@ -685,7 +684,7 @@ namespace ProjectManagerUI
 		/// A newer version always prompts. The pre-release and up-to-date messages appear only when
 		/// NotifyAllTypes is set.
 		/// </summary>
-		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		private void backgroundWorkerVersionCheck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (e.Result != null)
 			{
@@ -772,18 +771,12 @@ namespace ProjectManagerUI
 
 		private static void goToHomePage()
 		{
-			string homeURL = ProjectSettingsGlobals.HomeURL;
-			string sURL = homeURL;
-
-			startBrowser(sURL);
+			startBrowser(ProjectSettingsGlobals.HomeURL);
 		}
 
 		private void supportAndForumToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string supportURL = ProjectSettingsGlobals.SupportURL;
-			string sURL = supportURL;
-
-			startBrowser(sURL);
+			startBrowser(ProjectSettingsGlobals.SupportURL);
 		}
 
 		/// <summary>
@@ -855,8 +848,7 @@ namespace ProjectManagerUI
 		/// </summary>
 		private void makeVisible(ListViewItem item, ListView list)
 		{
-			int itemCount = item.Index;
-			list.EnsureVisible(itemCount);
+			list.EnsureVisible(item.Index);
 			try
 			{
 				list.TopItem = item;
@@ -952,7 +944,7 @@ namespace ProjectManagerUI
 			e.Effect = DragDropEffects.Copy;
 		}
 
-		private void globalClockOutToolStripMenuItem_Click_1(object sender, EventArgs e)
+		private void globalClockOutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			globalClockOutOperation();
 		}
@@ -981,7 +973,7 @@ namespace ProjectManagerUI
 				RefreshReports();
 			}
 		}
-		private void globalClockOutToolStripMenuItem_Click(object sender, EventArgs e)
+		private void toolStripButtonProjectClockInOut_Click(object sender, EventArgs e)
 		{
 			if (null != _manager)
 			{
