@@ -475,7 +475,7 @@ namespace ProjectManagerUI {
 			this.linkLabelClearAssignment.TabStop = true;
 			this.linkLabelClearAssignment.Text = "clear assignment";
 			this.toolTipMain.SetToolTip(this.linkLabelClearAssignment, "Sets the Task so it is not assigned to any User.");
-			this.linkLabelClearAssignment.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.linkLabelClearAssignment.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelClearAssignment_LinkClicked);
 			//
 			// textBoxMilestone
 			//
@@ -985,7 +985,7 @@ namespace ProjectManagerUI {
 			this.linkLabelGoToParent.TabIndex = 23;
 			this.linkLabelGoToParent.TabStop = true;
 			this.linkLabelGoToParent.Text = "Go to Parent";
-			this.linkLabelGoToParent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked_1);
+			this.linkLabelGoToParent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelGoToParent_LinkClicked);
 			//
 			// linkLabelPopupNotes
 			//

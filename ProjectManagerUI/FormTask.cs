@@ -875,7 +875,7 @@ namespace ProjectManagerUI {
 		private void buttonGoToParent_Click(object sender, EventArgs e) {
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+		private void linkLabelClearAssignment_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			comboBoxUsers.SelectedItem = null;
 		}
 
@@ -912,7 +912,7 @@ namespace ProjectManagerUI {
 			}
 		}
 
-		private void linkLabel1_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e) {
+		private void linkLabelGoToParent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			ProjectMainForm.EditTask(_manager, _attachmentPlugins, _task.ParentTask, _mode, null, _hideCompletedTasks);
 		}
 
