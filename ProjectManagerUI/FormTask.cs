@@ -327,8 +327,8 @@ namespace ProjectManagerUI {
 				_task.SuspendPostNotification();
 				_new = true;
 				// Check if we should assign it to the current user or not
-				bool aa = ProjectManagerSettings.Settings.GetBoolean("AutomaticTaskAssignment", false);
-				if (aa) _task.AssignedUser = _manager.LoggedInUser;
+				bool autoAssign = ProjectManagerSettings.Settings.GetBoolean("AutomaticTaskAssignment", false);
+				if (autoAssign) _task.AssignedUser = _manager.LoggedInUser;
 				else _task.AssignedUser = null;
 
 				if (_subTask) {
