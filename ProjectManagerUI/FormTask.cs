@@ -515,7 +515,7 @@ namespace ProjectManagerUI {
 		void _manager_ProjectDataChanged(Guid id, long internalVersion, PostType postType, EditType editType, object data) {
 			// Removals are ignored, but adds and updates refresh both task lists while the dialog
 			// is open.
-			if (editType == EditType.Delete || editType == EditType.Delete) return;
+			if (editType == EditType.Delete) return;
 
 			refreshSubTaskList();
 			refreshLinkedTaskList();
