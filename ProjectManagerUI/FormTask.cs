@@ -463,12 +463,11 @@ namespace ProjectManagerUI {
 				dateTimePickerCompletion.Value = _task.CompletedOn;
 			}
 			else {
-				DateTime completion = new DateTime(1, 1, 1);
 				// DateTime(1,1,1) is treated as "never completed". The picker is given 1753-01-01
 				// instead, which is also DateTimePicker's default MinDate.
 				// checkBoxCompleted_CheckedChanged compares against that same date to decide
 				// whether to stamp DateTime.Now, so both constants must change together.
-				if (_task.CompletedOn == completion) dateTimePickerCompletion.Value = new DateTime(1753, 1, 1);
+				if (_task.CompletedOn == DateTime.MinValue) dateTimePickerCompletion.Value = DateTimePicker.MinimumDateTime;
 				else dateTimePickerCompletion.Value = _task.CompletedOn;
 			}
 
@@ -799,8 +798,7 @@ namespace ProjectManagerUI {
 					}
 				}
 
-				DateTime jan = new DateTime(1753, 1, 1);
-				if (dateTimePickerCompletion.Value == jan) dateTimePickerCompletion.Value = DateTime.Now;
+				if (dateTimePickerCompletion.Value == DateTimePicker.MinimumDateTime) dateTimePickerCompletion.Value = DateTime.Now;
 				dateTimePickerCompletion.Enabled = true;
 
 				comboBoxCompletedBy.Enabled = true;
