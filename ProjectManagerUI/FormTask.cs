@@ -902,11 +902,7 @@ namespace ProjectManagerUI {
 		private void textBoxName_TextChanged(object sender, EventArgs e) {
 			// Only a task still flagged New gets the name live. Existing tasks take it on OK.
 			if (_task.New ) {
-				try {
-					_task.TaskName = textBoxName.Text;
-				}
-				finally {
-				}
+				_task.TaskName = textBoxName.Text;
 			}
 		}
 
