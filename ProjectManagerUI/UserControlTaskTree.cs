@@ -510,8 +510,7 @@ namespace ProjectManagerUI
                             // average of the project percentages. For example, projects at 1 of 2
                             // and 9 of 10 give 10 of 12, which is 83%, not 70%.
                             float percent = (overviewAllTotalComplete / overviewAllTotal) * 100;
-                            string formatted = string.Format("{2} [{0}% of {1}]{3}", Convert.ToInt32(percent), overviewAllTotal, title, indicator);
-                            root.Text = formatted;
+                            root.Text = string.Format("{2} [{0}% of {1}]{3}", Convert.ToInt32(percent), overviewAllTotal, title, indicator);
                         }
                         else
                         {
@@ -556,8 +555,7 @@ namespace ProjectManagerUI
                 float milestonepercent = (milestoneComplete / milestoneTotal) * 100;
                 if (float.IsNaN(milestonepercent)) milestonepercent = 0;
 
-                string formattedMilestone = string.Format("{1} [{0}% of {2}]", Convert.ToInt32( milestonepercent), milestone.Name, counts.TotalNumberTasks);
-                string milestoneString = formattedMilestone;
+                string milestoneString = string.Format("{1} [{0}% of {2}]", Convert.ToInt32( milestonepercent), milestone.Name, counts.TotalNumberTasks);
                 if (showIndex && milestone.Index.Length > 0) milestoneString = milestone.Index + indexSplit + milestoneString;
                 UltraTreeNode milestoneNode = new UltraTreeNode();
                 milestoneNode.Text = milestoneString;
@@ -915,7 +913,7 @@ namespace ProjectManagerUI
 					// For a subtask, the owning milestone is the selection target, but the task is
 					// removed from its parent task's subtask list.
 					_lastSelected = targetMilestone;
-                    int removedCount = ProjectMainForm.DeleteTask(_manager, task.ParentTask, task, task.ParentTask.SubTasks, null );
+                    ProjectMainForm.DeleteTask(_manager, task.ParentTask, task, task.ParentTask.SubTasks, null );
 				}
 				// Reactivates the new selection's node if the tree already reflects the delete.
 				// Otherwise the overview node is activated.
