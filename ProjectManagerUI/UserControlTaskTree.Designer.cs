@@ -36,7 +36,7 @@ namespace ProjectManagerUI
 			this.addTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.goToMilestoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuStripTask = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.editAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.editTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
 			this.deleteTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
@@ -217,7 +217,7 @@ namespace ProjectManagerUI
 			// contextMenuStripTask
 			// 
 			this.contextMenuStripTask.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.editAToolStripMenuItem,
+            this.editTaskToolStripMenuItem,
             this.toolStripSeparator7,
             this.deleteTaskToolStripMenuItem,
             this.toolStripSeparator8,
@@ -230,13 +230,13 @@ namespace ProjectManagerUI
 			this.contextMenuStripTask.Name = "contextMenuStripTask";
 			this.contextMenuStripTask.Size = new System.Drawing.Size(196, 138);
 			// 
-			// editAToolStripMenuItem
+			// editTaskToolStripMenuItem
 			// 
-			this.editAToolStripMenuItem.Image = global::ProjectManagerUI.Properties.Resources.edit;
-			this.editAToolStripMenuItem.Name = "editAToolStripMenuItem";
-			this.editAToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
-			this.editAToolStripMenuItem.Text = "Edit Task...";
-			this.editAToolStripMenuItem.Click += new System.EventHandler(this.editAToolStripMenuItem_Click);
+			this.editTaskToolStripMenuItem.Image = global::ProjectManagerUI.Properties.Resources.edit;
+			this.editTaskToolStripMenuItem.Name = "editTaskToolStripMenuItem";
+			this.editTaskToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
+			this.editTaskToolStripMenuItem.Text = "Edit Task...";
+			this.editTaskToolStripMenuItem.Click += new System.EventHandler(this.editTaskToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator7
 			// 
@@ -499,7 +499,7 @@ namespace ProjectManagerUI
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
 		private System.Windows.Forms.ToolStripMenuItem addTaskToolStripMenuItem;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripTask;
-		private System.Windows.Forms.ToolStripMenuItem editAToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem editTaskToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem deleteTaskToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem addSubtaskToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;

@@ -215,7 +215,7 @@ namespace ProjectManagerUI
                     deleteMilestoneToolStripMenuItem.Enabled = true;
                     // tasks
                     addTaskToolStripMenuItem.Enabled = true;
-                    editAToolStripMenuItem.Enabled = true;
+                    editTaskToolStripMenuItem.Enabled = true;
                     deleteTaskToolStripMenuItem.Enabled = true;
                     addSubtaskToolStripMenuItem.Enabled = true;
                 }
@@ -232,7 +232,7 @@ namespace ProjectManagerUI
                     deleteMilestoneToolStripMenuItem.Enabled = false;
                     // tasks
                     addTaskToolStripMenuItem.Enabled = false;
-                    editAToolStripMenuItem.Enabled = false;
+                    editTaskToolStripMenuItem.Enabled = false;
                     deleteTaskToolStripMenuItem.Enabled = false;
                     addSubtaskToolStripMenuItem.Enabled = false;
                 }
@@ -271,7 +271,7 @@ namespace ProjectManagerUI
                 if (_manager.LoggedInUser.Role.GetPermission("edit_tasks") != PermissionType.Edit)
                 {
                     addTaskToolStripMenuItem.Enabled = false;
-                    editAToolStripMenuItem.Enabled = false;
+                    editTaskToolStripMenuItem.Enabled = false;
                     deleteTaskToolStripMenuItem.Enabled = false;
                     addSubtaskToolStripMenuItem.Enabled = false;
                     permMode = EditModeType.ReadOnly;
@@ -883,7 +883,7 @@ namespace ProjectManagerUI
 		}
 
 		// edit the current task
-		private void editAToolStripMenuItem_Click(object sender, EventArgs e)
+		private void editTaskToolStripMenuItem_Click(object sender, EventArgs e)
 		{
             if (_lastSelected is Task)
             {
