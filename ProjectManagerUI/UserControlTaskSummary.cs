@@ -108,10 +108,10 @@ namespace ProjectManagerUI
 			// 
 			// listViewTasks
 			// 
-			this.listViewTasks.Columns.AddRange( (System.Windows.Forms.ColumnHeader[])( new System.Windows.Forms.ColumnHeader[] {
+			this.listViewTasks.Columns.AddRange( new System.Windows.Forms.ColumnHeader[] {
 			this.columnHeaderTaskName,
 			this.columnHeaderData,
-			this.columnHeaderTaskRating}));
+			this.columnHeaderTaskRating});
 			this.listViewTasks.ContextMenuStrip = this.contextMenuStrip1;
 			this.listViewTasks.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listViewTasks.DoubleClickDoesCheck = false;
