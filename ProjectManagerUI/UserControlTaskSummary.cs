@@ -802,7 +802,7 @@ namespace ProjectManagerUI
 				ListViewItem item = listViewTasks.SelectedItems[0];
 
 				ProjectHelper helper = new ProjectHelper( _manager);
-				string list = helper.GetTaskSummaryString( _currentTask);
+				string summary = helper.GetTaskSummaryString( _currentTask);
 
 				Point point = new Point( item.Position.X + 60, item.Position.Y + item.Bounds.Height);
 
@@ -811,9 +811,9 @@ namespace ProjectManagerUI
 				else
 					toolTipMain.ToolTipTitle = Localizer.Instance.Translate( "Subtask Summary (ESC Key to Close)");
 
-				toolTipMain.Show( list, listViewTasks, point, 30000);
+				toolTipMain.Show( summary, listViewTasks, point, 30000);
 
-				toolTipMain.Show( list, listViewTasks, point, 30000);
+				toolTipMain.Show( summary, listViewTasks, point, 30000);
 			}
 			if (_currentTask == null) hideTaskDetails();
 		}
