@@ -456,11 +456,7 @@ namespace ProjectManagerUI
 		{
 			if (sender is FormTaskSummaryFloat)
 			{
-				FormTaskSummaryFloat form = sender as FormTaskSummaryFloat;
-
 				Floats.Remove( sender as FormTaskSummaryFloat);
-
-				form = null;
 			}
 		}
 
