@@ -127,7 +127,7 @@ namespace ProjectManagerUI
             this.checkBoxHideCompleted.TabIndex = 12;
             this.checkBoxHideCompleted.Text = "Hide Completed Tasks";
             this.checkBoxHideCompleted.UseVisualStyleBackColor = true;
-            this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBoxHideCompleted_CheckedChanged);
             // 
             // groupBoxSelections
             // 

@@ -75,11 +75,11 @@ namespace ProjectManagerUI
             {
                 _hideCompleted = value;
                 // The handler is detached so that setting the box from code does not run
-                // checkBox1_CheckedChanged, which would call RefreshData before the manager and
+                // checkBoxHideCompleted_CheckedChanged, which would call RefreshData before the manager and
                 // other options have been set.
-                this.checkBoxHideCompleted.CheckedChanged -= new System.EventHandler(this.checkBox1_CheckedChanged);
+                this.checkBoxHideCompleted.CheckedChanged -= new System.EventHandler(this.checkBoxHideCompleted_CheckedChanged);
                 this.checkBoxHideCompleted.Checked = value;
-                this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+                this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBoxHideCompleted_CheckedChanged);
             }
         }
 
@@ -479,7 +479,7 @@ namespace ProjectManagerUI
         /// <summary>
         /// Changing the box rebuilds the tree. The selection is kept through _lastSelected.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxHideCompleted_CheckedChanged(object sender, EventArgs e)
         {
             _hideCompleted = checkBoxHideCompleted.Checked;
             this.RefreshData();
