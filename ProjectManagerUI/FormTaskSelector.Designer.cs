@@ -164,7 +164,7 @@ namespace ProjectManagerUI
             this.toolStripButtonAddTask.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonAddTask.Text = "Add Task";
             this.toolStripButtonAddTask.ToolTipText = "Adds the selected task from the tree above to the selections list below.";
-            this.toolStripButtonAddTask.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButtonAddTask.Click += new System.EventHandler(this.toolStripButtonAddTask_Click);
             this.toolStripButtonAddTask.MouseHover += new System.EventHandler(this.toolStripButtonAddTask_MouseHover);
             // 
             // toolStripSeparator1

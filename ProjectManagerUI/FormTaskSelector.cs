@@ -485,7 +485,7 @@ namespace ProjectManagerUI
             this.RefreshData();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButtonAddTask_Click(object sender, EventArgs e)
         {
             if (treeViewTasks.SelectedNode.Tag is Task || (_milestoneSelect && treeViewTasks.SelectedNode.Tag is Milestone))
             {
@@ -517,7 +517,7 @@ namespace ProjectManagerUI
         private void treeViewTasks_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             // Double-clicking a node does the same as the Add button.
-            toolStripButton1_Click(sender, e);
+            toolStripButtonAddTask_Click(sender, e);
         }
 
         private void listBoxSelections_SelectedIndexChanged(object sender, EventArgs e)
