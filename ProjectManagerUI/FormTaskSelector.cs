@@ -262,8 +262,7 @@ namespace ProjectManagerUI
                     if (projectTotalCount > 0)
                     {
                         float percentComplete = ((projectCompleteCount / projectTotalCount) * 100);
-                        string text = string.Format("{1} [{0}% of {2}]", Convert.ToInt32(percentComplete), project.ToString(), projectTotalCount);
-                        pNode.Text = text;
+                        pNode.Text = string.Format("{1} [{0}% of {2}]", Convert.ToInt32(percentComplete), project.ToString(), projectTotalCount);
                     }
                     else
                     {
