@@ -172,8 +172,8 @@ namespace ProjectManagerUI
                 foreach (ProjectSummaryDefinition def in ProjectMainForm.SummarySettings.Summaries.Values)
                 {
                     // Ignore our Hidden Default View
-                    Guid check_guid = new Guid("{2044CEDC-A3AB-41c5-9375-27F14ED09526}");
-                    if (def.Id != check_guid)
+                    Guid hiddenViewId = new Guid("{2044CEDC-A3AB-41c5-9375-27F14ED09526}");
+                    if (def.Id != hiddenViewId)
                         listBoxSummaryViews.Items.Add(def);
                 }
             }
