@@ -327,8 +327,8 @@ namespace ProjectManagerUI {
 				_task.SuspendPostNotification();
 				_new = true;
 				// Check if we should assign it to the current user or not
-				bool aa = ProjectManagerSettings.Settings.GetBoolean("AutomaticTaskAssignment", false);
-				if (aa) _task.AssignedUser = _manager.LoggedInUser;
+				bool autoAssign = ProjectManagerSettings.Settings.GetBoolean("AutomaticTaskAssignment", false);
+				if (autoAssign) _task.AssignedUser = _manager.LoggedInUser;
 				else _task.AssignedUser = null;
 
 				if (_subTask) {
@@ -463,12 +463,11 @@ namespace ProjectManagerUI {
 				dateTimePickerCompletion.Value = _task.CompletedOn;
 			}
 			else {
-				DateTime completion = new DateTime(1, 1, 1);
 				// DateTime(1,1,1) is treated as "never completed". The picker is given 1753-01-01
 				// instead, which is also DateTimePicker's default MinDate.
 				// checkBoxCompleted_CheckedChanged compares against that same date to decide
 				// whether to stamp DateTime.Now, so both constants must change together.
-				if (_task.CompletedOn == completion) dateTimePickerCompletion.Value = new DateTime(1753, 1, 1);
+				if (_task.CompletedOn == DateTime.MinValue) dateTimePickerCompletion.Value = DateTimePicker.MinimumDateTime;
 				else dateTimePickerCompletion.Value = _task.CompletedOn;
 			}
 
@@ -515,7 +514,7 @@ namespace ProjectManagerUI {
 		void _manager_ProjectDataChanged(Guid id, long internalVersion, PostType postType, EditType editType, object data) {
 			// Removals are ignored, but adds and updates refresh both task lists while the dialog
 			// is open.
-			if (editType == EditType.Delete || editType == EditType.Delete) return;
+			if (editType == EditType.Delete) return;
 
 			refreshSubTaskList();
 			refreshLinkedTaskList();
@@ -799,8 +798,7 @@ namespace ProjectManagerUI {
 					}
 				}
 
-				DateTime jan = new DateTime(1753, 1, 1);
-				if (dateTimePickerCompletion.Value == jan) dateTimePickerCompletion.Value = DateTime.Now;
+				if (dateTimePickerCompletion.Value == DateTimePicker.MinimumDateTime) dateTimePickerCompletion.Value = DateTime.Now;
 				dateTimePickerCompletion.Enabled = true;
 
 				comboBoxCompletedBy.Enabled = true;
@@ -875,7 +873,7 @@ namespace ProjectManagerUI {
 		private void buttonGoToParent_Click(object sender, EventArgs e) {
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+		private void linkLabelClearAssignment_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			comboBoxUsers.SelectedItem = null;
 		}
 
@@ -904,15 +902,11 @@ namespace ProjectManagerUI {
 		private void textBoxName_TextChanged(object sender, EventArgs e) {
 			// Only a task still flagged New gets the name live. Existing tasks take it on OK.
 			if (_task.New ) {
-				try {
-					_task.TaskName = textBoxName.Text;
-				}
-				finally {
-				}
+				_task.TaskName = textBoxName.Text;
 			}
 		}
 
-		private void linkLabel1_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e) {
+		private void linkLabelGoToParent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			ProjectMainForm.EditTask(_manager, _attachmentPlugins, _task.ParentTask, _mode, null, _hideCompletedTasks);
 		}
 

@@ -75,11 +75,11 @@ namespace ProjectManagerUI
             {
                 _hideCompleted = value;
                 // The handler is detached so that setting the box from code does not run
-                // checkBox1_CheckedChanged, which would call RefreshData before the manager and
+                // checkBoxHideCompleted_CheckedChanged, which would call RefreshData before the manager and
                 // other options have been set.
-                this.checkBoxHideCompleted.CheckedChanged -= new System.EventHandler(this.checkBox1_CheckedChanged);
+                this.checkBoxHideCompleted.CheckedChanged -= new System.EventHandler(this.checkBoxHideCompleted_CheckedChanged);
                 this.checkBoxHideCompleted.Checked = value;
-                this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+                this.checkBoxHideCompleted.CheckedChanged += new System.EventHandler(this.checkBoxHideCompleted_CheckedChanged);
             }
         }
 
@@ -262,8 +262,7 @@ namespace ProjectManagerUI
                     if (projectTotalCount > 0)
                     {
                         float percentComplete = ((projectCompleteCount / projectTotalCount) * 100);
-                        string text = string.Format("{1} [{0}% of {2}]", Convert.ToInt32(percentComplete), project.ToString(), projectTotalCount);
-                        pNode.Text = text;
+                        pNode.Text = string.Format("{1} [{0}% of {2}]", Convert.ToInt32(percentComplete), project.ToString(), projectTotalCount);
                     }
                     else
                     {
@@ -479,13 +478,13 @@ namespace ProjectManagerUI
         /// <summary>
         /// Changing the box rebuilds the tree. The selection is kept through _lastSelected.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxHideCompleted_CheckedChanged(object sender, EventArgs e)
         {
             _hideCompleted = checkBoxHideCompleted.Checked;
             this.RefreshData();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButtonAddTask_Click(object sender, EventArgs e)
         {
             if (treeViewTasks.SelectedNode.Tag is Task || (_milestoneSelect && treeViewTasks.SelectedNode.Tag is Milestone))
             {
@@ -517,7 +516,7 @@ namespace ProjectManagerUI
         private void treeViewTasks_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             // Double-clicking a node does the same as the Add button.
-            toolStripButton1_Click(sender, e);
+            toolStripButtonAddTask_Click(sender, e);
         }
 
         private void listBoxSelections_SelectedIndexChanged(object sender, EventArgs e)

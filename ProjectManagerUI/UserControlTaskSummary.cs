@@ -108,10 +108,10 @@ namespace ProjectManagerUI
 			// 
 			// listViewTasks
 			// 
-			this.listViewTasks.Columns.AddRange( (System.Windows.Forms.ColumnHeader[])( new System.Windows.Forms.ColumnHeader[] {
+			this.listViewTasks.Columns.AddRange( new System.Windows.Forms.ColumnHeader[] {
 			this.columnHeaderTaskName,
 			this.columnHeaderData,
-			this.columnHeaderTaskRating}));
+			this.columnHeaderTaskRating});
 			this.listViewTasks.ContextMenuStrip = this.contextMenuStrip1;
 			this.listViewTasks.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listViewTasks.DoubleClickDoesCheck = false;
@@ -456,11 +456,7 @@ namespace ProjectManagerUI
 		{
 			if (sender is FormTaskSummaryFloat)
 			{
-				FormTaskSummaryFloat form = sender as FormTaskSummaryFloat;
-
 				Floats.Remove( sender as FormTaskSummaryFloat);
-
-				form = null;
 			}
 		}
 
@@ -802,7 +798,7 @@ namespace ProjectManagerUI
 				ListViewItem item = listViewTasks.SelectedItems[0];
 
 				ProjectHelper helper = new ProjectHelper( _manager);
-				string list = helper.GetTaskSummaryString( _currentTask);
+				string summary = helper.GetTaskSummaryString( _currentTask);
 
 				Point point = new Point( item.Position.X + 60, item.Position.Y + item.Bounds.Height);
 
@@ -811,9 +807,9 @@ namespace ProjectManagerUI
 				else
 					toolTipMain.ToolTipTitle = Localizer.Instance.Translate( "Subtask Summary (ESC Key to Close)");
 
-				toolTipMain.Show( list, listViewTasks, point, 30000);
+				toolTipMain.Show( summary, listViewTasks, point, 30000);
 
-				toolTipMain.Show( list, listViewTasks, point, 30000);
+				toolTipMain.Show( summary, listViewTasks, point, 30000);
 			}
 			if (_currentTask == null) hideTaskDetails();
 		}
