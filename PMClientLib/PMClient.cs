@@ -192,11 +192,11 @@ namespace PMClientLib
 
             props["typeFilterLevel"] = TypeFilterLevel.Low;
 
-            props["timeout"] =  (int)   t._timeOut;
+            props["timeout"] =  t._timeOut;
 
-            props["retryCount"] = (int) t._retryCount;
+            props["retryCount"] = t._retryCount;
               
-            props["clientConnectionLimit"] = (int) 1000;
+            props["clientConnectionLimit"] = 1000;
 
             IChannel channel;
 
