@@ -164,10 +164,10 @@ namespace PMClientLib
 
         public void Initialize()
         {
-            reConnnect(this);
+            reConnect(this);
         }
 
-        private static void reConnnect(PMClient t)
+        private static void reConnect(PMClient t)
         {
             //create the channels in the bottom to top order
             IClientChannelSinkProvider cscp;
@@ -298,7 +298,7 @@ namespace PMClientLib
             if (t._rtstopped == true)
                 return;
 
-            reConnnect(t);
+            reConnect(t);
 
             // resubscribe; only then is the connection restored
             bool restored = false;
