@@ -35,10 +35,10 @@ namespace ProjectSources
             set
             {
                 _source = value;
-                FileProjectSource row = _source as FileProjectSource;
-                if (File.Exists(row.FileName))
+                FileProjectSource fileSource = _source as FileProjectSource;
+                if (File.Exists(fileSource.FileName))
                 {
-                    FileInfo dfi = new FileInfo(row.FileName);
+                    FileInfo dfi = new FileInfo(fileSource.FileName);
                     _readOnly = dfi.IsReadOnly;
                 }
                 else
@@ -78,8 +78,8 @@ namespace ProjectSources
         {
             get
             {
-                FileProjectSource row = _source as FileProjectSource;
-                return LockInfoByFile(row.FileName + ".lck");
+                FileProjectSource fileSource = _source as FileProjectSource;
+                return LockInfoByFile(fileSource.FileName + ".lck");
             }
         }
 
@@ -122,8 +122,8 @@ namespace ProjectSources
                 bool bLock = false;
                 if (null != _source)
                 {
-                    FileProjectSource row = _source as FileProjectSource;
-                    if ((row.FileName != string.Empty) && File.Exists(row.FileName + ".lck"))
+                    FileProjectSource fileSource = _source as FileProjectSource;
+                    if ((fileSource.FileName != string.Empty) && File.Exists(fileSource.FileName + ".lck"))
                     {
                         bLock = true;
                     }
@@ -154,12 +154,12 @@ namespace ProjectSources
         private LockInformation lockFile()
         {
             LockInformation li = new LockInformation();
-            FileProjectSource row = _source as FileProjectSource;
+            FileProjectSource fileSource = _source as FileProjectSource;
             li.LockToken = _sessionID;
             li.LockTime = DateTime.Now;
-            li.LockFile = row.FileName + ".lck";
+            li.LockFile = fileSource.FileName + ".lck";
             IFormatter formatter = new BinaryFormatter();
-            Stream s = File.Open(row.FileName + ".lck", FileMode.Create, FileAccess.Write);
+            Stream s = File.Open(fileSource.FileName + ".lck", FileMode.Create, FileAccess.Write);
             try
             {
                 formatter.Serialize(s, li);
@@ -442,10 +442,10 @@ namespace ProjectSources
         /// </summary>
         public bool Updated()
         {
-            FileProjectSource row = _source as FileProjectSource;
-            if ((null == row) || !File.Exists(row.FileName))
+            FileProjectSource fileSource = _source as FileProjectSource;
+            if ((null == fileSource) || !File.Exists(fileSource.FileName))
                 return false;
-            DateTime written = File.GetLastWriteTimeUtc(row.FileName);
+            DateTime written = File.GetLastWriteTimeUtc(fileSource.FileName);
             bool updated = (_lastWritten != DateTime.MinValue) && (written != _lastWritten);
             _lastWritten = written;
             return updated;
