@@ -91,16 +91,15 @@ namespace ProjectSources
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new KnownTypeBinder();
                 BinaryReader br;
-                string lf = filename;
 
-                FileInfo fi = new FileInfo(lf);
+                FileInfo fi = new FileInfo(filename);
                 if (fi.IsReadOnly)
                 {
-                    br = new BinaryReader(new FileStream(lf, FileMode.Open, FileAccess.Read));
+                    br = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
                 }
                 else
                 {
-                    br = new BinaryReader(new FileStream(lf, FileMode.Open));
+                    br = new BinaryReader(new FileStream(filename, FileMode.Open));
                 }
                 try
                 {
