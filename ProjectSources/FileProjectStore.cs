@@ -295,12 +295,12 @@ namespace ProjectSources
         private void backupFile(string filename, ProjectManager manager)
         {
             FileInfo fi = new FileInfo(filename);
-            string DownLoadPatch = fi.DirectoryName + "\\backups";
-            string backup_file_name = DownLoadPatch + "\\" + manager.SerializationVersion.ToString() + "_" + fi.Name;
+            string backupFolder = fi.DirectoryName + "\\backups";
+            string backup_file_name = backupFolder + "\\" + manager.SerializationVersion.ToString() + "_" + fi.Name;
             
-            if (!Directory.Exists(DownLoadPatch))
+            if (!Directory.Exists(backupFolder))
             {
-                Directory.CreateDirectory(DownLoadPatch);
+                Directory.CreateDirectory(backupFolder);
             }
             try
             {
@@ -313,7 +313,7 @@ namespace ProjectSources
             {
                 try
                 {
-                    File.Delete(DownLoadPatch + "\\" + nVersion + "_" + fi.Name);
+                    File.Delete(backupFolder + "\\" + nVersion + "_" + fi.Name);
                 }
                 catch
                 {
