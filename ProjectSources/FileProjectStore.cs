@@ -35,10 +35,10 @@ namespace ProjectSources
             set
             {
                 _source = value;
-                FileProjectSource row = _source as FileProjectSource;
-                if (File.Exists(row.FileName))
+                FileProjectSource fileSource = _source as FileProjectSource;
+                if (File.Exists(fileSource.FileName))
                 {
-                    FileInfo dfi = new FileInfo(row.FileName);
+                    FileInfo dfi = new FileInfo(fileSource.FileName);
                     _readOnly = dfi.IsReadOnly;
                 }
                 else
@@ -78,8 +78,8 @@ namespace ProjectSources
         {
             get
             {
-                FileProjectSource row = _source as FileProjectSource;
-                return LockInfoByFile(row.FileName + ".lck");
+                FileProjectSource fileSource = _source as FileProjectSource;
+                return LockInfoByFile(fileSource.FileName + ".lck");
             }
         }
 
@@ -91,16 +91,15 @@ namespace ProjectSources
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new KnownTypeBinder();
                 BinaryReader br;
-                string lf = filename;
 
-                FileInfo fi = new FileInfo(lf);
+                FileInfo fi = new FileInfo(filename);
                 if (fi.IsReadOnly)
                 {
-                    br = new BinaryReader(new FileStream(lf, FileMode.Open, FileAccess.Read));
+                    br = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
                 }
                 else
                 {
-                    br = new BinaryReader(new FileStream(lf, FileMode.Open));
+                    br = new BinaryReader(new FileStream(filename, FileMode.Open));
                 }
                 try
                 {
@@ -122,8 +121,8 @@ namespace ProjectSources
                 bool bLock = false;
                 if (null != _source)
                 {
-                    FileProjectSource row = _source as FileProjectSource;
-                    if ((row.FileName != string.Empty) && File.Exists(row.FileName + ".lck"))
+                    FileProjectSource fileSource = _source as FileProjectSource;
+                    if ((fileSource.FileName != string.Empty) && File.Exists(fileSource.FileName + ".lck"))
                     {
                         bLock = true;
                     }
@@ -154,12 +153,12 @@ namespace ProjectSources
         private LockInformation lockFile()
         {
             LockInformation li = new LockInformation();
-            FileProjectSource row = _source as FileProjectSource;
+            FileProjectSource fileSource = _source as FileProjectSource;
             li.LockToken = _sessionID;
             li.LockTime = DateTime.Now;
-            li.LockFile = row.FileName + ".lck";
+            li.LockFile = fileSource.FileName + ".lck";
             IFormatter formatter = new BinaryFormatter();
-            Stream s = File.Open(row.FileName + ".lck", FileMode.Create, FileAccess.Write);
+            Stream s = File.Open(fileSource.FileName + ".lck", FileMode.Create, FileAccess.Write);
             try
             {
                 formatter.Serialize(s, li);
@@ -296,12 +295,12 @@ namespace ProjectSources
         private void backupFile(string filename, ProjectManager manager)
         {
             FileInfo fi = new FileInfo(filename);
-            string DownLoadPatch = fi.DirectoryName + "\\backups";
-            string backup_file_name = DownLoadPatch + "\\" + manager.SerializationVersion.ToString() + "_" + fi.Name;
+            string backupFolder = fi.DirectoryName + "\\backups";
+            string backup_file_name = backupFolder + "\\" + manager.SerializationVersion.ToString() + "_" + fi.Name;
             
-            if (!Directory.Exists(DownLoadPatch))
+            if (!Directory.Exists(backupFolder))
             {
-                Directory.CreateDirectory(DownLoadPatch);
+                Directory.CreateDirectory(backupFolder);
             }
             try
             {
@@ -314,7 +313,7 @@ namespace ProjectSources
             {
                 try
                 {
-                    File.Delete(DownLoadPatch + "\\" + nVersion + "_" + fi.Name);
+                    File.Delete(backupFolder + "\\" + nVersion + "_" + fi.Name);
                 }
                 catch
                 {
@@ -442,10 +441,10 @@ namespace ProjectSources
         /// </summary>
         public bool Updated()
         {
-            FileProjectSource row = _source as FileProjectSource;
-            if ((null == row) || !File.Exists(row.FileName))
+            FileProjectSource fileSource = _source as FileProjectSource;
+            if ((null == fileSource) || !File.Exists(fileSource.FileName))
                 return false;
-            DateTime written = File.GetLastWriteTimeUtc(row.FileName);
+            DateTime written = File.GetLastWriteTimeUtc(fileSource.FileName);
             bool updated = (_lastWritten != DateTime.MinValue) && (written != _lastWritten);
             _lastWritten = written;
             return updated;
