@@ -125,7 +125,7 @@ namespace ProjectAbstractVisuals
  
             // SortedList keeps rows in user-name order. Counting is keyed on UserName, not on the
             // user, so two users with the same name share one slice.
-            SortedList<string, int> completedByClassUser = new SortedList<string,int>();
+            SortedList<string, int> completedByUser = new SortedList<string,int>();
 
             if (null != manager.CurrentProject)
             {
@@ -141,31 +141,31 @@ namespace ProjectAbstractVisuals
                             // real user whose name is "Unknown" therefore lands in the same slice.
                             if (null != task.CompletedBy)
                             {
-                                if (completedByClassUser.ContainsKey(task.CompletedBy.UserName))
+                                if (completedByUser.ContainsKey(task.CompletedBy.UserName))
                                 {
-                                    completedByClassUser[task.CompletedBy.UserName] = completedByClassUser[task.CompletedBy.UserName] + 1;
+                                    completedByUser[task.CompletedBy.UserName] = completedByUser[task.CompletedBy.UserName] + 1;
                                 }
                                 else
                                 {
-                                    completedByClassUser.Add(task.CompletedBy.UserName, 1);
+                                    completedByUser.Add(task.CompletedBy.UserName, 1);
                                 }
                             }
                             else
                             {
-                                if (completedByClassUser.ContainsKey("Unknown"))
+                                if (completedByUser.ContainsKey("Unknown"))
                                 {
-                                    completedByClassUser["Unknown"] = completedByClassUser["Unknown"] + 1;
+                                    completedByUser["Unknown"] = completedByUser["Unknown"] + 1;
                                 }
                                 else
                                 {
-                                    completedByClassUser.Add("Unknown", 1);
+                                    completedByUser.Add("Unknown", 1);
                                 }
                             }
                         }
                     }
                 }
 
-                foreach (KeyValuePair<string, int> pair in completedByClassUser)
+                foreach (KeyValuePair<string, int> pair in completedByUser)
                 {
                     dataRow = dataTable.NewRow();
                     dataRow["User"] = pair.Key;
