@@ -70,14 +70,14 @@ namespace ProjectAbstractVisuals
         public void RefreshData(ProjectManager manager, object parameters)
         {
             double unassignedHours = 0;
-            Dictionary<System.Guid, double> entireTime = new Dictionary<System.Guid, double>();
+            Dictionary<System.Guid, double> hoursByUser = new Dictionary<System.Guid, double>();
 
             if (null != manager)
             {
                 List<User> userList = manager.GetUserList();
 
                 foreach (User user in userList)
-                    entireTime.Add(user.Id, 0.0);
+                    hoursByUser.Add(user.Id, 0.0);
 
                 List<Task> tasks = manager.GetEntireTaskList();
 
@@ -89,8 +89,8 @@ namespace ProjectAbstractVisuals
                     {
                         if (null != task.AssignedUser)
                         {
-                            if (entireTime.ContainsKey(task.AssignedUser.Id))
-                                entireTime[task.AssignedUser.Id] += task.GetEstimatedTime().TotalHours;
+                            if (hoursByUser.ContainsKey(task.AssignedUser.Id))
+                                hoursByUser[task.AssignedUser.Id] += task.GetEstimatedTime().TotalHours;
                         }
                         else
                             unassignedHours += task.GetEstimatedTime().TotalHours;
@@ -113,7 +113,7 @@ namespace ProjectAbstractVisuals
 
             row["Hours"] = "Hours";
 
-            foreach (KeyValuePair<Guid, double> kvp in entireTime)
+            foreach (KeyValuePair<Guid, double> kvp in hoursByUser)
             {
                 // Names are resolved through the manager stored by Render or RenderPopup. A user
                 // the lookup does not find gets no column.
