@@ -157,7 +157,7 @@ namespace ProjectAbstractVisuals
             {
                 if (_renderers.ContainsKey("ProjectVisuals.ColumnChartRenderer"))
                 {
-                    Type t = _renderers["ProjectVisuals.ColumnChartRenderer"] as Type;
+                    Type t = _renderers["ProjectVisuals.ColumnChartRenderer"];
 
                     _renderer = (IVisualRenderer)Activator.CreateInstance(t);
                 }

@@ -152,7 +152,7 @@ namespace ProjectAbstractVisuals
             {
                 if (_renderers.ContainsKey("ProjectVisuals.PieChartRenderer"))
                 {
-                    Type t = _renderers["ProjectVisuals.PieChartRenderer"] as Type;
+                    Type t = _renderers["ProjectVisuals.PieChartRenderer"];
 
                     _renderer = (IVisualRenderer)Activator.CreateInstance(t);
                 }
