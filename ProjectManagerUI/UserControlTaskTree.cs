@@ -88,7 +88,7 @@ namespace ProjectManagerUI
             Guid overviewId = new Guid("{2044CEDC-A3AB-41c5-9375-27F14ED09526}");
             if (ProjectMainForm.SummarySettings.Summaries.ContainsKey(overviewId))
             {
-                _projectView.Defintion = ProjectMainForm.SummarySettings.Summaries[overviewId];
+                _projectView.Definition = ProjectMainForm.SummarySettings.Summaries[overviewId];
             }
             else
             {
@@ -97,7 +97,7 @@ namespace ProjectManagerUI
                 def.Name = "Overview Summaries";
                 def.Visible = true;
                 ProjectMainForm.SummarySettings.Summaries.Add(overviewId, def);
-                _projectView.Defintion = def;
+                _projectView.Definition = def;
             }
             _projectView.ProjectPlugins = ProjectMainForm.ProjectPlugins;
             _projectView.Exporters = ProjectMainForm.TaskExportPlugins;

@@ -41,7 +41,7 @@ namespace ProjectPlugins
 		/// The summary definition whose visuals are shown; its indexes keep the choice of visual of
 		/// each pane.
 		/// </summary>
-		public ProjectSummaryDefinition Defintion
+		public ProjectSummaryDefinition Definition
 		{
 			get { return _view.Definition; }
 			set { _view.Definition = value; }
@@ -111,7 +111,7 @@ namespace ProjectPlugins
         }
 
         /// <summary>
-        /// Loads the visuals the definition names into the panes; Defintion, Plugins, Renderers and
+        /// Loads the visuals the definition names into the panes; Definition, Plugins, Renderers and
         /// Exporters must be set first.
         /// </summary>
         public void Open(string settingsName)

@@ -53,7 +53,7 @@ namespace Tests
 			ProjectProjectView overview = new ProjectProjectView();
 			Panel page = new Panel();
 			overview.Surface = page;
-			overview.Defintion = definition;
+			overview.Definition = definition;
 			overview.Plugins = visuals;
 			overview.Renderers = renderers;
 			overview.Exporters = new List<ITaskExporter>();
