@@ -214,7 +214,7 @@ namespace ProjectUserControls
         {
             get
             {
-                return userControlVisualPane1.SelectedIndex;
+                return userControlVisualPane1.SelectedVisualId;
             }
         }
 
@@ -222,7 +222,7 @@ namespace ProjectUserControls
         {
             get
             {
-                return userControlVisualPane2.SelectedIndex;
+                return userControlVisualPane2.SelectedVisualId;
             }
         }
 
@@ -230,7 +230,7 @@ namespace ProjectUserControls
         {
             get
             {
-                return userControlVisualPane3.SelectedIndex;
+                return userControlVisualPane3.SelectedVisualId;
             }
         }
 
@@ -238,7 +238,7 @@ namespace ProjectUserControls
         {
             get
             {
-                return userControlVisualPane4.SelectedIndex;
+                return userControlVisualPane4.SelectedVisualId;
             }
         }
 

@@ -67,7 +67,7 @@ namespace ProjectUserControls
     /// Holds the visual's Id, not a position. An empty string means nothing is selected, and
     /// LoadPane treats it as no selection to restore.
     /// </summary>
-    public string SelectedIndex
+    public string SelectedVisualId
     {
       get
       {
@@ -103,11 +103,11 @@ namespace ProjectUserControls
     /// Set Plugins, Subscriber, Exporters, Renderers and Overview first, because they are handed to
     /// each new instance here. Loading is skipped in the designer.
     /// </summary>
-    public void LoadPane(string selectedIndex)
+    public void LoadPane(string selectedVisualId)
     {
       if (!this.DesignMode)
       {
-        loadComboBox(selectedIndex);
+        loadComboBox(selectedVisualId);
       }
     }
 
@@ -127,7 +127,7 @@ namespace ProjectUserControls
       }
     }
 
-    private void loadComboBox(string selectedIndex)
+    private void loadComboBox(string selectedVisualId)
     {
       // Visuals of an earlier load are released, as Dispose releases them, before they are dropped.
       foreach (IProjectVisual old in this.comboBoxSelection.Items) old.Clean();
@@ -178,14 +178,14 @@ namespace ProjectUserControls
       }
 
       // if there's an existing selection
-      if (selectedIndex != string.Empty)
+      if (selectedVisualId != string.Empty)
       {
         foreach (var item in this.comboBoxSelection.Items)
         {
           IProjectVisual v = item as IProjectVisual;
           // Setting SelectedItem raises SelectedIndexChanged, which renders with the last manager
           // passed to RefreshData. If Ids repeat, the last match stays selected.
-          if (v.Id == selectedIndex) this.comboBoxSelection.SelectedItem = v;
+          if (v.Id == selectedVisualId) this.comboBoxSelection.SelectedItem = v;
         }
       }
     }
