@@ -86,8 +86,8 @@ namespace ProjectLib
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Select Users";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormProjectSelect_FormClosed);
-            this.Load += new System.EventHandler(this.FormProjectSelect_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUserSelect_FormClosed);
+            this.Load += new System.EventHandler(this.FormUserSelect_Load);
             this.ResumeLayout(false);
 
         }

@@ -63,7 +63,7 @@ namespace ProjectLib
         /// Restores the saved position and size, then fills the list with the default user first
         /// and the manager's users after it.
         /// </summary>
-        private void FormProjectSelect_Load(object sender, EventArgs e)
+        private void FormUserSelect_Load(object sender, EventArgs e)
         {
             Location = ProjectSettings.ProjectManagerSettings.Settings.GetPoint("FormUserSelectLocation", new Point(50, 50));
             Size = ProjectSettings.ProjectManagerSettings.Settings.GetSize("FormUserSelectSize", Size);
@@ -88,7 +88,7 @@ namespace ProjectLib
         /// <summary>
         /// Saves position and size on every close, whether OK or Cancel was used.
         /// </summary>
-        private void FormProjectSelect_FormClosed(object sender, FormClosedEventArgs e)
+        private void FormUserSelect_FormClosed(object sender, FormClosedEventArgs e)
         {
             ProjectSettings.ProjectManagerSettings.Settings.SetPoint("FormUserSelectLocation", Location);
             ProjectSettings.ProjectManagerSettings.Settings.SetSize("FormUserSelectSize", Size);
