@@ -41,7 +41,7 @@ namespace ProjectQueries
 							// A task that fails the filters can still contribute its subtasks.
 							// This is why the else branch below recurses from the task itself
 							// rather than from foundTask.
-							foundTask = addTask(parameter, task);
+							foundTask = filterTask(parameter, task);
 							if (foundTask != null)
 							{
 								results.Add(foundTask);
@@ -91,7 +91,7 @@ namespace ProjectQueries
 			Task foundTask = null;
 			foreach (Task subTask in subTasks)
 			{
-				foundTask = addTask(parameter, subTask);
+				foundTask = filterTask(parameter, subTask);
 				if (foundTask != null)
 				{
 					tasks.Add(foundTask);
@@ -105,7 +105,7 @@ namespace ProjectQueries
 		/// on the first one that fails. A missing key means that filter is skipped, so an empty
 		/// Options dictionary lets every task through.
 		/// </summary>
-		private Task addTask(TaskQueryParameter parameter, Task task)
+		private Task filterTask(TaskQueryParameter parameter, Task task)
 		{
 			if (parameter.Options.ContainsKey("completed"))
 			{
