@@ -145,15 +145,13 @@ namespace ProjectLib
     {
         public int Compare(ComplexityUnit x, ComplexityUnit y)
         {
-            bool complexityBool = (x.Minutes <= y.Minutes);
-            if (!complexityBool)
+            if (x.Minutes > y.Minutes)
             {
                 return 1;
             }
             else
             {
-                complexityBool = (x.Minutes != y.Minutes);
-                if (!complexityBool)
+                if (x.Minutes == y.Minutes)
                 {
                     return 0;
                 }

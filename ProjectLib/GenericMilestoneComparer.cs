@@ -17,8 +17,7 @@ namespace ProjectLib
         /// </summary>
         public int Compare(Milestone x, Milestone y)
         {
-            MilestoneComparerDue md = new MilestoneComparerDue();
-            return md.Compare(x,y);
+            return new MilestoneComparerDue().Compare(x, y);
         }
 
         #endregion
