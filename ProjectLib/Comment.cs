@@ -153,7 +153,7 @@ namespace ProjectLib
 		{
 			// Unlike Clone, this is a shallow copy that keeps the id, version and the same creator
 			// reference.
-			return MemberwiseClone() as Comment;
+			return MemberwiseClone();
 		}
 		#endregion
 

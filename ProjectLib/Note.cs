@@ -147,7 +147,7 @@ namespace ProjectLib
                 _projectId = noteObject._projectId;
                 _name = noteObject._name;
                 _description = noteObject._description;
-                mergeLabels(sourceObject as ProjectObject, target, source);
+                mergeLabels(noteObject, target, source);
                 Version = noteObject.Version;
                 Touch();
             }
