@@ -541,13 +541,12 @@ namespace ProjectLib
     /// </summary>
     protected void mergeLabels(ProjectObject projectObject, ProjectManager target, ProjectManager source)
     {
-      List<Label> to_labels = projectObject.Labels;
-      List<Label> ti_labels = Labels;
+      List<Label> sourceLabels = projectObject.Labels;
 
       if (projectObject.Version > Version || projectObject.LastModified > LastModified)
       {
         Labels.Clear();
-        foreach(Label lbl in to_labels)
+        foreach(Label lbl in sourceLabels)
         {
           Label label = target.Labels[lbl.Id];
           if(null != label)
