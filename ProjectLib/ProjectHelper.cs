@@ -90,8 +90,7 @@ namespace ProjectLib
 		{
 			// Only the ending changes: "a.doc.doc" becomes "a.doc.pmz", and a name without an
 			// extension gets ".pmz" added.
-			fileName = Path.ChangeExtension(fileName, ".pmz");
-			return fileName;
+			return Path.ChangeExtension(fileName, ".pmz");
 		}
 		
 		/// <summary>
@@ -277,8 +276,7 @@ namespace ProjectLib
 			foreach (Project project in projects) {
 				List<Milestone> milestones = project.GetMilestoneList(null);
 				foreach (Milestone m in milestones) {
-					List<Task> l = m.GetEntireTaskList (null);
-					list.AddRange (l);
+					list.AddRange (m.GetEntireTaskList (null));
 				}
 			}
 			// The predicate passed to Find takes only a task, so the wanted id goes through a
